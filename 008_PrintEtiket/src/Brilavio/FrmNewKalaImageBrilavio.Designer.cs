@@ -1,0 +1,502 @@
+namespace PrintEtiket.Brilavio
+{
+    partial class FrmNewKalaImageBrilavio
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmNewKalaImageBrilavio));
+            this.btnSelect1 = new DevExpress.XtraEditors.SimpleButton();
+            this.label1 = new System.Windows.Forms.Label();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.btnDel1 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnDel2 = new DevExpress.XtraEditors.SimpleButton();
+            this.label2 = new System.Windows.Forms.Label();
+            this.btnSelect2 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnDel3 = new DevExpress.XtraEditors.SimpleButton();
+            this.label3 = new System.Windows.Forms.Label();
+            this.btnSelect3 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnCancle = new DevExpress.XtraEditors.SimpleButton();
+            this.btnSave = new DevExpress.XtraEditors.SimpleButton();
+            this.btnSelectImage = new DevExpress.XtraEditors.SimpleButton();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+            this.btnDel4 = new DevExpress.XtraEditors.SimpleButton();
+            this.label4 = new System.Windows.Forms.Label();
+            this.btnSelect4 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnDel5 = new DevExpress.XtraEditors.SimpleButton();
+            this.label5 = new System.Windows.Forms.Label();
+            this.btnSelect5 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnDel6 = new DevExpress.XtraEditors.SimpleButton();
+            this.label6 = new System.Windows.Forms.Label();
+            this.btnSelect6 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnDel7 = new DevExpress.XtraEditors.SimpleButton();
+            this.label7 = new System.Windows.Forms.Label();
+            this.btnSelect7 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnDel8 = new DevExpress.XtraEditors.SimpleButton();
+            this.label8 = new System.Windows.Forms.Label();
+            this.btnSelect8 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnDel9 = new DevExpress.XtraEditors.SimpleButton();
+            this.label9 = new System.Windows.Forms.Label();
+            this.btnSelect9 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnDel10 = new DevExpress.XtraEditors.SimpleButton();
+            this.label10 = new System.Windows.Forms.Label();
+            this.btnSelect10 = new DevExpress.XtraEditors.SimpleButton();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            this.groupBox1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // btnSelect1
+            // 
+            this.btnSelect1.Image = ((System.Drawing.Image)(resources.GetObject("btnSelect1.Image")));
+            this.btnSelect1.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+            this.btnSelect1.Location = new System.Drawing.Point(455, 14);
+            this.btnSelect1.Name = "btnSelect1";
+            this.btnSelect1.Size = new System.Drawing.Size(92, 26);
+            this.btnSelect1.TabIndex = 0;
+            this.btnSelect1.Text = "انتخاب";
+            this.btnSelect1.Click += new System.EventHandler(this.btnSelect1_Click);
+            // 
+            // label1
+            // 
+            this.label1.Location = new System.Drawing.Point(304, 14);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(145, 26);
+            this.label1.TabIndex = 1;
+            this.label1.Text = "مشخصه 1";
+            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // pictureBox1
+            // 
+            this.pictureBox1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.pictureBox1.Location = new System.Drawing.Point(12, 12);
+            this.pictureBox1.Name = "pictureBox1";
+            this.pictureBox1.Size = new System.Drawing.Size(286, 381);
+            this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox1.TabIndex = 2;
+            this.pictureBox1.TabStop = false;
+            this.pictureBox1.Click += new System.EventHandler(this.pictureBox1_Click);
+            // 
+            // btnDel1
+            // 
+            this.btnDel1.Image = ((System.Drawing.Image)(resources.GetObject("btnDel1.Image")));
+            this.btnDel1.Location = new System.Drawing.Point(551, 14);
+            this.btnDel1.Name = "btnDel1";
+            this.btnDel1.Size = new System.Drawing.Size(26, 26);
+            this.btnDel1.TabIndex = 3;
+            this.btnDel1.Click += new System.EventHandler(this.btnDel1_Click);
+            // 
+            // btnDel2
+            // 
+            this.btnDel2.Image = ((System.Drawing.Image)(resources.GetObject("btnDel2.Image")));
+            this.btnDel2.Location = new System.Drawing.Point(551, 46);
+            this.btnDel2.Name = "btnDel2";
+            this.btnDel2.Size = new System.Drawing.Size(26, 26);
+            this.btnDel2.TabIndex = 6;
+            this.btnDel2.Click += new System.EventHandler(this.btnDel2_Click);
+            // 
+            // label2
+            // 
+            this.label2.Location = new System.Drawing.Point(304, 46);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(145, 26);
+            this.label2.TabIndex = 5;
+            this.label2.Text = "مشخصه 2";
+            this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // btnSelect2
+            // 
+            this.btnSelect2.Image = ((System.Drawing.Image)(resources.GetObject("btnSelect2.Image")));
+            this.btnSelect2.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+            this.btnSelect2.Location = new System.Drawing.Point(455, 46);
+            this.btnSelect2.Name = "btnSelect2";
+            this.btnSelect2.Size = new System.Drawing.Size(92, 26);
+            this.btnSelect2.TabIndex = 4;
+            this.btnSelect2.Text = "انتخاب";
+            this.btnSelect2.Click += new System.EventHandler(this.btnSelect2_Click);
+            // 
+            // btnDel3
+            // 
+            this.btnDel3.Image = ((System.Drawing.Image)(resources.GetObject("btnDel3.Image")));
+            this.btnDel3.Location = new System.Drawing.Point(551, 78);
+            this.btnDel3.Name = "btnDel3";
+            this.btnDel3.Size = new System.Drawing.Size(26, 26);
+            this.btnDel3.TabIndex = 9;
+            this.btnDel3.Click += new System.EventHandler(this.btnDel3_Click);
+            // 
+            // label3
+            // 
+            this.label3.Location = new System.Drawing.Point(304, 78);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(145, 26);
+            this.label3.TabIndex = 8;
+            this.label3.Text = "مشخصه 3";
+            this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // btnSelect3
+            // 
+            this.btnSelect3.Image = ((System.Drawing.Image)(resources.GetObject("btnSelect3.Image")));
+            this.btnSelect3.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+            this.btnSelect3.Location = new System.Drawing.Point(455, 78);
+            this.btnSelect3.Name = "btnSelect3";
+            this.btnSelect3.Size = new System.Drawing.Size(92, 26);
+            this.btnSelect3.TabIndex = 7;
+            this.btnSelect3.Text = "انتخاب";
+            this.btnSelect3.Click += new System.EventHandler(this.btnSelect3_Click);
+            // 
+            // btnCancle
+            // 
+            this.btnCancle.Image = ((System.Drawing.Image)(resources.GetObject("btnCancle.Image")));
+            this.btnCancle.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+            this.btnCancle.Location = new System.Drawing.Point(323, 359);
+            this.btnCancle.Name = "btnCancle";
+            this.btnCancle.Size = new System.Drawing.Size(110, 32);
+            this.btnCancle.TabIndex = 34;
+            this.btnCancle.Text = "انصراف";
+            this.btnCancle.Click += new System.EventHandler(this.btnCancle_Click);
+            // 
+            // btnSave
+            // 
+            this.btnSave.Image = ((System.Drawing.Image)(resources.GetObject("btnSave.Image")));
+            this.btnSave.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+            this.btnSave.Location = new System.Drawing.Point(466, 359);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(111, 32);
+            this.btnSave.TabIndex = 35;
+            this.btnSave.Text = "ثبت";
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // 
+            // btnSelectImage
+            // 
+            this.btnSelectImage.Image = ((System.Drawing.Image)(resources.GetObject("btnSelectImage.Image")));
+            this.btnSelectImage.Location = new System.Drawing.Point(270, 14);
+            this.btnSelectImage.Name = "btnSelectImage";
+            this.btnSelectImage.Size = new System.Drawing.Size(26, 25);
+            this.btnSelectImage.TabIndex = 36;
+            this.btnSelectImage.Click += new System.EventHandler(this.btnSelectImage_Click);
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Controls.Add(this.groupBox2);
+            this.groupBox1.Location = new System.Drawing.Point(308, 342);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(271, 10);
+            this.groupBox1.TabIndex = 37;
+            this.groupBox1.TabStop = false;
+            // 
+            // groupBox2
+            // 
+            this.groupBox2.Location = new System.Drawing.Point(0, 47);
+            this.groupBox2.Name = "groupBox2";
+            this.groupBox2.Size = new System.Drawing.Size(374, 10);
+            this.groupBox2.TabIndex = 16;
+            this.groupBox2.TabStop = false;
+            // 
+            // openFileDialog1
+            // 
+            this.openFileDialog1.FileName = "openFileDialog1";
+            this.openFileDialog1.Filter = "Image\u00A0Files(*.jpg;\u00A0*.jpeg;\u00A0*.gif;\u00A0*.bmp)|*.jpg;\u00A0*.jpeg;\u00A0*.gif;\u00A0*.bmp|All files|*.*";
+            // 
+            // btnDel4
+            // 
+            this.btnDel4.Image = ((System.Drawing.Image)(resources.GetObject("btnDel4.Image")));
+            this.btnDel4.Location = new System.Drawing.Point(551, 110);
+            this.btnDel4.Name = "btnDel4";
+            this.btnDel4.Size = new System.Drawing.Size(26, 26);
+            this.btnDel4.TabIndex = 40;
+            this.btnDel4.Click += new System.EventHandler(this.btnDel4_Click);
+            // 
+            // label4
+            // 
+            this.label4.Location = new System.Drawing.Point(304, 110);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(145, 26);
+            this.label4.TabIndex = 39;
+            this.label4.Text = "مشخصه 4";
+            this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // btnSelect4
+            // 
+            this.btnSelect4.Image = ((System.Drawing.Image)(resources.GetObject("btnSelect4.Image")));
+            this.btnSelect4.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+            this.btnSelect4.Location = new System.Drawing.Point(455, 110);
+            this.btnSelect4.Name = "btnSelect4";
+            this.btnSelect4.Size = new System.Drawing.Size(92, 26);
+            this.btnSelect4.TabIndex = 38;
+            this.btnSelect4.Text = "انتخاب";
+            this.btnSelect4.Click += new System.EventHandler(this.btnSelect4_Click);
+            // 
+            // btnDel5
+            // 
+            this.btnDel5.Image = ((System.Drawing.Image)(resources.GetObject("btnDel5.Image")));
+            this.btnDel5.Location = new System.Drawing.Point(551, 142);
+            this.btnDel5.Name = "btnDel5";
+            this.btnDel5.Size = new System.Drawing.Size(26, 26);
+            this.btnDel5.TabIndex = 43;
+            this.btnDel5.Click += new System.EventHandler(this.btnDel5_Click);
+            // 
+            // label5
+            // 
+            this.label5.Location = new System.Drawing.Point(304, 142);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(145, 26);
+            this.label5.TabIndex = 42;
+            this.label5.Text = "مشخصه 5";
+            this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // btnSelect5
+            // 
+            this.btnSelect5.Image = ((System.Drawing.Image)(resources.GetObject("btnSelect5.Image")));
+            this.btnSelect5.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+            this.btnSelect5.Location = new System.Drawing.Point(455, 142);
+            this.btnSelect5.Name = "btnSelect5";
+            this.btnSelect5.Size = new System.Drawing.Size(92, 26);
+            this.btnSelect5.TabIndex = 41;
+            this.btnSelect5.Text = "انتخاب";
+            this.btnSelect5.Click += new System.EventHandler(this.btnSelect5_Click);
+            // 
+            // btnDel6
+            // 
+            this.btnDel6.Image = ((System.Drawing.Image)(resources.GetObject("btnDel6.Image")));
+            this.btnDel6.Location = new System.Drawing.Point(551, 174);
+            this.btnDel6.Name = "btnDel6";
+            this.btnDel6.Size = new System.Drawing.Size(26, 26);
+            this.btnDel6.TabIndex = 46;
+            this.btnDel6.Click += new System.EventHandler(this.btnDel6_Click);
+            // 
+            // label6
+            // 
+            this.label6.Location = new System.Drawing.Point(304, 174);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(145, 26);
+            this.label6.TabIndex = 45;
+            this.label6.Text = "مشخصه 6";
+            this.label6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // btnSelect6
+            // 
+            this.btnSelect6.Image = ((System.Drawing.Image)(resources.GetObject("btnSelect6.Image")));
+            this.btnSelect6.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+            this.btnSelect6.Location = new System.Drawing.Point(455, 174);
+            this.btnSelect6.Name = "btnSelect6";
+            this.btnSelect6.Size = new System.Drawing.Size(92, 26);
+            this.btnSelect6.TabIndex = 44;
+            this.btnSelect6.Text = "انتخاب";
+            this.btnSelect6.Click += new System.EventHandler(this.btnSelect6_Click);
+            // 
+            // btnDel7
+            // 
+            this.btnDel7.Image = ((System.Drawing.Image)(resources.GetObject("btnDel7.Image")));
+            this.btnDel7.Location = new System.Drawing.Point(551, 206);
+            this.btnDel7.Name = "btnDel7";
+            this.btnDel7.Size = new System.Drawing.Size(26, 26);
+            this.btnDel7.TabIndex = 49;
+            this.btnDel7.Click += new System.EventHandler(this.btnDel7_Click);
+            // 
+            // label7
+            // 
+            this.label7.Location = new System.Drawing.Point(304, 206);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(145, 26);
+            this.label7.TabIndex = 48;
+            this.label7.Text = "مشخصه 7";
+            this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // btnSelect7
+            // 
+            this.btnSelect7.Image = ((System.Drawing.Image)(resources.GetObject("btnSelect7.Image")));
+            this.btnSelect7.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+            this.btnSelect7.Location = new System.Drawing.Point(455, 206);
+            this.btnSelect7.Name = "btnSelect7";
+            this.btnSelect7.Size = new System.Drawing.Size(92, 26);
+            this.btnSelect7.TabIndex = 47;
+            this.btnSelect7.Text = "انتخاب";
+            this.btnSelect7.Click += new System.EventHandler(this.btnSelect7_Click);
+            // 
+            // btnDel8
+            // 
+            this.btnDel8.Image = ((System.Drawing.Image)(resources.GetObject("btnDel8.Image")));
+            this.btnDel8.Location = new System.Drawing.Point(551, 238);
+            this.btnDel8.Name = "btnDel8";
+            this.btnDel8.Size = new System.Drawing.Size(26, 26);
+            this.btnDel8.TabIndex = 52;
+            this.btnDel8.Click += new System.EventHandler(this.btnDel8_Click);
+            // 
+            // label8
+            // 
+            this.label8.Location = new System.Drawing.Point(304, 238);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(145, 26);
+            this.label8.TabIndex = 51;
+            this.label8.Text = "مشخصه 8";
+            this.label8.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // btnSelect8
+            // 
+            this.btnSelect8.Image = ((System.Drawing.Image)(resources.GetObject("btnSelect8.Image")));
+            this.btnSelect8.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+            this.btnSelect8.Location = new System.Drawing.Point(455, 238);
+            this.btnSelect8.Name = "btnSelect8";
+            this.btnSelect8.Size = new System.Drawing.Size(92, 26);
+            this.btnSelect8.TabIndex = 50;
+            this.btnSelect8.Text = "انتخاب";
+            this.btnSelect8.Click += new System.EventHandler(this.btnSelect8_Click);
+            // 
+            // btnDel9
+            // 
+            this.btnDel9.Image = ((System.Drawing.Image)(resources.GetObject("btnDel9.Image")));
+            this.btnDel9.Location = new System.Drawing.Point(551, 270);
+            this.btnDel9.Name = "btnDel9";
+            this.btnDel9.Size = new System.Drawing.Size(26, 26);
+            this.btnDel9.TabIndex = 55;
+            this.btnDel9.Click += new System.EventHandler(this.btnDel9_Click);
+            // 
+            // label9
+            // 
+            this.label9.Location = new System.Drawing.Point(304, 270);
+            this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(145, 26);
+            this.label9.TabIndex = 54;
+            this.label9.Text = "مشخصه 9";
+            this.label9.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // btnSelect9
+            // 
+            this.btnSelect9.Image = ((System.Drawing.Image)(resources.GetObject("btnSelect9.Image")));
+            this.btnSelect9.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+            this.btnSelect9.Location = new System.Drawing.Point(455, 270);
+            this.btnSelect9.Name = "btnSelect9";
+            this.btnSelect9.Size = new System.Drawing.Size(92, 26);
+            this.btnSelect9.TabIndex = 53;
+            this.btnSelect9.Text = "انتخاب";
+            this.btnSelect9.Click += new System.EventHandler(this.btnSelect9_Click);
+            // 
+            // btnDel10
+            // 
+            this.btnDel10.Image = ((System.Drawing.Image)(resources.GetObject("btnDel10.Image")));
+            this.btnDel10.Location = new System.Drawing.Point(551, 302);
+            this.btnDel10.Name = "btnDel10";
+            this.btnDel10.Size = new System.Drawing.Size(26, 26);
+            this.btnDel10.TabIndex = 58;
+            this.btnDel10.Click += new System.EventHandler(this.btnDel10_Click);
+            // 
+            // label10
+            // 
+            this.label10.Location = new System.Drawing.Point(304, 302);
+            this.label10.Name = "label10";
+            this.label10.Size = new System.Drawing.Size(145, 26);
+            this.label10.TabIndex = 57;
+            this.label10.Text = "مشخصه 10";
+            this.label10.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // btnSelect10
+            // 
+            this.btnSelect10.Image = ((System.Drawing.Image)(resources.GetObject("btnSelect10.Image")));
+            this.btnSelect10.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+            this.btnSelect10.Location = new System.Drawing.Point(455, 302);
+            this.btnSelect10.Name = "btnSelect10";
+            this.btnSelect10.Size = new System.Drawing.Size(92, 26);
+            this.btnSelect10.TabIndex = 56;
+            this.btnSelect10.Text = "انتخاب";
+            this.btnSelect10.Click += new System.EventHandler(this.btnSelect10_Click);
+            // 
+            // FrmNewKalaImageBrilavio
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(588, 405);
+            this.Controls.Add(this.btnDel10);
+            this.Controls.Add(this.label10);
+            this.Controls.Add(this.btnSelect10);
+            this.Controls.Add(this.btnDel9);
+            this.Controls.Add(this.label9);
+            this.Controls.Add(this.btnSelect9);
+            this.Controls.Add(this.btnDel8);
+            this.Controls.Add(this.label8);
+            this.Controls.Add(this.btnSelect8);
+            this.Controls.Add(this.btnDel7);
+            this.Controls.Add(this.label7);
+            this.Controls.Add(this.btnSelect7);
+            this.Controls.Add(this.btnDel6);
+            this.Controls.Add(this.label6);
+            this.Controls.Add(this.btnSelect6);
+            this.Controls.Add(this.btnDel5);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.btnSelect5);
+            this.Controls.Add(this.btnDel4);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.btnSelect4);
+            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.btnSelectImage);
+            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.btnCancle);
+            this.Controls.Add(this.btnDel3);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.btnSelect3);
+            this.Controls.Add(this.btnDel2);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.btnSelect2);
+            this.Controls.Add(this.btnDel1);
+            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.btnSelect1);
+            this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+            this.Name = "FrmNewKalaImageBrilavio";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.Text = "ثبت تصویر محصول";
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            this.groupBox1.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        private DevExpress.XtraEditors.SimpleButton btnSelect1;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private DevExpress.XtraEditors.SimpleButton btnDel1;
+        private DevExpress.XtraEditors.SimpleButton btnDel2;
+        private System.Windows.Forms.Label label2;
+        private DevExpress.XtraEditors.SimpleButton btnSelect2;
+        private DevExpress.XtraEditors.SimpleButton btnDel3;
+        private System.Windows.Forms.Label label3;
+        private DevExpress.XtraEditors.SimpleButton btnSelect3;
+        private DevExpress.XtraEditors.SimpleButton btnCancle;
+        private DevExpress.XtraEditors.SimpleButton btnSave;
+        private DevExpress.XtraEditors.SimpleButton btnSelectImage;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox groupBox2;
+        private System.Windows.Forms.OpenFileDialog openFileDialog1;
+        private DevExpress.XtraEditors.SimpleButton btnDel4;
+        private System.Windows.Forms.Label label4;
+        private DevExpress.XtraEditors.SimpleButton btnSelect4;
+        private DevExpress.XtraEditors.SimpleButton btnDel5;
+        private System.Windows.Forms.Label label5;
+        private DevExpress.XtraEditors.SimpleButton btnSelect5;
+        private DevExpress.XtraEditors.SimpleButton btnDel6;
+        private System.Windows.Forms.Label label6;
+        private DevExpress.XtraEditors.SimpleButton btnSelect6;
+        private DevExpress.XtraEditors.SimpleButton btnDel7;
+        private System.Windows.Forms.Label label7;
+        private DevExpress.XtraEditors.SimpleButton btnSelect7;
+        private DevExpress.XtraEditors.SimpleButton btnDel8;
+        private System.Windows.Forms.Label label8;
+        private DevExpress.XtraEditors.SimpleButton btnSelect8;
+        private DevExpress.XtraEditors.SimpleButton btnDel9;
+        private System.Windows.Forms.Label label9;
+        private DevExpress.XtraEditors.SimpleButton btnSelect9;
+        private DevExpress.XtraEditors.SimpleButton btnDel10;
+        private System.Windows.Forms.Label label10;
+        private DevExpress.XtraEditors.SimpleButton btnSelect10;
+    }
+}
