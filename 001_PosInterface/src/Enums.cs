@@ -1,0 +1,10 @@
+namespace PosInterface
+{
+    public class Enums
+    {
+        public enum TransactionType
+        {
+            Sale
+        }
+    }
+}
