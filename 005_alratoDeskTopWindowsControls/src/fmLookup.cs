@@ -17,8 +17,16 @@ namespace alrato.DeskTop.WindowsControls
 {
     public partial class fmLookup : XtraForm
     {
-        [DllImport("user32.dll", CharSet = CharSet.Auto)]
-        private static extern int SendMessage(IntPtr hWnd, int wMsg, int wParam, int lParam);
+        [DllImport("user32.dll", CharSet = CharSet.Auto, EntryPoint = "SendMessage")]
+        private static extern int SendMessageUser32(IntPtr hWnd, int wMsg, int wParam, int lParam);
+
+        // Off Windows (mono) there is no user32: the key message goes through the target control's own key handling.
+        private static int SendMessage(IntPtr hWnd, int wMsg, int wParam, int lParam)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT) return SendMessageUser32(hWnd, wMsg, wParam, lParam);
+            Message msg = Message.Create(hWnd, wMsg, (IntPtr)wParam, (IntPtr)lParam);
+            return Control.FromHandle(hWnd)?.PreProcessMessage(ref msg) == true ? 1 : 0;
+        }
 
         #region MemberVariable
 
@@ -112,7 +120,7 @@ namespace alrato.DeskTop.WindowsControls
             {
                 // Default layout: a 100-wide fixed code column and a 500-wide auto-size name
                 // column, built as detached rows that are never added to the settings table.
-                Array.Clear(drColumn);
+                Array.Clear(drColumn, 0, drColumn.Length);
                 drColumn = new dsBase.dtLookUpSettingColumnsRow[2];
                 drColumn[0] = cVariable.dsBases.dtLookUpSettingColumns.NewRow();
                 drColumn[0]["sNameColumn"] = "sCode";
