@@ -71,35 +71,43 @@ static class Lexer
     static readonly HashSet<string> Starters = new(StringComparer.OrdinalIgnoreCase)
     { "SELECT","INSERT","UPDATE","DELETE","DECLARE","SET","IF","ELSE","BEGIN","END","RETURN","RAISERROR","THROW","EXEC","EXECUTE","PRINT","WHILE","TRUNCATE","CREATE","DROP","ALTER","USE","COMMIT","ROLLBACK","BREAK","CONTINUE" };
 
-    /// <summary>Cuts T-SQL into statements: a new statement starts at a statement keyword outside
-    /// parentheses and CASE, or after ';'.</summary>
+    /// <summary>Cuts T-SQL into statements: a new statement starts after ';' or at a statement keyword
+    /// outside parentheses and CASE once the statement before is complete (see Continues).</summary>
     public static List<List<Tok>> Split(List<Tok> toks)
     {
-        var res = new List<List<Tok>>(); var cur = new List<Tok>();
+        var res = new List<List<Tok>>(); var cur = new List<Tok>(); var top = new List<Tok>();
         int depth = 0, caseDepth = 0;
         foreach (var t in toks)
         {
             if (t.Is("(")) depth++;
             else if (t.Is(")")) depth--;
-            else if (t.Is(";") && depth == 0) { if (cur.Count > 0) res.Add(cur); cur = new List<Tok>(); continue; }
+            else if (t.Is(";") && depth == 0) { if (cur.Count > 0) res.Add(cur); cur = new List<Tok>(); top = new List<Tok>(); continue; }
             else if (t.Is("CASE")) caseDepth++;
             else if (t.Is("END") && caseDepth > 0) { caseDepth--; cur.Add(t); continue; }
-            if (depth == 0 && caseDepth == 0 && t.K == TK.Word && Starters.Contains(t.T) && cur.Count > 0 && !Continues(cur, t))
-            { res.Add(cur); cur = new List<Tok>(); }
+            if (depth == 0 && caseDepth == 0 && t.K == TK.Word && Starters.Contains(t.T) && cur.Count > 0 && !Continues(top, cur[^1], t))
+            { res.Add(cur); cur = new List<Tok>(); top = new List<Tok>(); }
+            if (depth == 0 && caseDepth == 0 && t.K == TK.Word) top.Add(t);
             cur.Add(t);
         }
         if (cur.Count > 0) res.Add(cur);
         return res;
     }
 
-    static bool Continues(List<Tok> cur, Tok t)
+    /// <summary>Whether keyword t (outside parentheses) still belongs to the statement whose words
+    /// outside parentheses are top and whose last token is prev: the query after UNION/EXCEPT/INTERSECT,
+    /// the SELECT/EXEC source of an INSERT that has none yet, the SELECT of CREATE VIEW, UPDATE's SET,
+    /// the statement after a WITH's common table expressions, ON DELETE/UPDATE.</summary>
+    static bool Continues(List<Tok> top, Tok prev, Tok t)
     {
-        var first = cur[0]; var prev = cur[^1];
-        if (t.Is("SELECT") && (((first.Is("INSERT") || (first.Is("CREATE") && cur.Any(x => x.Is("VIEW")))) && !cur.Any(x => x.Is("SELECT") || x.Is("VALUES"))) || prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT"))) return true;
-        if ((t.Is("EXEC") || t.Is("EXECUTE")) && first.Is("INSERT")) return true;
-        if (first.Is("WITH") && prev.Is(")") && (t.Is("SELECT") || t.Is("INSERT") || t.Is("UPDATE") || t.Is("DELETE"))) return true;
-        if (t.Is("SET") && first.Is("UPDATE") && !cur.Any(x => x.Is("SET"))) return true;
+        if (t.Is("SELECT") && (prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT"))) return true;
         if ((t.Is("DELETE") || t.Is("UPDATE")) && prev.Is("ON")) return true;
+        if (top.Count == 0) return false;
+        int m = top[0].Is("WITH") ? top.FindIndex(1, x => x.Is("SELECT") || x.Is("INSERT") || x.Is("UPDATE") || x.Is("DELETE")) : 0;
+        if (m < 0) return prev.Is(")") && (t.Is("SELECT") || t.Is("INSERT") || t.Is("UPDATE") || t.Is("DELETE"));
+        var first = top[m]; var rest = top.Skip(m + 1);
+        if ((t.Is("SELECT") || t.Is("EXEC") || t.Is("EXECUTE")) && first.Is("INSERT")) return !rest.Any(x => x.Is("SELECT") || x.Is("VALUES") || x.Is("EXEC") || x.Is("EXECUTE"));
+        if (t.Is("SELECT") && first.Is("CREATE") && rest.Any(x => x.Is("VIEW"))) return !rest.Any(x => x.Is("SELECT"));
+        if (t.Is("SET") && first.Is("UPDATE")) return !rest.Any(x => x.Is("SET"));
         return false;
     }
 
