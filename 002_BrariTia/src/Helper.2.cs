@@ -1,11 +1,6 @@
-using ESC_POS_USB_NET;
-using ESC_POS_USB_NET.Printer;
 using Exceptionless;
-using FontSize;
 using BrariTia;
-using BrariTia.callhandlers;
 using BrariTia.Model;
-using BrariTia.Models.Orders;
 using BrariTia.myClass;
 using System;
 using System.Collections.Generic;
@@ -23,7 +18,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static BrariTia.Model.CallerFlow;
 using static System.Runtime.CompilerServices.RuntimeHelpers;
 
 namespace BrariTia
@@ -944,7 +938,7 @@ namespace BrariTia
         }
 
 #region Log
-        internal static void saveLog(string log, TypeExceptionless type, Exception exception = null)
+        internal static void saveLog(string log, TypeExceptionless type = TypeExceptionless.EXCEPTION, Exception exception = null)
         {
             // Debug and warning entries go only to the local file, and only when debug logging is
             // on; they are never sent.

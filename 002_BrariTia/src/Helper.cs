@@ -44,7 +44,7 @@ namespace BrariTia
         /// <summary>
         /// Fire-and-forget async operation with unified exception handling
         /// </summary>
-        internal static async void SafeExecuteAsync(Func<Task> action, string methodName)
+        internal static async Task SafeExecuteAsync(Func<Task> action, string methodName)
         {
             try
             {

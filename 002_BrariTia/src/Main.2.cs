@@ -17,19 +17,10 @@ using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
 using System.Management;
 using Newtonsoft.Json;
-using static BrariTia.Model.GetApisInfoSecretary;
-using CircularProgressBar;
-using POS_PC;
-using BrariTia.myClass.ServerMemory;
 using SocketIOClient;
 using System.Security.AccessControl;
 using System.Security.Principal;
 using static BrariTia.myClass.FilesHelper;
-using DriverVersion;
-using znet;
-using SSP1126.PcPos;
-using KICCPcPos;
-using User = BrariTia.myClass.User;
 
 namespace BrariTia
 {

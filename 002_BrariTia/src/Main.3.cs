@@ -1,18 +1,8 @@
-using ChatBoxAnimation;
-using ChatBoxAnimation.MesgBox;
-using Exceptionless.Models;
-using GORM;
-using BrariTia.BaseFrom;
 using BrariTia.Model;
 using BrariTia.myClass;
-using BrariTia.SettingDialog;
-using BrariTia.UC;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using POS_PC;
-using pec.pcpos;
 using SocketIOClient;
-using SSP1126.PcPos;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -25,9 +15,7 @@ using System.Net.Http.Headers;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using static BrariTia.myClass.CommunicateWithCard;
 using Color = System.Drawing.Color;
-using PosConfig = POS_PC.PosConfig;
 using GlobalString = brarifen.GlobalString;
 
 namespace BrariTia

@@ -1,7 +1,5 @@
-using CallerId;
 using Microsoft.Win32;
 using brarifen;
-using BrariTia.Forms;
 using BrariTia.myClass;
 using BrariTia.Model;
 using Newtonsoft.Json;

@@ -1,16 +1,7 @@
-using CircularProgressBar;
-using FastReport;
-using FastReport.Export.Image;
-using MessagingToolkit.Barcode;
-using MessagingToolkit.Barcode.Provider.QRCode;
-using Microsoft.Owin.Hosting;
 using BrariTia.Model;
 using BrariTia.myClass;
-using BrariTia.myClass.KeyboardSimulator;
 using brarifen;
 using Newtonsoft.Json;
-using pec.pcpos;
-using POS_PC;
 using SocketIOClient;
 using System;
 using System.Collections.Concurrent;
@@ -31,17 +22,11 @@ using System.Threading.Tasks;
 using System.Timers;
 using System.Web;
 using System.Windows.Forms;
-using static BrariTia.myClass.GalvolinDeviceHandler;
-using static BrariTia.myClass.OrderVsFaktorPrint;
-using static BrariTia.myClass.PostalCode;
-using static BrariTia.myClass.PrintManager;
-using static BrariTia.myClass.ScheduleTurn;
 using static System.Windows.Forms.DataFormats;
 using Action = System.Action;
 using DrawingImage = System.Drawing.Image;
 using Font = System.Drawing.Font;
 using Timer = System.Timers.Timer;
-using WinFormAnimation;
 using static BrariTia.Main;
 namespace BrariTia
 {
@@ -566,73 +551,6 @@ namespace BrariTia
                 }
             });
         }
-        private void dgv_PFSAllPos_CellContentClick(object sender, DataGridViewCellEventArgs e)
-        {
-            if (e.RowIndex < 0) return;
-
-            if (dgv_PFSAllPos.Columns[e.ColumnIndex].Name == "dfvt_pos_test")
-            {
-                // Row Tag must be a boxed int terminal id, as set in UpdatePosTerminalGrid.
-                int terminalId = (int)dgv_PFSAllPos.Rows[e.RowIndex].Tag;
-                var terminal = Program.localServer.FindTerminalById(terminalId);
-
-                if (terminal == null)
-                {
-                    MessageBox.Show(GlobalString.pos_terminal_not_found, GlobalString.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return;
-                }
-
-                var driver = Program.localServer.GetPosDriverByPspName(terminal.psp_name);
-                if (driver == null)
-                {
-                    MessageBox.Show(GlobalString.pos_terminal_not_found, GlobalString.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return;
-                }
-
-                // Get new IP and Port from DataGridView
-                string newIp = dgv_PFSAllPos.Rows[e.RowIndex].Cells["dfvt_pos_ip"].Value?.ToString() ?? "";
-                int newPort = 0;
-                // A port that is blank or does not parse becomes 0 and is saved as 0.
-                int.TryParse(dgv_PFSAllPos.Rows[e.RowIndex].Cells["dfvt_pos_port"].Value?.ToString(), out newPort);
-
-                // Update terminal settings
-                terminal.ip_address = newIp;
-                terminal.port = newPort;
-
-                // Save to settings file
-                Helper.SafeExecuteAsync(() => Helper.SaveInternalSettingsAsync(Program.RnadSetting), "SavePosTerminalSettings");
-
-                // Update DataGridView
-                dgv_PFSAllPos.Rows[e.RowIndex].Cells["dfvt_pos_test"].Value = GlobalString.pos_testing;
-                dgv_PFSAllPos.Enabled = false;
-
-                // The grid stays disabled until the whole sequence finishes. If one step throws,
-                // the remaining reads are skipped, the error is logged, and the grid is still
-                // re-enabled.
-                Helper.SafeExecuteAsync(async () =>
-                {
-                    try
-                    {
-                        await driver.TestConnectionAsync(terminal.ip_address, terminal.port);
-                        await driver.ReadTopAsync();
-                        await driver.ReadEndBalanceAsync();
-                        await driver.ReadLastDigitsAsync();
-                        await driver.ReadLastTransactionAsync();
-                    }
-                    catch (Exception ex)
-                    {
-                        Helper.saveLog("Error during POS test: " + ex.Message, TypeExceptionless.EXCEPTION, ex);
-                    }
-
-                    this.InvokeIfRequired(() =>
-                    {
-                        dgv_PFSAllPos.Rows[e.RowIndex].Cells["dfvt_pos_test"].Value = GlobalString.pos_test_button;
-                        dgv_PFSAllPos.Enabled = true;
-                    });
-                }, "dgv_PFSAllPos_CellContentClick");
-            }
-        }
-
         private void cb_showPriceInToman_CheckedChanged(object sender, EventArgs e)
         {
             // Toman and Rial are kept mutually exclusive. Checking one unchecks the other, and the

@@ -1,8 +1,4 @@
 using Exceptionless;
-using FastReport;
-using BrariTia.controller;
-using BrariTia.Controls;
-using BrariTia.Library;
 using BrariTia.myClass;
 using brarifen;
 using brarifen.Properties;

@@ -1,8 +1,6 @@
 using BrariTia.Model;
 using BrariTia.myClass;
 using brarifen;
-using pec.Helper;
-using POS_PC;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

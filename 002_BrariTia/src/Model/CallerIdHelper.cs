@@ -1,6 +1,3 @@
-using BrariTia.Classes;
-using BrariTia.Service;
-using BrariTia.Service.Local;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using SocketIOClient;

@@ -1,4 +1,3 @@
-using BrariTia.Classes;
 using System.Drawing;
 
 namespace BrariTia.Model

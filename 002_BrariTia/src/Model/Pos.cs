@@ -25,6 +25,9 @@ namespace BrariTia.Model
         /// </summary>
         [Newtonsoft.Json.JsonIgnore]
         public bool is_initialized { get; set; }
+
+        /// <summary>The card-reader driver of this terminal's psp (null when there is none).</summary>
+        public myClass.POS.AllPosInterFace GetPspDriver() => Program.localServer.GetPosDriverByPspName(psp_name);
     }
 
     /// <summary>

@@ -68,6 +68,18 @@ namespace brarifen {
             }
         }
         
+        internal static string do_you_want_to_delete_offline_order {
+            get {
+                return ResourceManager.GetString("do_you_want_to_delete_offline_order", resourceCulture);
+            }
+        }
+        
+        internal static string are_you_want_to_retry_this_offline_order {
+            get {
+                return ResourceManager.GetString("are_you_want_to_retry_this_offline_order", resourceCulture);
+            }
+        }
+        
         /// <summary>
         ///   Looks up a localized string similar to Internet access and display information on the network..
         /// </summary>
@@ -725,7 +737,7 @@ namespace brarifen {
         /// <summary>
         ///   Looks up a localized string similar to Radar server.
         /// </summary>
-        internal static string dns_name_rnad {
+        internal static string dns_name_telnetec {
             get {
                 return ResourceManager.GetString("dns_name_rnad", resourceCulture);
             }
@@ -2772,7 +2784,7 @@ namespace brarifen {
         /// <summary>
         ///   Looks up a localized string similar to If it does not exist, it will return to the default network..
         /// </summary>
-        internal static string tooltip_mi_btn_check_rnad {
+        internal static string tooltip_mi_btn_check_telnetec {
             get {
                 return ResourceManager.GetString("tooltip_mi_btn_check_rnad", resourceCulture);
             }

@@ -414,7 +414,7 @@ namespace BrariTia.myClass
                 var options = new SocketIOOptions
                 {
                     Transport = SocketIOClient.Transport.TransportProtocol.WebSocket,
-                    EIO = global::SocketIO.Core.EngineIO.V4,
+                    EIO = 4,
                     Reconnection = false,
                     ConnectionTimeout = TimeSpan.FromMilliseconds(DEFAULT_CONNECT_TIMEOUT_MS)
                 };

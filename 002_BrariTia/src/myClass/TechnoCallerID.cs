@@ -529,7 +529,7 @@ namespace BrariTia.myClass
                         // The constructor argument is a short, so it is capped at 32767 seconds
                         // (about 9 h 6 min). The object initializer runs after the constructor and
                         // sets the full int value, so the stored duration is never capped.
-                        var callerIdLog = new CallerIdLogEntry(deviceIndex, lineIndex, CallerIdEventType.HookOn, phoneNumber, duration_seconds: (short)Math.Min(calculatedDuration, short.MaxValue))
+                        var callerIdLog = new CallerIdLogEntry(deviceIndex, lineIndex, CallerIdEventType.HookOn, phoneNumber, duration: (short)Math.Min(calculatedDuration, short.MaxValue))
                         {
                             log_type = CallLogType.Successful,
                             duration_seconds = calculatedDuration,
@@ -755,7 +755,7 @@ namespace BrariTia.myClass
                 // seen before still gets a cache entry.
                 UpdateCallerIdStatus(deviceIndex, lineIndex, "NOT_ANSWER");
 
-                var callerIdLog = new CallerIdLogEntry(deviceIndex, lineIndex, CallerIdEventType.MissedCall, phone, count_ring: missedCallValue > 0 ? missedCallValue : (short?)null)
+                var callerIdLog = new CallerIdLogEntry(deviceIndex, lineIndex, CallerIdEventType.MissedCall, phone, ringCount: missedCallValue > 0 ? missedCallValue : (short?)null)
                 {
                     log_type = CallLogType.Missed,
                     source = CallerIdSource.TechnoCaller

@@ -7,6 +7,7 @@ namespace BrariTia.myClass
         LOG,
         FEATURE,
         EXCEPTION,
-        WARNING
+        WARNING,
+        DEBUG
     }
 }

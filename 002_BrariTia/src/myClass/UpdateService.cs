@@ -1,8 +1,4 @@
-using CircularProgressBar;
 using BrariTia;
-using BrariTia.Repositories;
-using BrariTia.Repository;
-using BrariTia.DataQuery;
 using Exceptionless;
 using System;
 using System.Diagnostics;
