@@ -1,6 +1,5 @@
 namespace PrintEtiket.Bravirio
 {
-    using DateTimeSelector;
     using DevExpress.XtraEditors;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraSplashScreen;
@@ -8,7 +7,6 @@ namespace PrintEtiket.Bravirio
     using FastReport.Data;
     using FastReport.Export;
     using FastReport.Export.Image;
-    using FastReport.Export.Pdf;
     using FastReport.Utils;
     using Atp.Excel;
     using System;
@@ -30,7 +28,6 @@ namespace PrintEtiket.Bravirio
     using Dapper;
     using DevExpress.XtraBars;
     using DevExpress.XtraBars.Alerter;
-    using PrintEtiket.Properties;
     using PrintEtiket.Library;
     using DevExpress.XtraGrid.Columns;
 

@@ -46,7 +46,10 @@ public class MyEnums
         [Description("سپیدار")]
         Sepidar,
         [Description("هوشمند نوین")]
-        HoshmandNovin
+        HoshmandNovin,
+        FarshSoltavan,
+        FarshRalleZo,
+        FarshGartaRio
 
     }
 }

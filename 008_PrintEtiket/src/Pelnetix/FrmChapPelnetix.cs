@@ -1,6 +1,5 @@
 using Dapper;
 using DevExpress.XtraSplashScreen;
-using PrintEtiket.Exceptions;
 using PrintEtiket.Pelnetix;
 using PrintEtiket.Model;
 using PrintEtiket.Model.Pelnetix;

@@ -12,6 +12,8 @@ namespace PrintEtiket.Model.Bravirio
             Anbar = 0,
             Resid = 1,
             Havale = 2,
+            ResidHavale = 3,
+            HavaleAnbar = 4,
         }
     }
 }

@@ -1,4 +1,3 @@
-using PrintEtiket.Repository.Sqlite;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using Dapper;

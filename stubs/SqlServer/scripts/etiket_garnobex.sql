@@ -1,0 +1,10 @@
+-- Stand-in for the Garnobex carpet database that PrintEtiket's FrmChapGarnobex reads (a few
+-- rows): carpet barcodes, printed or not, and their quality (SKU) rows.
+CREATE TABLE Tbl_FarshBarcode (Fk_DocId int, Fld_Barcode nvarchar(50), Fld_Serial int, Fld_Date nvarchar(10), Fld_SaveTime datetime, Fk_SizeCode nvarchar(10), Fk_CaliteCode nvarchar(10), Fk_ColorCode nvarchar(10), Fk_CrilCode nvarchar(10), Fk_Design nvarchar(20), Fk_Sal nvarchar(4), Fk_Degree nvarchar(5), Fk_OrderNo nvarchar(20), Fld_Controller nvarchar(50), Fld_Tool float, Fld_Arz float, Fld_State tinyint, Fld_CodeIrad nvarchar(20), Fld_Lottory nvarchar(20), PrintCount int, Fld_CaliteName nvarchar(50), Fld_ColorName nvarchar(50), IsPrinted bit, ImagePath nvarchar(200));
+INSERT INTO Tbl_FarshBarcode VALUES
+ (1, N'7001000001', 1, N'1403/01/10', '2024-03-29 10:00:00', N'S6', N'C1', N'R', N'K1', N'D100', N'1403', N'1', N'O1', N'کنترلر', 3, 2, 1, N'', N'', 0, N'۱۰۰۰ شانه', N'لاکی', 0, N''),
+ (1, N'7001000002', 2, N'1403/01/10', '2024-03-29 10:05:00', N'S6', N'C1', N'B', N'K1', N'D101', N'1403', N'1', N'O1', N'کنترلر', 3, 2, 1, N'', N'', 0, N'۱۰۰۰ شانه', N'سرمه ای', 0, N''),
+ (1, N'7001000003', 3, N'1403/01/09', '2024-03-28 09:00:00', N'S6', N'C1', N'R', N'K1', N'D100', N'1403', N'1', N'O1', N'کنترلر', 3, 2, 1, N'', N'', 1, N'۱۰۰۰ شانه', N'لاکی', 1, N'');
+
+CREATE TABLE Tbl_CaliteSKU (Fld_Id int, Fld_SKUCode nvarchar(20), Fld_CaliteCode nvarchar(10), Fld_TarakomShaneh nvarchar(10), Fld_TarakomPood nvarchar(10), Fld_TarakomGereh nvarchar(10), Fld_ToolPorz1 nvarchar(10), Fld_ToolPorz2 nvarchar(10), Fld_JensNakhPood nvarchar(50), Fld_JensNakhKhab nvarchar(50), Fld_JensNakhPoodEnglish nvarchar(50), Fld_JensNakhKhabEnglish nvarchar(50), Fld_JensNakhTar nvarchar(50), Fld_JensNakhTarEnglish nvarchar(50), Fld_ShomareGovahi nvarchar(20), Fld_TarikhGovahi nvarchar(10));
+INSERT INTO Tbl_CaliteSKU VALUES (1, N'SKU-C1', N'C1', N'1000', N'12', N'3000', N'8', N'9', N'اکریلیک', N'پلی استر', N'Acrylic', N'Polyester', N'جوت', N'Jute', N'G-11', N'1402/12/01');
