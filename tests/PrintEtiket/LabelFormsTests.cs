@@ -168,7 +168,7 @@ namespace Enterprise.Tests.PrintEtiket
             }
         }
 
-        [Fact(Skip = "DevExpress stand-in: RadioGroup finds SelectedIndex by item value, and the form's two items both have the value null, so the Ahar mode (index 1) cannot be chosen")]
+        [Fact]
         public void BraneliaLoadsAharSetsAndPrintsOneLabelPerUnit()
         {
             fx.UseDatabase("Branelia");
