@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using alrato.DeskTop.eFactor.BaseForm;
 using alrato.DeskTop.Global;
-using alrato.DeskTop.Windows.Financial;
 using alrato.Global;
 
 namespace alrato.DeskTop.eFactor

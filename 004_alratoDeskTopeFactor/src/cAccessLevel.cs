@@ -20,6 +20,6 @@ public class cAccessLevel : clDataModule
   /// </summary>
   public void SaveData()
   {
-    CallStoreProcedure();
+    CallStoreProcedure(null);
   }
 }

@@ -34,7 +34,7 @@ namespace alrato.DeskTop.eFactor
         /// is given. TypeCall chooses the operation in the procedure. iDateLastOp is passed with
         /// the header so that the procedure can compare it with the stored last-operation time.
         /// </summary>
-        public void UpdateData(byte _iTypeCall, object _Sn, long _iDateLastOp, DataTable dtXml)
+        public void UpdateData(byte _iTypeCall, object _Sn, long _iDateLastOp, DataTable dtXml = null)
         {
             ActiveProcedure = "FactorUpdate";
             SetParam("@TypeCall", _iTypeCall);

@@ -33,6 +33,10 @@ namespace alrato.DeskTop.eFactor
             // legal decrease and the fractional part, plus tax, the legal increase, odam and olam.
             dr["NetPrice"] = (decimal)dr["TotalPrice"] - (decimal)dr["LegalDec"] - (decimal)dr["FractPrice"] + (decimal)dr["Tax"] + (decimal)dr["LegalInc"] + (decimal)dr["odam"] + (decimal)dr["olam"];
         }
+        // The shared UI functions of alrato.DeskTop.Global, called through this class's name.
+        public static void ExportToExcel(DevExpress.XtraGrid.Views.Grid.GridView view) => alrato.DeskTop.Global.cFunctions.ExportToExcel(view);
+        public static int ChecksDate(object sender, string sDate, byte iType, int iDateMin = 0, int iDateMax = 0) => alrato.DeskTop.Global.cFunctions.ChecksDate(sender, sDate, iType, iDateMin, iDateMax);
+        public static void SetRangeDate(byte iTypeRange, byte iIndex, short iYear, TextEdit EditDateMin, TextEdit EditDateMax) => alrato.DeskTop.Global.cFunctions.SetRangeDate(iTypeRange, iIndex, iYear, EditDateMin, EditDateMax);
         public static void SaveInSettingIni(string Section, string Key, string Value)
         {
             // The Files folder is created on demand, so the ini write below always has a directory
@@ -88,7 +92,7 @@ namespace alrato.DeskTop.eFactor
 
             if (alrato.Global.cVariable.iTypeSDK == 0)
             {
-                var resu = alrato.Global.SdkNoCSR.cFunctions.Init();
+                (byte bNumberError, string cErrorMessage, string cErrorHelp) resu = alrato.Global.SdkNoCSR.cFunctions.Init();
                 iError = resu.bNumberError;
                 cErrorMessage = resu.cErrorMessage;
                 cErrorHelp = resu.cErrorHelp;
@@ -107,7 +111,7 @@ namespace alrato.DeskTop.eFactor
             SplashScreenManager.Default.SetWaitFormDescription("دریافت اطلاعات از سرور عمومی");
             if (alrato.Global.cVariable.iTypeSDK == 0)
             {
-                var resu = alrato.Global.SdkNoCSR.cFunctions.GetServerInformation();
+                (byte bNumberError, string cErrorMessage, string cErrorHelp) resu = alrato.Global.SdkNoCSR.cFunctions.GetServerInformation();
                 iError = resu.bNumberError;
                 cErrorMessage = resu.cErrorMessage;
                 cErrorHelp = resu.cErrorHelp;
@@ -127,7 +131,7 @@ namespace alrato.DeskTop.eFactor
 
             if (alrato.Global.cVariable.iTypeSDK == 0)
             {
-                var resu = alrato.Global.SdkNoCSR.cFunctions.GetToken();
+                (byte bNumberError, string cErrorMessage, string cErrorHelp) resu = alrato.Global.SdkNoCSR.cFunctions.GetToken();
                 iError = resu.bNumberError;
                 cErrorMessage = resu.cErrorMessage;
                 cErrorHelp = resu.cErrorHelp;

@@ -27,7 +27,7 @@ public class cSaveTaxIDLocal : clDataModule
   {
     ActiveProcedure = "CompanyGetLocalDBTable";
 
-    CallStoreProcedure();
+    CallStoreProcedure(null);
 
     return dicCurrData["LocalDBTable"].ToString().Trim();
   }
@@ -39,7 +39,7 @@ public class cSaveTaxIDLocal : clDataModule
     // Call type 4 selects the update of the local table name only.
     SetParam("@TypeCall", 4);
     SetParam("@LocalDBTable", Tbl);
-    CallStoreProcedure();
+    CallStoreProcedure(null);
 
   }
 }

@@ -30,4 +30,13 @@ public static class cVariable
   /// </summary>
   public static bool bReladCustomer = false;
   public static bool bReladGood = false;
+
+  // Session values kept in alrato.Global.cVariable, read by the forms through this class's name.
+  public static byte iBitUser => alrato.Global.cVariable.iBitUser;
+  public static byte iTypeNumbering => alrato.Global.cVariable.iTypeNumbering;
+  public static byte iTypeDefaultRange => alrato.Global.cVariable.iTypeDefaultRange;
+  public static byte iCurrSeason => alrato.Global.cVariable.iCurrSeason;
+  public static byte iCurrMonth => alrato.Global.cVariable.iCurrMonth;
+  public static System.Text.StringBuilder sDateNow => alrato.Global.cVariable.sDateNow;
+  public static alrato.Global.dsGlobal dsGlobal => alrato.Global.cVariable.dsGlobal;
 }

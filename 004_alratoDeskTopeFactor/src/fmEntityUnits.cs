@@ -13,7 +13,7 @@ namespace alrato.DeskTop.eFactor
     using System.Data;
     using System.Runtime.Serialization;
     using System.Data.Common;
-    using Microsoft.Data.SqlClient;
+    using System.Data.SqlClient;
     using System.Collections.Generic;
     using System.Linq;
     using DevExpress.XtraGrid.Columns;
@@ -65,7 +65,7 @@ namespace alrato.DeskTop.eFactor
 
         private void btnDel_Click(object sender, EventArgs e)
         {
-            if (cDevMessageBox.Show(3, 0, "آیا رکورد جاری حذف شود", string.Empty, string.Empty, true) == DialogResult.Cancel) return;
+            if (cDevMessageBox.Show(3, 0, "آیا رکورد جاری حذف شود", string.Empty, string.Empty, true) != DialogResult.Yes) return;
             // Operation 3 deletes. Sn is narrowed to Int16, so a value beyond 32767 makes Convert
             // throw.
             obData.UpdateData(3, Convert.ToInt16(((DataRowView)bs.Current)["Sn"].ToString()), 0, string.Empty);

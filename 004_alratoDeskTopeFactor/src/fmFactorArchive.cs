@@ -3,7 +3,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using alrato.Global.SdkNoCSR.UI;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -96,7 +96,7 @@ namespace alrato.DeskTop.eFactor
                 if (alrato.DeskTop.Global.cFunctions.ChecksDate(EditDate, EditDate.Text, 1, 0, 0) != 0)
                     return;
             }
-            if (cDevMessageBox.Show((byte)3, 0, "آیا اطلاعات ذخیره شود", string.Empty, string.Empty, true) == DialogResult.Cancel)
+            if (cDevMessageBox.Show((byte)3, 0, "آیا اطلاعات ذخیره شود", string.Empty, string.Empty, true) != DialogResult.Yes)
                 return;
             // Only rows with a nonzero iStatus reach the save call, so unchanged lines are never
             // resent. Rows marked 3 are included so the save can delete them.

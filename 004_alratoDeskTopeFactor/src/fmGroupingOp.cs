@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using alrato.DeskTop.Global;
 using alrato.Global;
-using alrato.DeskTop.WindowsControls.FormsValue;
 using alrato.DeskTop.eFactor.BaseForm;
 
 namespace alrato.DeskTop.eFactor
@@ -127,7 +126,7 @@ namespace alrato.DeskTop.eFactor
         private void btnRun_Click(object sender, EventArgs e)
         {
             if (cDevMessageBox.Show(3, 0, " ایا برای انجام  \" " +DBTypeOp.Text + " \"  لیست بالا مطمئن هستید ", string.Empty, string.Empty, true)
-                == DialogResult.Cancel)
+                != DialogResult.Yes)
                 return;
 
             // The row count is fixed before the loop, so each pass handles one listed invoice in

@@ -96,7 +96,7 @@ namespace alrato.DeskTop.eFactor.BaseForm
                     // Columns typed as string keep their raw text, because the numeric format does
                     // not apply to strings.
                     if (e.Column.ColumnType.Name != typeof(string).Name)
-                        e.DisplayText = ((string.Format("{0:n9}", e.Value).TrimEnd('0').EndsWith('.')) ? string.Format("{0:n0}", e.Value).TrimEnd('.') : string.Format("{0:n9}", e.Value).TrimEnd('0')).Replace(".", "/").Replace("-", "(") + (e.Value.ToString().Contains("-") ? ")" : string.Empty);
+                        e.DisplayText = ((string.Format("{0:n9}", e.Value).TrimEnd('0').EndsWith(".")) ? string.Format("{0:n0}", e.Value).TrimEnd('.') : string.Format("{0:n9}", e.Value).TrimEnd('0')).Replace(".", "/").Replace("-", "(") + (e.Value.ToString().Contains("-") ? ")" : string.Empty);
                     else
                         e.DisplayText = e.Value.ToString();
                     break;
@@ -115,7 +115,7 @@ namespace alrato.DeskTop.eFactor.BaseForm
             if (e.Column.DisplayFormat.FormatString != "Number") return;
             if (e.Info.Value == null) return;
             // Same number format as the cells, so footer totals match the rows above them.
-            e.Info.DisplayText = ((string.Format("{0:n9}", e.Info.Value).TrimEnd('0').EndsWith('.')) ? string.Format("{0:n0}", e.Info.Value).TrimEnd('.') : string.Format("{0:n9}", e.Info.Value).TrimEnd('0')).Replace(".", "/").Replace("-", "(") + (e.Info.Value.ToString().Contains("-") ? ")" : string.Empty);
+            e.Info.DisplayText = ((string.Format("{0:n9}", e.Info.Value).TrimEnd('0').EndsWith(".")) ? string.Format("{0:n0}", e.Info.Value).TrimEnd('.') : string.Format("{0:n9}", e.Info.Value).TrimEnd('0')).Replace(".", "/").Replace("-", "(") + (e.Info.Value.ToString().Contains("-") ? ")" : string.Empty);
         }
 
         protected void FormSetFont(DevExpress.XtraEditors.XtraForm fm)
