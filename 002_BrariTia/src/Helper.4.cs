@@ -195,14 +195,14 @@ namespace BrariTia
             type_address = order.type_address,
         };
 
-        /// <summary>Adds an order the backend registered to the registered-orders file.</summary>
+        /// <summary>
+        /// Adds an order the backend registered to Main.offlineOrderRegistered (what the panel's
+        /// get-data asks for) and writes that list to its file, as the grid's delete buttons do.
+        /// </summary>
         internal static async Task fillOfflneOrderRegisterAsync(OfflineOrderGrid offlineOrder)
         {
-            string path = Path.Combine(Program.pathFile, Program.cachePath, Program.jsonOfflineOrdersRegisteredPath);
-            var registered = DeserializeFromJson<ConcurrentDictionary<string, OfflineOrderGrid>>(FilesHelper.ReadEncryptedFile(path))
-                ?? new ConcurrentDictionary<string, OfflineOrderGrid>();
-            registered[offlineOrder.offline_order_id.ToString()] = offlineOrder;
-            await FilesHelper.WriteEncryptedFileAsync(path, SerializeToJson(registered));
+            Main.offlineOrderRegistered[offlineOrder.offline_order_id.ToString()] = offlineOrder;
+            await FilesHelper.WriteEncryptedFileAsync(Path.Combine(Program.pathFile, Program.cachePath, Program.jsonOfflineOrdersRegisteredPath), SerializeToJson(Main.offlineOrderRegistered));
         }
 
         /// <summary>

@@ -95,6 +95,25 @@ namespace BrariTia
             selectDataForPrinterVersion();
             Microsoft.Win32.SystemEvents.DisplaySettingsChanged += OnDisplaySettingsChanged;
             initForm();
+            Load += (s, e) => connectSocket();
+        }
+
+        /// <summary>
+        /// The link to the shop's panel (socket.io at base_url), made once Main opens after login;
+        /// each connection sends init_printer and registers the handlers again on its new socket.
+        /// </summary>
+        private void connectSocket()
+        {
+            if (Program.RnadSetting.is_offline) { OnOffline(); return; }
+            var manager = new SocketManager(Program.RnadSetting.base_url);
+            manager.StateChanged += SocketManager_StateChanged;
+            manager.Connected += SocketManager_Connected;
+            manager.Disconnected += SocketManager_Disconnected;
+            manager.Reconnecting += SocketManager_Reconnecting;
+            manager.Error += SocketManager_Error;
+            _socketManager = manager;
+            ShowProgress();
+            Helper.SafeExecuteAsync(() => manager.ConnectAsync(), "connectSocket");
         }
 
         #region Caller-ID device (USB) functions
@@ -162,7 +181,14 @@ namespace BrariTia
         }
 
         private void SocketManager_StateChanged(object sender, SocketStateChangedEventArgs e) { }
-        private void SocketManager_Connected(object sender, EventArgs e) => onInitUserInfo();
+        private void SocketManager_Connected(object sender, EventArgs e)
+        {
+            onInitUserInfo();
+            socketOnInitial();
+            CancelInitTimeout();
+            _initTimeoutTimer = new System.Threading.Timer(_ => OnTimeOut(), null, INIT_TIMEOUT_MS, System.Threading.Timeout.Infinite);
+            sendInitInfo();
+        }
         private void SocketManager_Disconnected(object sender, string reason) => OnDisconnected();
         private void SocketManager_Reconnecting(object sender, int attempt) => onReconnecting();
         private void SocketManager_Error(object sender, SocketErrorEventArgs e) => OnError();

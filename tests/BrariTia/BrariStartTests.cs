@@ -69,6 +69,7 @@ namespace Enterprise.Tests.BrariTia
         public void PrintOptionAndPortChangedInMainSurviveRestart()
         {
             Program.RnadSetting.token = "token";
+            Program.RnadSetting.is_offline = true; // no link to the panel: this token is no session of it
             Program.RnadSetting.name = "Sara";
             Program.userInfo = Program.getLoginUserInfo();
             string port = BrariBackendFixture.FreePort().ToString();
@@ -118,16 +119,16 @@ namespace Enterprise.Tests.BrariTia
             return 0;
         });
 
-        private static T WaitForForm<T>(Form notThis) where T : Form
+        internal static T WaitForForm<T>(Form notThis) where T : Form
         {
             T form = null;
             WaitUntil(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f != notThis && f.IsHandleCreated && f.Visible)) != null);
             return form;
         }
 
-        private static void WaitUntil(Func<bool> condition)
+        internal static void WaitUntil(Func<bool> condition, int seconds = 30)
         {
-            var until = DateTime.Now.AddSeconds(30);
+            var until = DateTime.Now.AddSeconds(seconds);
             while (!condition())
             {
                 Assert.True(DateTime.Now < until, "timed out");
@@ -135,9 +136,9 @@ namespace Enterprise.Tests.BrariTia
             }
         }
 
-        private static R OnUi<R>(Control control, Func<R> f) => (R)control.Invoke(f);
+        internal static R OnUi<R>(Control control, Func<R> f) => (R)control.Invoke(f);
 
-        private static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
+        internal static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
 
         private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
@@ -148,7 +149,7 @@ namespace Enterprise.Tests.BrariTia
         /// first thread that made one (another test's, maybe), so this thread's awaits are given
         /// a context that posts to a control of its own.
         /// </summary>
-        private static class UiThread
+        internal static class UiThread
         {
             private static readonly BlockingCollection<Action> Queue = new BlockingCollection<Action>();
 

@@ -11,12 +11,17 @@ namespace BrariTia.myClass
     /// </summary>
     public static class LanScanner
     {
+        /// <summary>
+        /// Mono's Ping waits for the answer on a thread (and, given text, first looks the name up on
+        /// the caller's): each ping gets a thread of its own, so a sweep leaves the thread pool to the
+        /// socket link and the local server.
+        /// </summary>
         public static async Task<bool> IsHostAliveAsync(string ip, int timeoutMs)
         {
             try
             {
                 using (var ping = new Ping())
-                    return (await ping.SendPingAsync(ip, timeoutMs)).Status == IPStatus.Success;
+                    return (await Task.Factory.StartNew(() => ping.Send(System.Net.IPAddress.Parse(ip), timeoutMs), TaskCreationOptions.LongRunning)).Status == IPStatus.Success;
             }
             catch { return false; }
         }
