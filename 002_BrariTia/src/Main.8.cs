@@ -104,7 +104,7 @@ namespace BrariTia
 
             // The row Tag is read here on the UI thread before work moves to the background, where
             // grid access would be cross-thread.
-            var terminal = (Model.PosTerminal)dgv_PFSAllPos.Rows[e.RowIndex].Tag;
+            var terminal = Program.localServer.FindTerminalById((int)dgv_PFSAllPos.Rows[e.RowIndex].Tag);
             var driver = terminal.GetPspDriver();
 
             Task.Run(async () =>

@@ -9,6 +9,7 @@
 //   POST /api/test/orders         body: an order (the panel's shape, with id); it waits for print
 //                                 and goes out as order_not_printer on the next auto-print check
 //   GET  /api/test/orders         the orders and whether a printer reported them printed
+//   GET  /api/test/pos_transactions  the card payments printers reported (pos_terminal_transaction)
 // Sessions (tokens) are kept in <tmp>/brari-backend-<port>-sessions.json, so a restart keeps them.
 'use strict';
 const http = require('http');
@@ -24,6 +25,7 @@ const os = require('os');
 const sessionsFile = path.join(os.tmpdir(), `brari-backend-${port}-sessions.json`);
 const tokens = new Map(fs.existsSync(sessionsFile) ? Object.entries(JSON.parse(fs.readFileSync(sessionsFile, 'utf8'))) : []); // access token -> user
 const orders = new Map(); // order id -> { order, printed }
+const posTransactions = [];
 let nextId = 1000;
 
 function readBody(req) {
@@ -120,6 +122,7 @@ async function testApi(req, res) {
     return send(res, 200, { status: true, id: body.id });
   }
   if (req.url === '/api/test/orders') return send(res, 200, [...orders.values()]);
+  if (req.url === '/api/test/pos_transactions') return send(res, 200, posTransactions);
   send(res, 404, { status: false, message: 'Not found' });
 }
 
@@ -195,6 +198,7 @@ io.on('connection', (socket) => {
 
   on('pos_terminal_transaction', (req) => {
     if (!requireUser('res_pos_terminal_transaction')) return;
+    posTransactions.push(req);
     socket.emit('res_pos_terminal_transaction', { status: true, transaction_id: nextId++ });
   });
 

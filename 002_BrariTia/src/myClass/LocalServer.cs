@@ -22,7 +22,11 @@ namespace BrariTia.myClass
         public LocalServerInfo localServerInfo = new LocalServerInfo { callerIdInfos = new Dictionary<string, CallerId>(), ordersInfo = new Dictionary<string, object>() };
 
         /// <summary>The card-reader driver for each psp_name (case-insensitive).</summary>
-        internal readonly Dictionary<string, Func<AllPosInterFace>> posDrivers = new Dictionary<string, Func<AllPosInterFace>>(StringComparer.OrdinalIgnoreCase);
+        internal readonly Dictionary<string, Func<AllPosInterFace>> posDrivers = new Dictionary<string, Func<AllPosInterFace>>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "IRAN_KISH", () => new IranKish() }, { "PARSIAN", () => new Parsian() }, { "AP", () => new AP() },
+            { "BEH_PARDAKHTE_MELLAT", () => new BehPardakhteMellat() }, { "SEP", () => new Sep() }, { "NOVIN", () => new Novin() },
+        };
 
         private HttpListener _listener;
         private List<PosTerminal> _terminals = new List<PosTerminal>();
