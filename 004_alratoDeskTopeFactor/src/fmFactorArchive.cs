@@ -106,7 +106,7 @@ namespace alrato.DeskTop.eFactor
             if (cFunctions.NotAllowUser(100305)) return;
             //--
             if (cDevMessageBox.Show((byte)3, 0,
-                                     "آیا رکورد جاری حذف شود", string.Empty, string.Empty, true) == DialogResult.Cancel) return;
+                                     "آیا رکورد جاری حذف شود", string.Empty, string.Empty, true) != DialogResult.Yes) return;
             //--
             obData.UpdateData((byte)cDataBase.WorkType.DELETE, Convert.ToInt32(((DataRowView)bs.Current)["Sn"].ToString()),
                                 Convert.ToInt64(((DataRowView)bs.Current)["iDateLastOp"].ToString()));
@@ -162,7 +162,7 @@ namespace alrato.DeskTop.eFactor
             if (sender == btnReturnArchive) if (cFunctions.NotAllowUser(100309)) return;
             //--
             if (cDevMessageBox.Show((byte)3, 0,
-                                     " آیا فاکتور جاری " + ((SimpleButton)sender).Text + " شود ", string.Empty, string.Empty, false) == DialogResult.Cancel) return;
+                                     " آیا فاکتور جاری " + ((SimpleButton)sender).Text + " شود ", string.Empty, string.Empty, false) != DialogResult.Yes) return;
             //--
             obData.UpdateData((byte)(sender == btnArchive ? cDataBase.WorkType.UpdateArchive : cDataBase.WorkType.UpdateReturnArchive),
                               Convert.ToInt32(((DataRowView)bs.Current)["Sn"].ToString()),

@@ -41,6 +41,7 @@ namespace DevExpress.XtraGrid.Views.Base
         protected virtual bool AutoFilterRowShown => false;
         protected virtual bool FooterShown => false;
         protected virtual bool ShowColumnHeaders => true;
+        protected virtual bool AutoFocusNewRow => false;
         int Off => AutoFilterRowShown ? 1 : 0;
 
         public GridColumnCollection Columns { get; }
@@ -159,6 +160,8 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && handleOf.ContainsKey(e.NewIndex) && !Columns.Any(c => c.SortOrder != ColumnSortOrder.None))
             { RefreshRow(GetRowHandle(e.NewIndex)); return; }
+            if (e.ListChangedType == ListChangedType.ItemAdded && AutoFocusNewRow)
+            { RefreshData(); if (GetRowHandle(e.NewIndex) >= 0) FocusedRowHandle = GetRowHandle(e.NewIndex); return; }
             if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted || e.ListChangedType == ListChangedType.PropertyDescriptorChanged) return;
             RefreshData();
         }
@@ -533,6 +536,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
+        public GridColumn GetVisibleColumn(int visibleIndex) => shownColumns.ElementAtOrDefault(visibleIndex);
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count;
         public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
         public bool IsGroupRow(int rowHandle) => false;
@@ -590,6 +594,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) { selected.Add(rows[rowHandle]); MirrorSelection(); } }
         public void UnselectRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) { selected.Remove(rows[rowHandle]); MirrorSelection(); } }
         public void InvertRowSelection(int rowHandle) { if (IsRowSelected(rowHandle)) UnselectRow(rowHandle); else SelectRow(rowHandle); }
+        /// <summary>Selection is kept by rows: the cell's row is selected and the cell made current.</summary>
+        public void SelectCell(int rowHandle, GridColumn column) { SelectRow(rowHandle); int k = shownColumns.IndexOf(column); if (k >= 0 && Dgv != null && rowHandle + Off < Dgv.Rows.Count) Dgv.Rows[rowHandle + Off].Cells[k].Selected = true; }
         public void SelectRows(int start, int end) { for (int h = Math.Min(start, end); h <= Math.Max(start, end); h++) if (IsValidRowHandle(h)) selected.Add(rows[h]); MirrorSelection(); }
         public void SelectAll() { foreach (var li in rows) selected.Add(li); MirrorSelection(); }
         public void ClearSelection() { selected.Clear(); MirrorSelection(); }

@@ -56,10 +56,12 @@ namespace DevExpress.XtraGrid
             Grid.MouseUp += (s, e) => OnMouseUp(e);
             Grid.Click += (s, e) => OnClick(e);
             Grid.DoubleClick += (s, e) => OnDoubleClick(e);
-            Grid.KeyDown += (s, e) => OnKeyDown(e);
+            Grid.KeyDown += (s, e) => { ProcessGridKey?.Invoke(this, e); if (!e.Handled) OnKeyDown(e); };
             Grid.KeyUp += (s, e) => OnKeyUp(e);
             Grid.KeyPress += (s, e) => OnKeyPress(e);
         }
+        /// <summary>Raised for each key the grid gets, before the grid handles it.</summary>
+        public event KeyEventHandler ProcessGridKey;
         public object DataSource { get => dataSource; set { dataSource = value; mainView?.RefreshData(); } }
         public string DataMember { get => dataMember; set { dataMember = value ?? string.Empty; mainView?.RefreshData(); } }
         public BaseView MainView
@@ -189,6 +191,8 @@ namespace DevExpress.XtraGrid.Columns
         
     }
 
+    public class OptionsColumnEditForm { public DefaultBoolean Visible { get; set; } }
+
     /// <summary>A column: which field it shows, where, and how.</summary>
     public class GridColumn : Component
     {
@@ -227,6 +231,7 @@ namespace DevExpress.XtraGrid.Columns
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
+        public OptionsColumnEditForm OptionsEditForm { get; } = new OptionsColumnEditForm();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public RepositoryItem ColumnEdit { get; set; }

@@ -47,7 +47,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsBehavior : ColumnViewOptionsBehavior
     {
-        
+        public DefaultBoolean AlignGroupSummaryInGroupRow { get; set; }
         
     }
     public class GridOptionsMenu : ColumnViewOptionsMenu { }
@@ -55,7 +55,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsPrint : ColumnViewOptionsPrint { }
     public class GridOptionsNavigation { public bool AutoFocusNewRow { get; set; }    }
     public class GridOptionsHint { }
-    public class GridOptionsEditForm { public DefaultBoolean ShowOnDoubleClick { get; set; } public DefaultBoolean ShowOnEnterKey { get; set; }  public int PopupEditFormWidth { get; set; }  }
+    public class GridOptionsEditForm { public EditFormBindingMode BindingMode { get; set; } public DefaultBoolean ShowOnDoubleClick { get; set; } public DefaultBoolean ShowOnEnterKey { get; set; }  public int PopupEditFormWidth { get; set; }  }
 
     /// <summary>The appearances of a grid view's elements; enumerable as DevExpress's collection is.</summary>
     public class GridViewAppearances : IEnumerable
@@ -180,6 +180,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         protected override bool AutoFilterRowShown => OptionsView.ShowAutoFilterRow;
         protected override bool FooterShown => OptionsView.ShowFooter;
         protected override bool ShowColumnHeaders => OptionsView.ShowColumnHeaders;
+        /// <summary>A row added to the data source becomes the focused row (and the current one of its CurrencyManager).</summary>
+        protected override bool AutoFocusNewRow => OptionsNavigation.AutoFocusNewRow;
 
 
         protected override void ApplyAppearance(DataGridView g)

@@ -140,7 +140,8 @@ namespace DevExpress.XtraEditors.Repository
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
         public int DropDownRows { get; set; } = 7;
         public bool AutoComplete { get; set; } = true;
-        
+        public event EventHandler SelectedIndexChanged;
+        internal void RaiseSelectedIndexChanged(object sender) => SelectedIndexChanged?.Invoke(sender, EventArgs.Empty);
     }
 
     /// <summary>The data source, value and display members of a lookup, with row lookups over them.</summary>
@@ -207,7 +208,8 @@ namespace DevExpress.XtraEditors.Repository
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         public int Columns { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
-        
+        public event EventHandler SelectedIndexChanged;
+        internal void RaiseSelectedIndexChanged(object sender) => SelectedIndexChanged?.Invoke(sender, EventArgs.Empty);
     }
 
     public class RepositoryItemPictureEdit : RepositoryItem

@@ -1,0 +1,96 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using alrato.DeskTop.eFactor;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace Enterprise.Tests.eFactor
+{
+    [Collection("eFactor")]
+    public class InvoiceFormTests
+    {
+        /// <summary>Clicks the form's add-line button; the goods lookup it opens picks the good with this code.</summary>
+        static void AddLine(fmFactorUpdate fm, string sCode, string few, string price)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var look = Application.OpenForms.OfType<alrato.DeskTop.WindowsControls.fmLookup>().FirstOrDefault(f => f.Modal);
+                if (look == null) return;
+                var lbs = Ui.Get<BindingSource>(look, "bs");
+                lbs.Position = lbs.Find("sCode", sCode);
+                Ui.Click(look, "btnSelect_Click");
+            };
+            timer.Start();
+            try { Ui.Get<SimpleButton>(fm, "btnAddRecord").PerformClick(); } finally { timer.Dispose(); }
+            var view = Ui.Get<GridView>(fm, "GridViewData");
+            foreach (var (field, value) in new[] { ("Few", few), ("UnitPrice", price) })
+            {
+                view.FocusedColumn = view.Columns[field];
+                view.SetRowCellValue(view.FocusedRowHandle, view.FocusedColumn, value);
+            }
+        }
+
+        [Fact]
+        public void InvoiceFormSavesTwoLinesWithTheirTotalsAndOpensThemAgain()
+        {
+            new cCustomer().GetData(cVariable.dsBaseData.dtCustomer);
+            new cEntitys().GetData(cVariable.dsBaseData.dtEntitys);
+            var factor = new cFactor();
+            using (var fm = new fmFactorUpdate(1, factor) { TypeCall = 1 })
+            {
+                Assert.Empty(Ui.Answer(DialogResult.OK, () => fm.Show()));
+                AddLine(fm, "101", "2", "1000");
+                AddLine(fm, "102", "3", "500");
+                Assert.Equal(2, Ui.Get<BindingSource>(fm, "bs").Count);
+                Ui.Get<TextEdit>(fm, "EditNumber").Text = "F-1";
+                Ui.Get<LookUpEdit>(fm, "DBCustomer").EditValue = 1;
+                Assert.Single(Ui.Click(fm, "btnSave_Click", DialogResult.Yes));
+                Assert.NotEqual(0, Convert.ToInt32(fm.Sn));
+            }
+            var ds = new dsFactor();
+            factor.GetData(0, ds.dt, "F-1", "F-1", 0, 99999999, 0, 0, 0);
+            Assert.Equal(3850m, ds.dt.Rows[0]["NetPrice"]);
+            using (var fm = new fmFactorUpdate(1, factor) { TypeCall = 2, Sn = ds.dt.Rows[0]["Sn"] })
+            {
+                Assert.Empty(Ui.Answer(DialogResult.OK, () => fm.Show()));
+                Assert.Equal("F-1", Ui.Get<TextEdit>(fm, "EditNumber").Text);
+                Assert.Equal(2, Ui.Get<BindingSource>(fm, "bs").Count);
+            }
+        }
+
+        [Fact]
+        public void ArchiveFormArchivesAnInvoiceAndReturnsIt()
+        {
+            new cCustomer().GetData(cVariable.dsBaseData.dtCustomer);
+            var factor = new cFactor();
+            var h = factor.HeaderData;
+            h.iPattern = 1; h.inty = 1; h.iTypeFactor = 1; h.iStatus = 5; h.iTypePay = 1; h.SnCust = 1; h.sNumber = "R-1";
+            h.iDate = alrato.Global.cFunctions.ConvertsDateToiDate(alrato.Global.cVariable.sCurrDay.ToString());
+            factor.UpdateData(1, 0, 0, null);
+            FmFactorArchive fm = null;
+            Assert.Empty(Ui.Answer(DialogResult.OK, () => { fm = new FmFactorArchive(); fm.Show(); }));
+            using (fm)
+            {
+                var bs = Ui.Get<BindingSource>(fm, "bs");
+                Ui.Get<TextEdit>(fm, "textBoxsNumberMin").Text = "R-1";
+                Ui.Get<TextEdit>(fm, "textBoxsNumberMax").Text = "R-1";
+                Ui.Click(fm, "btnCall_Click");
+                Assert.Equal(1, bs.Count);
+                Assert.Single(Ui.Answer(DialogResult.Yes, () => Ui.Get<SimpleButton>(fm, "btnArchive").PerformClick()));
+                Assert.Equal(0, bs.Count);
+
+                Ui.Get<RadioGroup>(fm, "cBoxStatus").SelectedIndex = 1;
+                Assert.Equal(1, bs.Count);
+                Assert.Single(Ui.Answer(DialogResult.No, () => Ui.Get<SimpleButton>(fm, "btnReturnArchive").PerformClick()));
+                Assert.Equal(1, bs.Count);
+                Assert.Single(Ui.Answer(DialogResult.Yes, () => Ui.Get<SimpleButton>(fm, "btnReturnArchive").PerformClick()));
+                Ui.Get<RadioGroup>(fm, "cBoxStatus").SelectedIndex = 0;
+                Assert.Equal(1, bs.Count);
+            }
+        }
+    }
+}
