@@ -125,11 +125,19 @@ namespace BrariTia.myClass
         public static Task CleanupOldPosTransactionsAsync(int days) =>
             UpdatePosTransactionsAsync(list => list.RemoveAll(t => t.sentToServer && t.createdAt < DateTime.Now.AddDays(-days)));
 
+        private static readonly SemaphoreSlim PosTransactionsLock = new SemaphoreSlim(1, 1);
+
+        /// <summary>One change at a time: the route's saves and Main's start-up clean-up and resend overlap.</summary>
         private static async Task UpdatePosTransactionsAsync(Action<List<PosTransactionRecord>> change)
         {
-            var list = LoadPosTransactions();
-            change(list);
-            await WriteEncryptedFileAsync(PosTransactionsPath, Helper.SerializeToJson(list));
+            await PosTransactionsLock.WaitAsync();
+            try
+            {
+                var list = LoadPosTransactions();
+                change(list);
+                await WriteEncryptedFileAsync(PosTransactionsPath, Helper.SerializeToJson(list));
+            }
+            finally { PosTransactionsLock.Release(); }
         }
         #endregion
     }
