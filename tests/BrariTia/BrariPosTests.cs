@@ -22,7 +22,7 @@ namespace Enterprise.Tests.BrariTia
     {
         private static readonly HttpClient Http = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
         private readonly string _dataPath = Path.Combine(Path.GetTempPath(), "brari-test-" + Guid.NewGuid().ToString("N"));
-        private readonly PosDevice.Terminal _device = new PosDevice.Terminal(0, 10000033, 200000033);
+        private readonly PosDevice.Terminal _device = new PosDevice.Terminal(8888, 10000033, 200000033); // users.json's AP terminal
         private readonly BrariBackendFixture _backend;
         private readonly Task _forms;
         private Main _main;
@@ -48,7 +48,6 @@ namespace Enterprise.Tests.BrariTia
                 return 0;
             });
             WaitUntil(() => (_main = Program.localServer.mainForm) != null && _main.SocketManager?.IsConnected == true && Program.localServer.FindTerminalById(33) != null);
-            Program.localServer.FindTerminalById(33).port = _device.Port;
         }
 
         [Theory]
