@@ -2724,3 +2724,9 @@ BEGIN
     ORDER BY 3, 2
 END
 GO
+
+-- fmCompany, fmMessagesUser, fmSetting, FmUsers
+/* The access levels fmFactorUpdate checks (eUserAllow: a part's code + Edit), granted in FmUsers. */
+INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100102, N'ویرایش کالا و خدمات')
+INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100202, N'ویرایش خریداران')
+GO

@@ -49,7 +49,8 @@ namespace alrato.DeskTop.eFactor
         }
         /// <summary>
         /// The current password is taken from the global UserPW. The global is updated only when
-        /// ErrorNumber is 0 or less, so the next change sends the right old password.
+        /// ErrorNumber is 0 or less and the password is the signed-in user's own (an admin setting
+        /// another user's keeps his), so the next change sends the right old password.
         /// </summary>
         public void SaveChangPassword(byte _TypeCall, short _SnUser)
         {
@@ -61,7 +62,7 @@ namespace alrato.DeskTop.eFactor
             SetParam("@PWNew", _pwNew.ToString().Trim());
 
             CallStoreProcedure(null, true);
-            if (ErrorNumber <= 0)
+            if (ErrorNumber <= 0 && _SnUser == alrato.Global.cVariable.SnUser)
                 alrato.Global.cVariable.UserPW = _pwNew.ToString().Trim();
 
 
