@@ -1,0 +1,72 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using alrato.DeskTop.eFactor;
+using Xunit;
+using Sdk = alrato.Global.SdkNoCSR.cFunctions;
+
+namespace Enterprise.Tests.eFactor
+{
+    [Collection("eFactor")]
+    public class SendingFormsTests
+    {
+        static cFactor ConfirmedInvoice(string sNumber)
+        {
+            new cCustomer().GetData(cVariable.dsBaseData.dtCustomer);
+            var factor = new cFactor();
+            var h = factor.HeaderData;
+            h.iPattern = 1; h.inty = 1; h.iTypeFactor = 1; h.iStatus = 5; h.iTypePay = 1; h.SnCust = 1; h.sNumber = sNumber;
+            h.iDate = alrato.Global.cFunctions.ConvertsDateToiDate(alrato.Global.cVariable.sCurrDay.ToString());
+            factor.UpdateData(1, 0, 0, EFactorDataTests.Lines((1, 2, 1000)));
+            factor.UpdateData(4, factor.Sn, 0, null);
+            return factor;
+        }
+
+        static DataRow Row(cFactor factor, string sNumber)
+        {
+            var ds = new dsFactor();
+            factor.GetData(0, ds.dt, sNumber, sNumber, 0, 99999999, 0, 0, 0);
+            return ds.dt.Rows[0];
+        }
+
+        [Fact]
+        public void SentInvoiceShowsItsReferenceInSendManagementAndItsInquiryRegistersIt()
+        {
+            var factor = ConfirmedInvoice("E-1");
+            int sn = (int)factor.Sn;
+            // The send as fmFactor makes it: the tax system's invoice, its answer kept by eFactorUpdate 22.
+            alrato.Global.cVariable.IDTax = "A11111";
+            alrato.Global.cVariable.PrivateKey = "company-key";
+            Assert.Equal(0, Sdk.Init().error + Sdk.GetServerInformation().error + Sdk.GetToken().error);
+            DataTable master = new DataTable(), detail = new DataTable(), pay = new DataTable(), goods = new DataTable();
+            factor.FillDataeFactor(0, sn, (long)Row(factor, "E-1")["iDateLastOp"], master, detail, pay, goods);
+            var sent = Sdk.Send(master, detail, goods);
+            string reference = sent.responsePacket.ReferenceNumber;
+            Assert.NotNull(reference);
+            factor.eFactorUpdate(22, sn, sent.desc, sent.responsePacket.Uid, reference, "", "", "");
+
+            fmeFactorSending fm = null;
+            Assert.Empty(Ui.Answer(DialogResult.OK, () => { fm = new fmeFactorSending(0, null); fm.Show(); }));
+            using (fm)
+            {
+                var bs = Ui.Get<BindingSource>(fm, "bs");
+                bs.Position = bs.Find("ReferenceNumber", reference);
+                Assert.Equal(sn, ((DataRowView)bs.Current)["SnFactor"]);
+
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var inquiry = Application.OpenForms.OfType<fmInvoiceInquiry>().FirstOrDefault(f => f.Modal);
+                    if (inquiry == null) return;
+                    timer.Stop();
+                    Assert.Empty(Ui.Click(inquiry, "btnSave_Click"));
+                };
+                timer.Start();
+                try { Ui.Click(fm, "btnInquiry_Click"); } finally { timer.Dispose(); }
+                Assert.Contains(Ui.Get<DataTable>(fm, "dt").Rows.Cast<DataRow>(), r => (byte)r["iTypeCall"] == 2 && (string)r["Status"] == "SUCCESS");
+            }
+            Assert.Equal(8, (byte)Row(factor, "E-1")["iBitTaxSystem"] & 8);
+        }
+    }
+}
