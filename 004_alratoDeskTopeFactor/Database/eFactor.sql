@@ -2724,3 +2724,34 @@ BEGIN
     ORDER BY 3, 2
 END
 GO
+
+-- fmInvoiceInquiry, fmBillOfLadingUpdate, fmContradiction, fmeFactorSending, FmSaveTaxIDInLocalSystem
+
+/* A bill of lading's own fields (cBillOfLadingModel) on first-entry invoice @Sn of pattern 8, after
+   FactorUpdate saved its header and lines. */
+CREATE PROCEDURE dbo.FactorBillOfLadingUpdate
+    @Sn int, @Serial nvarchar(20), @iDateBillOfLading int, @NationlIDDriver nvarchar(12), @NationlIDSender nvarchar(12),
+    @NationlIDReceiver nvarchar(12), @cno nvarchar(30), @tonw int, @SnGoodTransfer int, @RefOCity int, @RefDCity int,
+    @IDSystem tinyint, @SnUser smallint, @iBitUser tinyint, @IDCompany smallint, @MAC nvarchar(30), @Version nvarchar(13), @SnLogin int,
+    @ErrorNumber int OUTPUT, @ErrorMessage nvarchar(200) OUTPUT, @ErrorMessageBase nvarchar(300) OUTPUT, @ActiveControl nvarchar(20) OUTPUT, @iDateRunQuery bigint OUTPUT
+AS
+BEGIN
+    DECLARE @n int
+    SET @iDateRunQuery = dbo.fnJalaliNow()
+    SELECT @n = COUNT(*) FROM dbo.Factor WHERE Sn = @Sn AND IDCompany = @IDCompany AND iPattern = 8 AND iStatus = 5
+    IF @n = 0
+    BEGIN
+        SET @ErrorNumber = 130
+        SET @ErrorMessage = N'بارنامه ثبت اولیه پیدا نشد'
+        RETURN 0
+    END
+    UPDATE dbo.Factor SET Serial = ISNULL(@Serial, N''), iDateBillOfLading = ISNULL(@iDateBillOfLading, 0),
+        NationlIDDriver = ISNULL(@NationlIDDriver, N''), NationlIDSender = ISNULL(@NationlIDSender, N''),
+        NationlIDReceiver = ISNULL(@NationlIDReceiver, N''), cno = ISNULL(@cno, N''), tonw = ISNULL(@tonw, 0),
+        SnGoodTransfer = ISNULL(@SnGoodTransfer, 0), RefOCity = ISNULL(@RefOCity, 0), RefDCity = ISNULL(@RefDCity, 0),
+        iDateLastOp = @iDateRunQuery
+    WHERE Sn = @Sn
+    SELECT Sn, sNumber, iDate, iDateLastOp FROM dbo.Factor WHERE Sn = @Sn
+    RETURN @Sn
+END
+GO

@@ -225,6 +225,31 @@ namespace alrato.DeskTop.eFactor
                 _BillOfLading = JsonConvert.DeserializeObject<cBillOfLadingModel>(jsonString);
         }
 
+        /// <summary>
+        /// Saves a bill of lading: its header and lines through UpdateData, then the fields of
+        /// BillOfLading on the saved invoice through FactorBillOfLadingUpdate.
+        /// </summary>
+        public void UpdateBillOfLading(byte _iTypeCall, object _Sn, long _iDateLastOp, DataTable dtXml = null)
+        {
+            UpdateData(_iTypeCall, _Sn, _iDateLastOp, dtXml);
+            if (ErrorNumber > 0)
+                return;
+            object _SnSaved = Sn;
+            ActiveProcedure = "FactorBillOfLadingUpdate";
+            SetParam("@Sn", _SnSaved);
+            SetParam("@Serial", _BillOfLading.Serial);
+            SetParam("@iDateBillOfLading", _BillOfLading.iDateBillOfLading);
+            SetParam("@NationlIDDriver", _BillOfLading.NationlIDDriver);
+            SetParam("@NationlIDSender", _BillOfLading.NationlIDSender);
+            SetParam("@NationlIDReceiver", _BillOfLading.NationlIDReceiver);
+            SetParam("@cno", _BillOfLading.cno);
+            SetParam("@tonw", _BillOfLading.tonw);
+            SetParam("@SnGoodTransfer", _BillOfLading.SnGoodTransfer);
+            SetParam("@RefOCity", _BillOfLading.RefOCity);
+            SetParam("@RefDCity", _BillOfLading.RefDCity);
+            CallStoreProcedure(null, false, false);
+        }
+
         public string GetMaxNumber()
         {
             ActiveProcedure = "FactorGetNumber";

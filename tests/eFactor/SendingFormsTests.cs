@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using alrato.DeskTop.eFactor;
+using DevExpress.XtraEditors;
 using Xunit;
 using Sdk = alrato.Global.SdkNoCSR.cFunctions;
 
@@ -67,6 +68,39 @@ namespace Enterprise.Tests.eFactor
                 Assert.Contains(Ui.Get<DataTable>(fm, "dt").Rows.Cast<DataRow>(), r => (byte)r["iTypeCall"] == 2 && (string)r["Status"] == "SUCCESS");
             }
             Assert.Equal(8, (byte)Row(factor, "E-1")["iBitTaxSystem"] & 8);
+        }
+
+        [Fact]
+        public void BillOfLadingSavesItsFieldsAndLinesAndOpensThemAgain()
+        {
+            new cCustomer().GetData(cVariable.dsBaseData.dtCustomer);
+            new cEntitys().GetData(cVariable.dsBaseData.dtEntitys);
+            alrato.DeskTop.DataLayer.cVariable.obCmn.GetCmnData("CitysTbl", cVariable.dsBaseData.dtCitysTbl);
+            var factor = new cFactor();
+            object sn;
+            using (var fm = new fmBillOfLadingUpdate(factor) { TypeCall = 1, Sn = 0 })
+            {
+                fm.Show();
+                Ui.Get<TextEdit>(fm, "EditNumber").Text = "B-1";
+                Ui.Get<LookUpEdit>(fm, "DBCustomer").EditValue = 1;
+                Ui.Get<TextEdit>(fm, "EditNationlIDDriver").Text = "0012345679";
+                Ui.Get<TextEdit>(fm, "EditCno").Text = "12ب34511";
+                Ui.Get<TextEdit>(fm, "EditTonw").Text = "12";
+                Ui.Get<LookUpEdit>(fm, "DBDCity").EditValue = 2;
+                Ui.Get<DataTable>(fm, "dt").Rows.Add(0, 3, 1d, 5000000d, 0d, "کرایه حمل");
+                Assert.Single(Ui.Click(fm, "btnSave_Click", DialogResult.Yes));
+                sn = fm.Sn;
+                Assert.NotEqual(0, Convert.ToInt32(sn));
+            }
+            using (var fm = new fmBillOfLadingUpdate(factor) { TypeCall = 3, Sn = sn })
+            {
+                fm.Show();
+                Assert.Equal("B-1", Ui.Get<TextEdit>(fm, "EditNumber").Text);
+                Assert.Equal("12ب34511", Ui.Get<TextEdit>(fm, "EditCno").Text);
+                Assert.Equal("12", Ui.Get<TextEdit>(fm, "EditTonw").Text);
+                Assert.Equal("اصفهان", Ui.Get<LookUpEdit>(fm, "DBDCity").Text);
+                Assert.Equal(5500000m, Ui.Get<DataTable>(fm, "dt").Rows.Cast<DataRow>().Single()["NetPrice"]);
+            }
         }
     }
 }
