@@ -102,5 +102,16 @@ namespace Enterprise.Tests.eFactor
                 Assert.Equal(5500000m, Ui.Get<DataTable>(fm, "dt").Rows.Cast<DataRow>().Single()["NetPrice"]);
             }
         }
+
+        [Fact]
+        public void ReconciliationReportListsARegisteredInvoiceWithoutTaxID()
+        {
+            var factor = ConfirmedInvoice("C-1");
+            factor.UpdateData(8, factor.Sn, 0, null);
+            fmContradiction fm = null;
+            Assert.Empty(Ui.Answer(DialogResult.OK, () => { fm = new fmContradiction(); fm.Show(); }));
+            using (fm)
+                Assert.Contains(Ui.Get<DataTable>(fm, "dt").Rows.Cast<DataRow>(), r => (string)r["sNumber"] == "C-1" && ((string)r["sMessage"]).Contains("شماره مالیاتی"));
+        }
     }
 }
