@@ -184,7 +184,7 @@ namespace alrato.DeskTop.eFactor
                     Cmd.CommandText = " Delete From [" + sTblSafe + "] Where sNumber=@sNumber"
                         + " and iDate =" + iDate.ToString()
                         + " Insert Into ["
-                        + sTblSafe + "](sNumber,iDate,sTaxID)Values(@sNumber," + iDate.ToString() + ",@sTaxID)";
+                        + sTblSafe + "](sNumber,iDate,sTaxID,ADDate)Values(@sNumber," + iDate.ToString() + ",@sTaxID,GETDATE())";
                     Cmd.CommandType = CommandType.Text;
                     Cmd.Parameters.Clear();
                     // sNumber and sTaxID must not be null, because Trim is called on them.

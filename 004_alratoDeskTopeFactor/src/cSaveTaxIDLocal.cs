@@ -37,7 +37,7 @@ public class cSaveTaxIDLocal : clDataModule
     ActiveProcedure = "CompanyUpdate";
 
     // Call type 4 selects the update of the local table name only.
-    SetParam("@TypeCall", 4);
+    SetParam("@TypeCall", (byte)4);
     SetParam("@LocalDBTable", Tbl);
     CallStoreProcedure(null);
 

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using alrato.DeskTop.eFactor;
@@ -112,6 +113,38 @@ namespace Enterprise.Tests.eFactor
             Assert.Empty(Ui.Answer(DialogResult.OK, () => { fm = new fmContradiction(); fm.Show(); }));
             using (fm)
                 Assert.Contains(Ui.Get<DataTable>(fm, "dt").Rows.Cast<DataRow>(), r => (string)r["sNumber"] == "C-1" && ((string)r["sMessage"]).Contains("شماره مالیاتی"));
+        }
+
+        [Fact]
+        public void LocalSaveWritesTheRegisteredInvoicesTaxIDIntoTheCompanysDatabase()
+        {
+            var factor = ConfirmedInvoice("L-1");
+            factor.eFactorUpdate(22, (int)factor.Sn, "A11111TAXL1", "uid-1", Guid.NewGuid().ToString(), "", "", "");
+            factor.UpdateData(8, factor.Sn, 0, null);
+            new cCompany().GetData(cVariable.dsBaseData.dtCompany, 1);
+            var main = new SqlConnectionStringBuilder(alrato.Global.cVariable.ConnectionString.ToString());
+            DataRow company = cVariable.dsBaseData.dtCompany.Rows[0];
+            foreach (var (col, value) in new[] { ("ConnectionString", "Data Source=$Server;Initial Catalog=$DB;User ID=$User;Password=$Pass;Pooling=false"),
+                ("AddressServer", main.DataSource), ("DataBaseName", "Local"), ("UserName", main.UserID), ("UserPassword", main.Password) })
+            {
+                company.Table.Columns[col].ReadOnly = false;
+                company[col] = value;
+            }
+            FmSaveTaxIDInLocalSystem fm = null;
+            Assert.Empty(Ui.Answer(DialogResult.OK, () => { fm = new FmSaveTaxIDInLocalSystem(); fm.Show(); }));
+            using (fm)
+            {
+                Ui.Get<TextEdit>(fm, "EditLocalDBTable").Text = "TaxIDs";
+                Assert.Contains(Ui.Click(fm, "btnSaveLocal_Click", DialogResult.Yes), m => m.Contains("ثبت شد"));
+            }
+            Assert.Equal("TaxIDs", new cSaveTaxIDLocal().GetGetLocalDBTable());
+            using (var conn = new SqlConnection(cVariable.ConnectionLocal.ToString()))
+            using (var cmd = new SqlCommand("SELECT sTaxID FROM TaxIDs WHERE sNumber = @sNumber", conn))
+            {
+                conn.Open();
+                cmd.Parameters.AddWithValue("@sNumber", "L-1");
+                Assert.Equal("A11111TAXL1", cmd.ExecuteScalar());
+            }
         }
     }
 }
