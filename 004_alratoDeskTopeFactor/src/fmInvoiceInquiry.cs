@@ -38,12 +38,11 @@ namespace alrato.DeskTop.eFactor
             // Only a SUCCESS answer without errors registers the invoice; PENDING and the rest go to
             // eFactorUpdate as their status text.
             bool Status = alrato.DeskTop.Global.cFunctions.InvoiceinquiryProcessMessage(ErrorMessageBase ?? string.Empty, dtMessages) && ErrorMessage == "SUCCESS";
-            bs.DataSource = dtMessages;
+            bs.ResetBindings(true);
             obData.eFactorUpdate(2, Convert.ToInt32(Sn), string.Empty, string.Empty, ReferenceNumber, ErrorMessage, Status.ToString(), string.Empty);
             if (obData.ErrorNumber != 0)
-                if (cDevMessageBox.Show(0, obData.ErrorNumber, obData.ErrorMessage, obData.ErrorMessageBase, string.Empty, false) == DialogResult.Cancel) return;
+                cDevMessageBox.Show(0, obData.ErrorNumber, obData.ErrorMessage, obData.ErrorMessageBase, string.Empty, false);
             EditStatus.Text = cFunctions.GetTranslatorPhrase(2, ErrorMessage);
-            DialogResult = DialogResult.OK;
         }
 
         private void btnClose_Click(object sender, EventArgs e)

@@ -56,16 +56,20 @@ namespace Enterprise.Tests.eFactor
                 bs.Position = bs.Find("ReferenceNumber", reference);
                 Assert.Equal(sn, ((DataRowView)bs.Current)["SnFactor"]);
 
+                // The inquiry dialog the row's button opens is asked, then closed.
+                System.Collections.Generic.List<string> messages = null;
                 var timer = new Timer { Interval = 50 };
                 timer.Tick += (s, e) =>
                 {
                     var inquiry = Application.OpenForms.OfType<fmInvoiceInquiry>().FirstOrDefault(f => f.Modal);
                     if (inquiry == null) return;
                     timer.Stop();
-                    Assert.Empty(Ui.Click(inquiry, "btnSave_Click"));
+                    messages = Ui.Click(inquiry, "btnSave_Click");
+                    inquiry.Close();
                 };
                 timer.Start();
-                try { Ui.Click(fm, "btnInquiry_Click"); } finally { timer.Dispose(); }
+                try { Ui.Get<SimpleButton>(fm, "btnInquiry").PerformClick(); } finally { timer.Dispose(); }
+                Assert.Empty(messages);
                 Assert.Contains(Ui.Get<DataTable>(fm, "dt").Rows.Cast<DataRow>(), r => (byte)r["iTypeCall"] == 2 && (string)r["Status"] == "SUCCESS");
             }
             Assert.Equal(8, (byte)Row(factor, "E-1")["iBitTaxSystem"] & 8);
