@@ -1046,7 +1046,7 @@ namespace BrariTia
         {
             // The path is built from the version-specific extra folder and the selected sound's
             // name. An empty selection plays nothing.
-            string subPath = Path.Combine(Program.pathFile, Program.versionDownloadfile.ToString() + "extra", "voice", "notif", Program.RnadSetting.select_sound_notification + ".wav");
+            string subPath = Path.Combine(Program.pathFile, Program.versionDownloadfile.ToString(), "extra", "voice", "notif", Program.RnadSetting.select_sound_notification + ".wav");
             if (Program.RnadSetting.select_sound_notification != "")
             {
                 if (File.Exists(subPath))

@@ -15,7 +15,7 @@ namespace BrariTia.myClass
     /// </summary>
     internal partial class LocalServer
     {
-        public TechnoCallerID technoCallerID;
+        public TechnoCallerID technoCallerID = new TechnoCallerID();
         public POSCallerID posCallerID = new POSCallerID();
         public Main mainForm;
         public OfflineOrderInterFace offlineOrderInterface;

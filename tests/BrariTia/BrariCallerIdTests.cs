@@ -1,0 +1,104 @@
+using BrariTia;
+using BrariTia.Model;
+using BrariTia.myClass;
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit;
+using static Enterprise.Tests.BrariTia.BrariStartTests;
+
+namespace Enterprise.Tests.BrariTia
+{
+    /// <summary>
+    /// Caller ID in Main (offline, its local server running): calls fed to the device stand-ins
+    /// (stubs/CallerIdDevice) through their own entry points are shown, logged and forwarded to the
+    /// machines of caller_id_ips. Every address here is this machine's (127.0.0.1): its own local
+    /// server stands for the other machine of the shop.
+    /// </summary>
+    public class BrariCallerIdTests : IClassFixture<BrariBackendFixture>, IDisposable
+    {
+        [DllImport("dll/CallerId/CallerID.so")]
+        private static extern void CallerID_Feed(short answer, short device, short line, short value, string number);
+        [DllImport("dll/CallerId/POS_CIDR.dll")]
+        private static extern int CIDR_Feed(int line, string msg);
+
+        private readonly string _dataPath = Path.Combine(Path.GetTempPath(), "brari-test-" + Guid.NewGuid().ToString("N"));
+        private readonly Task _forms;
+        private readonly Main _main;
+
+        public BrariCallerIdTests(BrariBackendFixture backend)
+        {
+            Program.pathFile = _dataPath;
+            Program.isExit = false;
+            Program.changeFrom = false;
+            Program.LoadSettings(backend.Url);
+            Program.RnadSetting.local_server_port = BrariBackendFixture.FreePort().ToString();
+            Program.RnadSetting.isFirstTimeAutoInstallerExecuted = true;
+            Program.RnadSetting.token = "token";
+            Program.RnadSetting.is_offline = true;
+            Program.userInfo = Program.getLoginUserInfo();
+            Main.firstIPFinded = "127.0.0.1";
+            Program.localServer = new LocalServer();
+            _forms = UiThread.Post(Program.RunForms);
+            _main = WaitForForm<Main>(null);
+        }
+
+        [Fact]
+        public void UsbDeviceCallIsShownLoggedAndForwardedWhileASecondCallRings()
+        {
+            // The driver reported its device on its first polls, at the local server's start.
+            WaitUntil(() => Program.RnadSetting.isConnectedToCallerID);
+            Program.RnadSetting.caller_id_ips.Add("127.0.0.1");
+            CallerID_Feed(6, 1, 1, 1, null);
+            CallerID_Feed(2, 1, 1, 0, "09121234567");
+            CallerID_Feed(2, 1, 2, 0, "09127654321"); // a second call on line 2 while line 1 rings
+            CallerID_Feed(6, 1, 2, 2, null);
+            // One row from the device, one from the event posted to /callerid-event.
+            WaitUntil(() => Rows("09121234567") == 2 && Rows("09127654321") == 2);
+            WaitUntil(() => DeviceLines().Any(l => l.LineIndex == 2 && l.Status == DeviceLineStatus.Ringing && l.PhoneNumber == "09127654321"));
+
+            CallerID_Feed(1, 1, 1, 0, null); // answered, then hung up
+            CallerID_Feed(3, 1, 1, 0, null);
+            WaitUntil(() => CallerIdLogManager.Instance.GetRecentLogs().Any(l => l.phone_number == "09121234567" && l.log_type == CallLogType.Successful));
+            Assert.Contains(CallerIdLogManager.Instance.GetRecentLogs(), l => l.phone_number == "09127654321" && l.log_type == CallLogType.Incoming);
+        }
+
+        [Fact]
+        public void PosDeviceCallIsShownLoggedAndRecorded()
+        {
+            Assert.True(Program.RnadSetting.isConnectedToPOSCallerId);
+            CIDR_Feed(1, "C09351112233,Sara");
+            CIDR_Feed(1, "R1");
+            CIDR_Feed(1, "F");
+            CIDR_Feed(1, "N");
+            WaitUntil(() => Rows("09351112233") > 0);
+            var log = CallerIdLogManager.Instance.GetRecentLogs().Last(l => l.phone_number == "09351112233" && l.log_type == CallLogType.Successful);
+            Assert.Equal(CallerIdSource.POSCallerID, log.source);
+            Assert.StartsWith(Path.Combine(_dataPath, "callRecorder"), log.recording_path);
+            Assert.Contains("line 1 start", File.ReadAllText(log.recording_path));
+        }
+
+        private System.Collections.Generic.List<CallerIdDeviceStatus> DeviceLines() =>
+            OnUi(_main, () => Find<ListBox>(_main, "listBox_callerIDDevice").Items.OfType<CallerIdDeviceStatus>().ToList());
+
+        private int Rows(string number) => OnUi(_main, () =>
+            Find<DataGridView>(_main, "dgv_callerId2Info").Rows.Cast<DataGridViewRow>().Count(r => (string)r.Cells[3].Value == number));
+
+        public void Dispose()
+        {
+            OnUi(_main, () => typeof(Main).GetMethod("logout", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_main, null));
+            var login = WaitForForm<Login>(null);
+            OnUi(login, () => { login.Close(); return 0; });
+            _forms.Wait(20000);
+            Program.localServer?.StopServer();
+            Program.localServer?.technoCallerID?.Dispose();
+            Program.localServer?.posCallerID?.Dispose();
+            Program.userInfo = null;
+            try { Directory.Delete(_dataPath, true); } catch { }
+        }
+    }
+}
