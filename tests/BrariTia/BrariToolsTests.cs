@@ -1,0 +1,100 @@
+using BrariTia;
+using BrariTia.myClass;
+using System;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+using static Enterprise.Tests.BrariTia.BrariStartTests;
+using GlobalString = brarifen.GlobalString;
+
+namespace Enterprise.Tests.BrariTia
+{
+    /// <summary>Main's tools: time zone and font, backup restore (Main offline).</summary>
+    public class BrariToolsTests
+    {
+        [Fact]
+        public void TimeZoneAndFontChosenInMainAreUsedAndKeptOverARestart()
+        {
+            using (var app = new BrariOfflineMain())
+            {
+                var main = app.Main;
+                string font = OnUi(main, () =>
+                {
+                    var zones = Find<ComboBox>(main, "cbTimeZone");
+                    zones.SelectedIndex = zones.Items.Cast<TimeZoneInfo>().ToList().FindIndex(z => z.Id == "Asia/Tokyo");
+                    var fonts = Find<ComboBox>(main, "cbSelectFont");
+                    fonts.SelectedIndex = fonts.Items.Count - 1;
+                    return fonts.Text;
+                });
+                // Times from the panel (UTC) are shown in the chosen zone.
+                Assert.Equal(new DateTime(2026, 1, 1, 9, 0, 0), Helper.UTCToLocal("2026-01-01 00:00:00"));
+                Assert.Equal(font, Program.RnadSetting.font);
+
+                Helper.SaveInternalSettingsAsync(Program.RnadSetting).Wait();
+                Program.LoadSettings(Program.RnadSetting.base_url);
+                Assert.Equal("Asia/Tokyo", Program.appTimeZoneInfo.Id);
+                Assert.Equal(font, Program.RnadSetting.font);
+            }
+        }
+
+        [Fact]
+        public void BackupChosenInMainIsRestoredOverTheSettings()
+        {
+            const string day = "2026-12-12";
+            using (var app = new BrariOfflineMain(() =>
+            {
+                var saved = Helper.DeserializeFromJson<global::BrariTia.Model.InternalSetting>(Helper.SerializeToJson(Program.RnadSetting));
+                saved.shop_name = "Restored shop";
+                FilesHelper.WriteEncryptedFileAsync(Path.Combine(FilesHelper.BackupPath, day, Program.settingFileName), Helper.SerializeToJson(saved)).Wait();
+            }))
+            {
+                var main = app.Main;
+                var button = OnUi(main, () => Find<RoundedButton>(main, "btn_mi_dataRecoverytoday"));
+                Assert.Equal(day, OnUi(main, () => button.Text));
+                main.BeginInvoke(new Action(() => typeof(Main).GetMethod("btn_mi_dataRecovery", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(main, new object[] { button, EventArgs.Empty })));
+                CloseMessageBox(); // before restoring
+                CloseMessageBox(); // restored
+                Program.LoadSettings(Program.RnadSetting.base_url);
+                Assert.Equal("Restored shop", Program.RnadSetting.shop_name);
+            }
+        }
+
+        /// <summary>Closes the message box Main shows (as its OK button does).</summary>
+        private static void CloseMessageBox()
+        {
+            Form box = null;
+            WaitUntil(() => (box = Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible)) != null);
+            OnUi(box, () => { box.Close(); return 0; });
+            WaitUntil(() => OnUi(box, () => !box.Visible) );
+        }
+    }
+
+    /// <summary>The update check: a newer version announced by the panel (backend stand-in).</summary>
+    public class BrariUpdateTests : IClassFixture<BrariBackendFixture>
+    {
+        private readonly BrariBackendFixture _backend;
+
+        public BrariUpdateTests(BrariBackendFixture backend) { _backend = backend; }
+
+        [Fact]
+        public void NewerVersionFromThePanelShowsNeedUpdateWithItsReleaseNotes()
+        {
+            using (var app = new BrariMain(_backend))
+            using (var http = new HttpClient())
+            {
+                http.PostAsync(_backend.Url + "api/test/emit/printer_version", new StringContent("{\"version\":\"2.0.0.71\"}", Encoding.UTF8, "application/json")).Wait();
+                try { WaitUntil(() => app.Shows(GlobalString.need_update, "ColorReconnecting")); }
+                catch { throw new Exception("DBG " + Application.ProductVersion + " | " + Program.RnadSetting.last_version_know_from_server + " | " + Program.RnadSetting.last_version_know_from_server_msg + " | " + OnUi(app.Main, () => Find<Label>(app.Main, "labelStatusConnection").Text)); }
+                Assert.Equal("2.0.0.71", Program.RnadSetting.last_version_know_from_server);
+                // The notes of the versions after this one (2.0.0.70) only.
+                Assert.Contains("Caller-ID lines shown per device.", Program.RnadSetting.last_version_know_from_server_msg);
+                Assert.DoesNotContain("Offline secretary panel", Program.RnadSetting.last_version_know_from_server_msg);
+            }
+        }
+    }
+}
