@@ -98,13 +98,16 @@ namespace BrariTia
         {
             try
             {
-                if (System.Deployment.Application.ApplicationDeployment.IsNetworkDeployed
-                    && System.Deployment.Application.ApplicationDeployment.CurrentDeployment.CheckForUpdate())
-                    return "UPDATE";
+                if (ClickOnceUpdateWaiting()) return "UPDATE";
             }
             catch (Exception ex) { saveLog("PrefetchUpdateIfAvailableAsync", TypeExceptionless.WARNING, ex); }
             return "";
         });
+
+        /// <summary>A method of its own: where ApplicationDeployment is missing (mono), the call throws here and is caught.</summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static bool ClickOnceUpdateWaiting() => System.Deployment.Application.ApplicationDeployment.IsNetworkDeployed
+            && System.Deployment.Application.ApplicationDeployment.CurrentDeployment.CheckForUpdate();
 
         /// <summary>
         /// The notes of the releases after currentVersion up to newVersion, from the release

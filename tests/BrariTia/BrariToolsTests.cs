@@ -88,8 +88,7 @@ namespace Enterprise.Tests.BrariTia
             using (var http = new HttpClient())
             {
                 http.PostAsync(_backend.Url + "api/test/emit/printer_version", new StringContent("{\"version\":\"2.0.0.71\"}", Encoding.UTF8, "application/json")).Wait();
-                try { WaitUntil(() => app.Shows(GlobalString.need_update, "ColorReconnecting")); }
-                catch { throw new Exception("DBG " + Application.ProductVersion + " | " + Program.RnadSetting.last_version_know_from_server + " | " + Program.RnadSetting.last_version_know_from_server_msg + " | " + OnUi(app.Main, () => Find<Label>(app.Main, "labelStatusConnection").Text)); }
+                WaitUntil(() => app.Shows(GlobalString.need_update, "ColorReconnecting"));
                 Assert.Equal("2.0.0.71", Program.RnadSetting.last_version_know_from_server);
                 // The notes of the versions after this one (2.0.0.70) only.
                 Assert.Contains("Caller-ID lines shown per device.", Program.RnadSetting.last_version_know_from_server_msg);
