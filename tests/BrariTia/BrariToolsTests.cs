@@ -1,6 +1,8 @@
 using BrariTia;
 using BrariTia.myClass;
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
@@ -13,7 +15,7 @@ using GlobalString = brarifen.GlobalString;
 
 namespace Enterprise.Tests.BrariTia
 {
-    /// <summary>Main's tools: time zone and font, backup restore (Main offline).</summary>
+    /// <summary>Main's tools: time zone and font, backup restore, logo (Main offline).</summary>
     public class BrariToolsTests
     {
         [Fact]
@@ -61,6 +63,38 @@ namespace Enterprise.Tests.BrariTia
                 CloseMessageBox(); // restored
                 Program.LoadSettings(Program.RnadSetting.base_url);
                 Assert.Equal("Restored shop", Program.RnadSetting.shop_name);
+            }
+        }
+
+        [Fact]
+        public void LogoChosenFromAFileIsShownAndKeptForTheTickets()
+        {
+            using (var app = new BrariOfflineMain())
+            {
+                var main = app.Main;
+                string png = Path.Combine(Program.pathFile, "shop-logo.png");
+                using (var bitmap = new Bitmap(16, 16))
+                {
+                    using (var g = Graphics.FromImage(bitmap)) g.Clear(Color.Red);
+                    bitmap.Save(png, ImageFormat.Png);
+                }
+                main.BeginInvoke(new Action(() => typeof(Main).GetMethod("pb_logo_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty })));
+                // The file dialog: the file's name typed in, then Open.
+                Form dialog = null;
+                WaitUntil(() => (dialog = Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible)) != null);
+                OnUi(dialog, () =>
+                {
+                    dialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = png;
+                    dialog.AcceptButton.PerformClick();
+                    return 0;
+                });
+                // A copy in the program's images folder becomes the logo.
+                WaitUntil(() => Program.RnadSetting.logoImageFilePath != null);
+                Assert.Equal(Path.Combine(Program.pathFile, Program.imagePath), Path.GetDirectoryName(Program.RnadSetting.logoImageFilePath));
+                Assert.True(File.Exists(Program.RnadSetting.logoImageFilePath));
+                Assert.Equal(Color.Red.ToArgb(), OnUi(main, () => ((Bitmap)Find<PictureBox>(main, "pb_logo").Image).GetPixel(0, 0).ToArgb()));
+                WaitUntil(() => File.Exists(Path.Combine(Program.pathFile, Program.imagePath, Program.imagePrinterBase64)));
+                Assert.StartsWith("data:image/png;base64,", File.ReadAllText(Path.Combine(Program.pathFile, Program.imagePath, Program.imagePrinterBase64)));
             }
         }
 
