@@ -56,11 +56,15 @@ namespace Enterprise.Tests.BrariTia
             CIDR_Feed(1, "R1");
             CIDR_Feed(1, "F");
             CIDR_Feed(1, "N");
-            WaitUntil(() => Rows("09351112233") > 0);
-            var log = CallerIdLogManager.Instance.GetRecentLogs().Last(l => l.phone_number == "09351112233" && l.log_type == CallLogType.Successful);
-            Assert.Equal(CallerIdSource.POSCallerID, log.source);
-            Assert.StartsWith(Path.Combine(Program.pathFile, "callRecorder"), log.recording_path);
-            Assert.Contains("line 1 start", File.ReadAllText(log.recording_path));
+            // The call's row turns successful, with play and download of its recording.
+            CallerIdLogEntry shown = null;
+            WaitUntil(() => OnUi(_main, () => Find<DataGridView>(_main, "dgv_callerId2Info").Rows.Cast<DataGridViewRow>()
+                .Where(r => (string)r.Cells[3].Value == "09351112233" && (string)r.Cells[Main.COL_PLAY].Value == "▶")
+                .Select(r => shown = r.Tag as CallerIdLogEntry).Any(l => l?.log_type == CallLogType.Successful)));
+            Assert.Contains(CallerIdLogManager.Instance.GetRecentLogs(), l => l.event_type == CallerIdEventType.HookOn && l.recording_path == shown.recording_path);
+            Assert.Equal(CallerIdSource.POSCallerID, shown.source);
+            Assert.StartsWith(Path.Combine(Program.pathFile, "callRecorder"), shown.recording_path);
+            Assert.Contains("line 1 start", File.ReadAllText(shown.recording_path));
         }
 
         [Fact]
