@@ -118,7 +118,8 @@ namespace Enterprise.Tests.BrariTia
 
     /// <summary>
     /// Main opened offline (no link to the panel) for a signed-in user, its local server on a
-    /// free port; before runs after the settings are loaded, before Main opens.
+    /// free port (the panel's downloads from backendUrl); before runs after the settings are loaded,
+    /// before Main opens.
     /// </summary>
     internal sealed class BrariOfflineMain : IDisposable
     {
@@ -126,12 +127,12 @@ namespace Enterprise.Tests.BrariTia
         private readonly Task _forms;
         public readonly Main Main;
 
-        public BrariOfflineMain(Action before = null)
+        public BrariOfflineMain(Action before = null, string backendUrl = null)
         {
             Program.pathFile = _dataPath;
             Program.isExit = false;
             Program.changeFrom = false;
-            Program.LoadSettings("http://127.0.0.1:" + BrariBackendFixture.FreePort() + "/");
+            Program.LoadSettings(backendUrl ?? "http://127.0.0.1:" + BrariBackendFixture.FreePort() + "/");
             Program.RnadSetting.local_server_port = BrariBackendFixture.FreePort().ToString();
             Program.RnadSetting.isFirstTimeAutoInstallerExecuted = true;
             Program.RnadSetting.token = "token";

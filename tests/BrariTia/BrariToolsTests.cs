@@ -108,12 +108,36 @@ namespace Enterprise.Tests.BrariTia
         }
     }
 
-    /// <summary>The update check: a newer version announced by the panel (backend stand-in).</summary>
+    /// <summary>From the panel (backend stand-in): the update check, the pager's voices.</summary>
     public class BrariUpdateTests : IClassFixture<BrariBackendFixture>
     {
         private readonly BrariBackendFixture _backend;
 
         public BrariUpdateTests(BrariBackendFixture backend) { _backend = backend; }
+
+        [Fact]
+        public void PersianVoiceDownloadedFromThePanelIsChosenAndSpeaksTheNumber()
+        {
+            using (var app = new BrariOfflineMain(backendUrl: _backend.Url))
+            {
+                var main = app.Main;
+                OnUi(main, () => Call(main, "btn_downloadPersianVoice_Click"));
+                WaitUntil(() => Program.RnadSetting.pager_lang_speech == "FARSI");
+                Assert.True(File.Exists(Path.Combine(Program.pathFile, "1", "extra", "voice", "persian", "5.wav")));
+                var play = OnUi(main, () => Find<Button>(main, "btn_playPagerVoice"));
+                // The play button waits while the number is spoken.
+                Assert.False(OnUi(main, () =>
+                {
+                    Find<TextBox>(main, "tb_numberPagerVoice").Text = "5";
+                    Call(main, "btn_playPagerVoice_Click");
+                    return play.Enabled;
+                }));
+                WaitUntil(() => OnUi(main, () => play.Enabled));
+            }
+        }
+
+        private static object Call(Main main, string method) =>
+            typeof(Main).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
 
         [Fact]
         public void NewerVersionFromThePanelShowsNeedUpdateWithItsReleaseNotes()
