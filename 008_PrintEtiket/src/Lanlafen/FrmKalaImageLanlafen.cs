@@ -32,7 +32,7 @@ public partial class FrmKalaImageLanlafen : DevExpress.XtraEditors.XtraForm
         var query = await database.GetKalaImagesLanlafenAsync();
         // Only these four fields are bound, so the image bytes stay out of the grid. The hidden Id
         // column is what delete and double-click read back.
-        gridControl1.DataSource = query.Select(x => new { x.Id, x.Title, x.DesignName, x.ColorName });
+        gridControl1.DataSource = query.Select(x => new { x.Id, x.Title, x.DesignName, x.ColorName }).ToList();
 
         try
         {

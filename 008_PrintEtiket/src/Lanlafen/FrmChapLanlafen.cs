@@ -1,0 +1,437 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Dapper;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Alerter;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using FastReport;
+using FastReport.Export.Image;
+using FastReport.Utils;
+using PrintEtiket.Library;
+using PrintEtiket.Model;
+using Atp.Excel;
+using PrintEtiket.Model.Lanlafen;
+using PrintEtiket.Repository;
+
+namespace PrintEtiket.Lanlafen
+{
+    /// <summary>
+    /// Product labels of the Lanlafen database (the items of the document number typed, view
+    /// KalaLanlafen, its text stored encoded) or of an Excel sheet, printed through the chosen
+    /// format; product images are kept per design and colour (FrmKalaImageLanlafen), and a
+    /// double-click on a row adds the image of its design and colour.
+    /// </summary>
+    public class FrmChapLanlafen : XtraForm
+    {
+        private readonly TextEdit txtSanadNo = new TextEdit();
+        private readonly SimpleButton btnLoadData = new SimpleButton();
+        private readonly SimpleButton btnLoadExcel = new SimpleButton();
+        private readonly OpenFileDialog openFileDialog1 = new OpenFileDialog { Filter = "Excel files|*.xls;*.xlsx" };
+        private readonly Label lblCount = new Label();
+        private readonly SimpleButton button1 = new SimpleButton();
+        private readonly LookUpEdit cboPrintFormats = new LookUpEdit();
+        private readonly SimpleButton btnSearchFormat = new SimpleButton();
+        private readonly SimpleButton btnPrintFormat = new SimpleButton();
+        private readonly SimpleButton btnPreview = new SimpleButton();
+        private readonly GridControl gridControl1 = new GridControl();
+        private readonly GridView gridView1 = new GridView();
+        private readonly BarManager barManager1 = new BarManager();
+        private readonly AlertControl alertControl1 = new AlertControl();
+
+        private readonly string _imageStorePath = Application.StartupPath + @"\Temp";
+        private static IDbConnection _db;
+        private readonly PersianCalendar _pc = new PersianCalendar();
+        private List<KalaLanlafenExcel> _kalaList = new List<KalaLanlafenExcel>();
+
+        public FrmChapLanlafen(bool isTrial, int diffOfDates)
+        {
+            InitializeComponent();
+            _db = new SqlConnection(AppUtility.GetConnectionString());
+            RefreshPrintFormats();
+            CheckImageTempDirectory();
+            if (diffOfDates <= 7 && !isTrial)
+            {
+                alertControl1.Show(this, "بروزرسانی سالیانه",
+                    $"نرم افزار تا {diffOfDates} روز دیگر غیر فعال خواهد شد لطفا با شماره 02100000000 تماس بگیرید");
+            }
+        }
+
+        private void InitializeComponent()
+        {
+            var panel1 = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 50 };
+            btnLoadData.Text = "فراخوانی";
+            btnLoadData.Click += btnLoadData_Click;
+            btnLoadExcel.Text = "فراخوانی از اکسل";
+            btnLoadExcel.Click += btnLoadExcel_Click;
+            lblCount.AutoSize = true;
+            lblCount.Text = "تعداد : 0";
+            panel1.Controls.AddRange(new Control[] { new Label { Text = "شماره سند : ", AutoSize = true }, txtSanadNo, btnLoadData, btnLoadExcel, lblCount });
+
+            var panel2 = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 50 };
+            cboPrintFormats.Width = 230;
+            cboPrintFormats.Properties.NullText = "[هیچ قالبی وجود ندارد!]";
+            btnSearchFormat.Text = "...";
+            btnSearchFormat.Click += btnSearchFormat_Click;
+            btnPrintFormat.Text = "چاپ";
+            btnPrintFormat.Click += btnPrintFormat_Click;
+            btnPreview.Text = "پیش نمایش";
+            btnPreview.Click += btnPreview_Click;
+            button1.Text = "فیلتر انتخابی";
+            button1.Click += button1_Click;
+            panel2.Controls.AddRange(new Control[] { new Label { Text = "قالب : ", AutoSize = true }, cboPrintFormats, btnSearchFormat, btnPrintFormat, btnPreview, button1 });
+
+            gridControl1.Dock = DockStyle.Fill;
+            gridControl1.MainView = gridView1;
+            gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { gridView1 });
+            gridView1.GridControl = gridControl1;
+            gridView1.OptionsBehavior.Editable = false;
+            gridView1.OptionsSelection.MultiSelect = true;
+            gridView1.OptionsView.ShowAutoFilterRow = true;
+            gridView1.OptionsView.ShowGroupPanel = false;
+            gridView1.RowCountChanged += gridView1_RowCountChanged;
+            gridView1.DoubleClick += gridView1_DoubleClick;
+
+            var bsiCreateNewFormat = new BarSubItem { Caption = "قالب های چاپ" };
+            bsiCreateNewFormat.ItemClick += bsiCreateNewFormat_ItemClick;
+            var bsiKalaImages = new BarSubItem { Caption = "تصویر محصولات" };
+            bsiKalaImages.ItemClick += bsiKalaImages_ItemClick;
+            var barSubItem1 = new BarSubItem { Caption = "اطلاعات پایه" };
+            barSubItem1.AddItems(new BarItem[] { bsiCreateNewFormat, bsiKalaImages });
+            var bsiSetting = new BarSubItem { Caption = "تنظیمات" };
+            bsiSetting.ItemClick += bsiSetting_ItemClick;
+            var bsiAbout = new BarSubItem { Caption = "درباره" };
+            bsiAbout.ItemClick += bsiAbout_ItemClick;
+            var bsiExit = new BarSubItem { Caption = "خروج" };
+            bsiExit.ItemClick += bsiExit_ItemClick;
+            var skinBarSubItem1 = new SkinBarSubItem { Caption = "انتخاب تم" };
+            var bar2 = new Bar { BarName = "Main menu" };
+            bar2.AddItems(new BarItem[] { barSubItem1, skinBarSubItem1, bsiSetting, bsiAbout, bsiExit });
+            barManager1.Items.AddRange(new BarItem[] { barSubItem1, bsiCreateNewFormat, bsiKalaImages, skinBarSubItem1, bsiSetting, bsiAbout, bsiExit });
+            barManager1.Bars.Add(bar2);
+            barManager1.MainMenu = bar2;
+            alertControl1.AlertClick += alertControl1_AlertClick;
+
+            Controls.Add(gridControl1);
+            Controls.Add(panel2);
+            Controls.Add(panel1);
+            barManager1.Form = this;
+            ClientSize = new Size(849, 684);
+            Font = new Font("Tahoma", 8.25F);
+            KeyPreview = true;
+            RightToLeft = RightToLeft.Yes;
+            StartPosition = FormStartPosition.CenterScreen;
+            Text = "چاپ بارکد";
+            WindowState = FormWindowState.Maximized;
+            KeyDown += FrmChapLanlafen_KeyDown;
+        }
+
+        private async void RefreshPrintFormats()
+        {
+            var printFormatBases = await (await MyDataRepository.Instance).GetPrintFormatBasesAsync();
+            cboPrintFormats.Properties.DataSource = printFormatBases;
+            cboPrintFormats.Properties.DisplayMember = nameof(PrintFormatBase.Title);
+            cboPrintFormats.Properties.ValueMember = nameof(PrintFormatBase.Id);
+            cboPrintFormats.Properties.ShowHeader = false;
+            if (cboPrintFormats.ItemIndex < 0 && printFormatBases.Count > 0)
+                cboPrintFormats.ItemIndex = 0;
+        }
+
+        private async Task<PrintFormat> GetPrintFormatFromBase(PrintFormatBase printFormatBase)
+        {
+            return await (await MyDataRepository.Instance).GetPrintFormatAsync(printFormatBase.Id);
+        }
+
+        /// <summary>
+        /// The items of the document typed; FromDb makes the models decode the stored text.
+        /// </summary>
+        private void btnLoadData_Click(object sender, EventArgs e)
+        {
+            gridView1.ClearColumnsFilter();
+            if (!int.TryParse(txtSanadNo.Text.Trim(), out var sanadNo))
+            {
+                XtraMessageBox.Show("شماره سند را وارد کنید");
+                return;
+            }
+            const string query = "SELECT SanadNo, SanadNumber, StockName, OrderDate, Serial, KalaCode, KalaName, SerialJoin, Size, Design, Color FROM KalaLanlafen WHERE SanadNo = @SanadNo";
+            var kalaList = _db.Query<KalaLanlafen>(query, new { SanadNo = sanadNo }).ToList();
+            kalaList.ForEach(x => x.FromDb = true);
+            RefreshGrid(kalaList);
+        }
+
+        private void RefreshGrid<T>(List<T> kalaList) where T : KalaLanlafenExcel
+        {
+            _kalaList = kalaList.Cast<KalaLanlafenExcel>().ToList();
+            gridControl1.DataSource = kalaList;
+            gridView1.BestFitColumns(true);
+        }
+
+        private void btnLoadExcel_Click(object sender, EventArgs e)
+        {
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+                ImportExcel();
+        }
+
+        /// <summary>
+        /// Row 1 is the header; a row with a barcode in column A gives an item: A barcode, B code,
+        /// C title, D size, E design, F colour.
+        /// </summary>
+        private void ImportExcel()
+        {
+            var workbook = new WorkbookManager().Workbooks.Open(openFileDialog1.FileName);
+            var worksheet = workbook.Worksheets[0];
+            var kalaList = new List<KalaLanlafenExcel>();
+            try
+            {
+                for (int i = 1; i < worksheet.Rows.Length; i++)
+                {
+                    string rowIndex = (i + 1).ToString();
+                    if (worksheet["A" + rowIndex].Value.Trim() == string.Empty) continue;
+                    kalaList.Add(new KalaLanlafenExcel
+                    {
+                        SerialJoin = worksheet["A" + rowIndex].Value.Convert2EnNumber(),
+                        KalaCode = worksheet["B" + rowIndex].Value.Convert2EnNumber(),
+                        KalaName = worksheet["C" + rowIndex].Value,
+                        Size = worksheet["D" + rowIndex].Value,
+                        Design = worksheet["E" + rowIndex].Value.Trim(),
+                        Color = worksheet["F" + rowIndex].Value.Trim()
+                    });
+                }
+                gridView1.ClearColumnsFilter();
+                RefreshGrid(kalaList);
+                XtraMessageBox.Show("فایل اکسل با موفقیت بازیابی شد", "پیام", MessageBoxButtons.OK);
+            }
+            catch (Exception)
+            {
+                XtraMessageBox.Show("خطا در بازیابی فایل اکسل", "خطا غیر پیش بینی", MessageBoxButtons.OK);
+            }
+            finally
+            {
+                workbook.Close();
+                workbook.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// The image of the row's design and colour, added with both filled in.
+        /// </summary>
+        private void gridView1_DoubleClick(object sender, EventArgs e)
+        {
+            if (!(gridView1.GetFocusedRow() is KalaLanlafenExcel kala)) return;
+            using (var frm = new FrmNewKalaImageLanlafen(kala.Design, kala.Color))
+                frm.ShowDialog();
+        }
+
+        private async Task<List<KalaImageLanlafenExcel>> GetKalaImages()
+        {
+            return await (await MyDataRepository.Instance).GetKalaImagesLanlafenAsync();
+        }
+
+        private void bsiCreateNewFormat_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            barManager1.CloseMenus();
+            new FrmPrintFormats().ShowDialog();
+            RefreshPrintFormats();
+        }
+
+        private void bsiKalaImages_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            barManager1.CloseMenus();
+            new FrmKalaImageLanlafen().ShowDialog();
+        }
+
+        private void bsiSetting_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            new FrmPassword().ShowDialog();
+            _db.ConnectionString = AppUtility.GetConnectionString();
+        }
+
+        private void bsiAbout_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            new FrmAboutBox().ShowDialog();
+        }
+
+        private void bsiExit_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            Application.Exit();
+        }
+
+        /// <summary>
+        /// Keeps only the selected rows: the selection is flipped and the rest deleted from the view.
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            for (int i = 0; i < gridView1.RowCount; i++)
+                gridView1.InvertRowSelection(i);
+            gridView1.DeleteSelectedRows();
+        }
+
+        private async void btnPrintFormat_Click(object sender, EventArgs e)
+        {
+            if (cboPrintFormats.ItemIndex >= 0)
+            {
+                if (!(cboPrintFormats.GetSelectedDataRow() is PrintFormatBase printFormatBase)) return;
+                var printFormat = await GetPrintFormatFromBase(printFormatBase);
+                if (Control.ModifierKeys == Keys.Control)
+                    DesignUserReport(printFormat);
+                else LoadUserReport(printFormat);
+            }
+            else XtraMessageBox.Show("هیچ قالب چاپی انتخاب نشده است!");
+        }
+
+        private async void btnPreview_Click(object sender, EventArgs e)
+        {
+            if (cboPrintFormats.ItemIndex >= 0)
+            {
+                if (!(cboPrintFormats.GetSelectedDataRow() is PrintFormatBase printFormatBase)) return;
+                PreviewUserReport(await GetPrintFormatFromBase(printFormatBase));
+            }
+            else XtraMessageBox.Show("هیچ قالب چاپی انتخاب نشده است!");
+        }
+
+        /// <summary>
+        /// Loads the format's .frx with the filtered rows, the product images, the Persian date
+        /// parameters and the background image; false when the file is missing.
+        /// </summary>
+        private async Task<bool> PrepareReport(Report report, PrintFormat printFormat)
+        {
+            var reportPath = Application.StartupPath + @"\Reports\" + printFormat.ReportFileName + ".frx";
+            if (!File.Exists(reportPath))
+            {
+                XtraMessageBox.Show("فایل گزارش یافت نشد");
+                return false;
+            }
+            report.Load(reportPath);
+            report.RegisterData(GetFilteredData(), "جدول بارکد");
+            report.RegisterData(await GetKalaImages(), "جدول عکس محصولات");
+            report.GetDataSource("جدول بارکد").Enabled = true;
+            report.SetParameterValue("PersianYear", _pc.GetYear(DateTime.Now));
+            report.SetParameterValue("PersianMonth", _pc.GetMonth(DateTime.Now));
+            report.SetParameterValue("PersianDayOfMonth", _pc.GetDayOfMonth(DateTime.Now));
+            report.SetParameterValue("PersianDayOfYear", _pc.GetDayOfYear(DateTime.Now));
+            (report.FindObject("Picture1") as PictureObject)?.SetImageData(printFormat.BgImageByte);
+            if (report.FindObject("Data1") is DataBand db) db.DataSource = report.GetDataSource("جدول بارکد");
+            return true;
+        }
+
+        private async void LoadUserReport(PrintFormat printFormat)
+        {
+            if (GetFilteredData().Count < 1)
+            {
+                XtraMessageBox.Show("بارکدی برای چاپ وجود ندارد");
+                return;
+            }
+            using (var report = new Report())
+            {
+                if (!await PrepareReport(report, printFormat)) return;
+                if (printFormat.PrintType == PrintType.WindowsPrint)
+                {
+                    Config.PreviewSettings.Buttons = PreviewButtons.Print | PreviewButtons.Close;
+                    report.Show();
+                }
+                if (printFormat.PrintType == PrintType.WindowsImageView)
+                {
+                    report.Prepare();
+                    CheckImageTempDirectory();
+                    for (int i = 0; i < report.PreparedPages.Count; i++)
+                    {
+                        report.Export(new ImageExport
+                        {
+                            ImageFormat = ImageExportFormat.Jpeg,
+                            PageRange = PageRange.Current,
+                            CurPage = i + 1,
+                            Resolution = 200,
+                            JpegQuality = 100
+                        }, string.Format(_imageStorePath + @"\{0}.jpg", i));
+                    }
+                    using (var frm = new FrmPrintImage())
+                        frm.ShowDialog();
+                }
+            }
+        }
+
+        private async void PreviewUserReport(PrintFormat printFormat)
+        {
+            if (GetFilteredData().Count < 1)
+            {
+                XtraMessageBox.Show("بارکدی برای نمایش وجود ندارد");
+                return;
+            }
+            using (var report = new Report())
+            {
+                if (!await PrepareReport(report, printFormat)) return;
+                try
+                {
+                    report.Prepare();
+                }
+                catch (Exception e)
+                {
+                    XtraMessageBox.Show(e.Message);
+                }
+                Config.PreviewSettings.Buttons = PreviewButtons.Close;
+                report.ShowPrepared();
+            }
+        }
+
+        private async void DesignUserReport(PrintFormat printFormat)
+        {
+            using (var report = new Report())
+                if (await PrepareReport(report, printFormat)) report.Design();
+        }
+
+        /// <summary>
+        /// Empties the folder of page images, at start and before each image export.
+        /// </summary>
+        private void CheckImageTempDirectory()
+        {
+            if (Directory.Exists(_imageStorePath))
+                Directory.Delete(_imageStorePath, true);
+            Directory.CreateDirectory(_imageStorePath);
+        }
+
+        private List<KalaLanlafenExcel> GetFilteredData()
+        {
+            return gridView1.DataController.GetAllFilteredAndSortedRows().OfType<KalaLanlafenExcel>().ToList();
+        }
+
+        private void gridView1_RowCountChanged(object sender, EventArgs e)
+        {
+            lblCount.Text = $"تعداد : {GetFilteredData().Count}";
+        }
+
+        private void btnSearchFormat_Click(object sender, EventArgs e)
+        {
+            RefreshPrintFormats();
+            new FrmSearchPrintFormats().ShowDialog();
+        }
+
+        /// <summary>
+        /// The format chosen in FrmSearchPrintFormats.
+        /// </summary>
+        public void SetRepFormat(PrintFormat printFormat)
+        {
+            cboPrintFormats.EditValue = printFormat.Id;
+        }
+
+        private void FrmChapLanlafen_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+                SendKeys.Send("{Tab}");
+        }
+
+        private void alertControl1_AlertClick(object sender, AlertClickEventArgs e)
+        {
+            new FrmYearActivation().ShowDialog();
+        }
+    }
+}
