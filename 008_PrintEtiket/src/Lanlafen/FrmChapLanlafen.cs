@@ -52,7 +52,6 @@ namespace PrintEtiket.Lanlafen
         private readonly string _imageStorePath = Application.StartupPath + @"\Temp";
         private static IDbConnection _db;
         private readonly PersianCalendar _pc = new PersianCalendar();
-        private List<KalaLanlafenExcel> _kalaList = new List<KalaLanlafenExcel>();
 
         public FrmChapLanlafen(bool isTrial, int diffOfDates)
         {
@@ -171,7 +170,6 @@ namespace PrintEtiket.Lanlafen
 
         private void RefreshGrid<T>(List<T> kalaList) where T : KalaLanlafenExcel
         {
-            _kalaList = kalaList.Cast<KalaLanlafenExcel>().ToList();
             gridControl1.DataSource = kalaList;
             gridView1.BestFitColumns(true);
         }
