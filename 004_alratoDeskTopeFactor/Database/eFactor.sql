@@ -1094,7 +1094,7 @@ BEGIN
     ELSE IF @sName = N'SettingsMain'
         SELECT sName, Type_Boolean, Type_Int, Type_Decimal, Type_String FROM dbo.SettingsMain WHERE IDCompany = @IDCompany
     ELSE IF @sName = N'UserFinancial'
-        SELECT Sn, sName, CPerson, CPersonTel FROM dbo.Company WHERE Sn = @IDCompany OR (@iBitUser & 7) <> 0 ORDER BY Sn
+        EXEC dbo.UserFinancialTbl @SnUser, @iBitUser, @IDCompany
     ELSE IF @sName = N'ImportExcelColumnsMap'
         SELECT Sn, sNameExcel, sNameColumn FROM dbo.ImportExcelColumnsMap ORDER BY Sn
     ELSE IF @sName = N'Users'
@@ -1376,7 +1376,7 @@ AS
 BEGIN
     SET @iDateRunQuery = dbo.fnJalaliNow()
     SELECT Sn, SnRefType, sCode, sName, sFamily, NationalCode, EconomicCode, Tel, Mobile, SnCity, sAddress, PostalCode,
-        sCodeBranch, iBitSetting, CAST(N'' AS nvarchar(50)) AS sType
+        sCodeBranch, iBitSetting, CAST(N'' AS nvarchar(50)) AS sType, sName + N' ' + sFamily AS sNameCompelete
     FROM dbo.Customer WHERE IDCompany = @IDCompany
     ORDER BY sCode
 END
@@ -1449,7 +1449,7 @@ BEGIN
             PostalCode = ISNULL(@PostalCode, N''), sCodeBranch = ISNULL(@sCodeBranch, N''), iBitSetting = ISNULL(@iBitSetting, 0)
         WHERE Sn = @Sn AND IDCompany = @IDCompany
     SELECT Sn, SnRefType, sCode, sName, sFamily, NationalCode, EconomicCode, Tel, Mobile, SnCity, sAddress, PostalCode,
-        sCodeBranch, iBitSetting, CAST(N'' AS nvarchar(50)) AS sType
+        sCodeBranch, iBitSetting, CAST(N'' AS nvarchar(50)) AS sType, sName + N' ' + sFamily AS sNameCompelete
     FROM dbo.Customer WHERE Sn = @Sn
     RETURN @Sn
 END
@@ -2722,5 +2722,18 @@ BEGIN
     SELECT f.Sn, f.sNumber, f.iDate, f.NetPrice, f.NetPrice, N'ارسال شده بدون شماره پیگیری'
     FROM dbo.Factor f WHERE f.IDCompany = @IDCompany AND (f.iBitTaxSystem & 2) = 2 AND f.ReferenceNumber = N''
     ORDER BY 3, 2
+END
+GO
+
+-- fmEntitys, fmCustomer, FmSalesContract, FmCity, FmGoods, FmFinancial
+/* RefUser: the user who follows the company's fees (FmMain shows the finance screen to him). */
+ALTER TABLE dbo.Company ADD RefUser smallint NOT NULL DEFAULT 0
+GO
+CREATE PROCEDURE dbo.UserFinancialTbl
+    @SnUser smallint, @iBitUser tinyint, @IDCompany smallint
+AS
+BEGIN
+    SELECT Sn, sName, RefUser, CPerson, CPersonTel FROM dbo.Company
+    WHERE Sn = @IDCompany OR RefUser = @SnUser OR (@iBitUser & 7) <> 0 ORDER BY Sn
 END
 GO

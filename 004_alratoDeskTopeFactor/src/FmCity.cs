@@ -101,7 +101,7 @@ namespace alrato.DeskTop.eFactor
         private void btnDel_Click(object sender, EventArgs e)
         {
             if (bs.Count == 0) return;
-            if (cDevMessageBox.Show(3, 0, "آیا رکورد جاری حذف شود", string.Empty, string.Empty, true) == DialogResult.Cancel) return;
+            if (cDevMessageBox.Show(3, 0, "آیا رکورد جاری حذف شود", string.Empty, string.Empty, true) != DialogResult.Yes) return;
 
             // Operation code 3 is passed with empty values for the remaining fields, since only
             // the Sn identifies the row.

@@ -107,6 +107,8 @@ namespace alrato.DeskTop.eFactor
             //مالی پرداختی
             obData.FinancialPay(dtFinancialPay, -1);
             dtFinancialPay.Clear();
+            // Load leaves the result's columns read-only; the dialogs write each saved row back here.
+            foreach (DataTable dt in new[] { dtFinancialCompany, dtFinancialDetail, dtFinancialPay }) foreach (DataColumn c in dt.Columns) c.ReadOnly = false;
 
             bs.DataSource = dtFinancialCompany;
             bsDetail.DataSource = dtFinancialDetail;
@@ -209,11 +211,11 @@ namespace alrato.DeskTop.eFactor
         }
 
         /// <summary>
-        /// Needs a selected payment; Cancel in the confirm box leaves the data untouched.
+        /// Needs a selected payment; any answer but Yes in the confirm box leaves the data untouched.
         /// </summary>
         private void btnDel_Click(object sender, EventArgs e)
         {
-            if (cDevMessageBox.Show(3, 0, "آیا رکورد جاری حذف شود", "", "", true) == DialogResult.Cancel)
+            if (cDevMessageBox.Show(3, 0, "آیا رکورد جاری حذف شود", "", "", true) != DialogResult.Yes)
                 return;
 
             obData.dtTarget = dtFinancialPay;
