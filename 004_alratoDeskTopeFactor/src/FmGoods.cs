@@ -34,10 +34,11 @@ namespace alrato.DeskTop.eFactor
             bs.DataSource = new DataView(cVariable.dsBaseData.dtGood);
             // TypeCallForm 1 (run line) reloads and lists only the goods without a code in the
             // tax system.
-            if (_iTypeCallForm == 1 || cVariable.dsBaseData.dtGood.Rows.Count == 0)
-                btnReload_Click(btnReload, e);
             if (_iTypeCallForm == 1)
+            {
+                btnReload_Click(btnReload, e);
                 cBoxNotCode.Checked = true;
+            }
         }
 
         private void SetBtn() { btnSaveEdit.Enabled = textBoxsName.Text.Trim() != string.Empty; }
