@@ -2724,3 +2724,11 @@ BEGIN
     ORDER BY 3, 2
 END
 GO
+
+-- fmImportData, FmPattern, fmShowMessageError, fmFactor
+/* Import layouts of the export (iType 2) and corrective (iType 4) Excel files, with the columns of the domestic one. */
+INSERT INTO dbo.ImportData (iType, sName) VALUES (2, N'فاکتور صادراتی از اکسل')
+INSERT INTO dbo.ImportData (iType, sName) VALUES (4, N'فاکتور اصلاحی از اکسل')
+INSERT INTO dbo.ImportDataColumns (SnRef, iOrder, sNameColumn, sCaption, bRequired)
+SELECT d.Sn, c.iOrder, c.sNameColumn, c.sCaption, c.bRequired FROM dbo.ImportData d, dbo.ImportDataColumns c WHERE d.iType IN (2, 4) AND c.SnRef = 1
+GO

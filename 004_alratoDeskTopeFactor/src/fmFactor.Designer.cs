@@ -10,6 +10,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Microsoft.IdentityModel.Tokens;
+using alrato.DeskTop.Global;
 
 namespace alrato.DeskTop.eFactor
 {
