@@ -469,7 +469,7 @@ namespace alrato.DeskTop.eFactor
             {
                 this.obData.UpdateData((byte)(sender == this.btnConfirm ? 4 : 5), Convert.ToInt32(((DataRowView)this.bs.Current)["Sn"].ToString()), Convert.ToInt64(((DataRowView)this.bs.Current)["iDateLastOp"].ToString()), null);
                 if (this.obData.ErrorNumber != 0)
-                    if (alrato.DeskTop.Global.cDevMessageBox.Show(0, obData.ErrorNumber, obData.ErrorMessage, obData.ErrorMessageBase, string.Empty, false) == DialogResult.No) return;
+                    if (alrato.DeskTop.Global.cDevMessageBox.Show(0, obData.ErrorNumber, obData.ErrorMessage, obData.ErrorMessageBase, string.Empty, false) != DialogResult.OK) return;
                 this.bs.CurrencyManager.RemoveAt(this.bs.CurrencyManager.Position);
             }
         }
@@ -807,7 +807,7 @@ namespace alrato.DeskTop.eFactor
             {
                 this.obData.CheckBindingBeforSetiNumber((byte)dr["iBinding"], (byte)dr["iTypeBinding"], idateMin, idateMax);
                 if (this.obData.ErrorNumber != 0)
-                    if (alrato.DeskTop.Global.cDevMessageBox.Show(dr["iTypeBinding"].ToString().Contains("0") ? (byte)1 : (byte)3, 0, this.obData.ErrorMessage, this.obData.ErrorMessageBase, string.Empty, false) == DialogResult.No) 
+                    if (alrato.DeskTop.Global.cDevMessageBox.Show(dr["iTypeBinding"].ToString().Contains("0") ? (byte)1 : (byte)3, 0, this.obData.ErrorMessage, this.obData.ErrorMessageBase, string.Empty, false) != DialogResult.Yes) 
                         return;
             }
             this.bs.Position = 0;

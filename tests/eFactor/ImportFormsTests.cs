@@ -79,5 +79,50 @@ namespace Enterprise.Tests.eFactor
             Assert.Equal("کالا با این کد پیدا نشد", refused.Single()["sMessage"]);
             Assert.Equal(new[] { "X-201" }, List("X-201", "X-202").dt.Rows.Cast<DataRow>().Select(r => (string)r["sNumber"]));
         }
+
+        [Fact]
+        public void ValidationMessageOfAnInvoiceWithoutLinesIsShownAndOpensTheInvoice()
+        {
+            new cCustomer().GetData(cVariable.dsBaseData.dtCustomer);
+            var factor = new cFactor();
+            var h = factor.HeaderData;
+            h.iPattern = 1; h.inty = 1; h.iTypeFactor = 1; h.iStatus = 5; h.iTypePay = 1; h.SnCust = 1; h.sNumber = "V-1";
+            h.iDate = alrato.Global.cFunctions.ConvertsDateToiDate(alrato.Global.cVariable.sCurrDay.ToString());
+            factor.UpdateData(1, 0, 0, null);
+            int sn = (int)factor.Sn;
+            var messages = new dsMessages();
+            factor.FactorControl(sn, messages.dt, 0);
+            object opened = null;
+            using (var fm = new fmShowMessageError(1, messages.dt, factor))
+            {
+                fm.Show();
+                var row = (DataRowView)Ui.Get<BindingSource>(fm, "bs").Current;
+                Assert.Equal(("V-1", "فاکتور ردیف ندارد"), ((string)row["sNumber"], (string)row["sMessage"]));
+                Modal(DialogResult.OK, () => Ui.Click(fm, "btnShowFactor_Click"), f => opened = ((fmFactorUpdate)f).Sn);
+            }
+            Assert.Equal(sn, opened);
+        }
+
+        [Fact]
+        public void PatternFormGivesTheChosenPattern()
+        {
+            var patterns = cVariable.dsBaseData.dtPatternsCompany;
+            patterns.Rows.Add((byte)1, "فروش - نوع اول", (byte)1, (byte)1);
+            patterns.Rows.Add((byte)7, "صادرات", (byte)1, (byte)7);
+            try
+            {
+                using (var fm = new FmPattern())
+                {
+                    DialogResult result = DialogResult.None;
+                    Modal(DialogResult.OK, () => result = fm.ShowDialog(), f =>
+                    {
+                        Ui.Get<RadioGroup>(f, "rgPattern").SelectedIndex = 1;
+                        Ui.Click(f, "btnSave_Click");
+                    });
+                    Assert.Equal((DialogResult.OK, (byte)7), (result, fm.Sn));
+                }
+            }
+            finally { patterns.Rows.Clear(); }
+        }
     }
 }
