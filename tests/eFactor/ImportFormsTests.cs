@@ -1,7 +1,9 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using alrato.DeskTop.eFactor;
 using DevExpress.XtraEditors;
@@ -28,9 +30,13 @@ namespace Enterprise.Tests.eFactor
             try { action(); } finally { timer.Stop(); timer.Dispose(); }
         }
 
-        /// <summary>Loads a sample file of tests/eFactor into the domestic Excel import and saves it;
-        /// returns the messages of the rows the import refused.</summary>
-        static DataRow[] Import(string sample)
+        /// <summary>Runs a handler of the form (without Ui.Click's own answering of the boxes).</summary>
+        static Action Run(object o, string handler) => () =>
+            o.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
+
+        /// <summary>Loads the rows of an import mode (for an Excel one, a sample file of tests/eFactor) and
+        /// saves them; returns the messages of the rows the import refused.</summary>
+        static DataRow[] Import(byte iTypeCall, string sample)
         {
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "Enterprise.sln"))) root = Path.GetDirectoryName(root);
@@ -39,13 +45,13 @@ namespace Enterprise.Tests.eFactor
             obCmn.GetCmnData("ImportDataColumnsTbl", cVariable.dsBaseData.dtImportDataColumns);
             obCmn.BasicInformation("ImportExcelColumnsMap", cVariable.dsBaseData.dtImportExcelColumnsMap);
             DataRow[] refused = { };
-            using (var fm = new fmImportData(1))
+            using (var fm = new fmImportData(iTypeCall))
             {
                 fm.Show();
-                Ui.Get<TextEdit>(fm, "EditFileName").Text = Path.Combine(root, "tests", "eFactor", sample);
+                if (sample != null) Ui.Get<TextEdit>(fm, "EditFileName").Text = Path.Combine(root, "tests", "eFactor", sample);
                 Assert.Empty(Ui.Click(fm, "btnLoad_Click"));
                 Assert.True(Ui.Get<SimpleButton>(fm, "btnSave").Enabled);
-                Modal(DialogResult.Yes, () => Ui.Click(fm, "btnSave_Click"), f =>
+                Modal(DialogResult.Yes, Run(fm, "btnSave_Click"), f =>
                 {
                     if (f is fmShowMessageError)
                         refused = ((DataTable)Ui.Get<BindingSource>(f, "bs").DataSource).Select();
@@ -64,7 +70,7 @@ namespace Enterprise.Tests.eFactor
         [Fact]
         public void ExcelFileOfTwoInvoicesIsImported()
         {
-            Assert.Empty(Import("ImportInvoices.xlsx"));
+            Assert.Empty(Import(1, "ImportInvoices.xlsx"));
             var dt = List("X-101", "X-102").dt;
             Assert.Equal(new[] { "X-101", "X-102" }, dt.Rows.Cast<DataRow>().Select(r => (string)r["sNumber"]));
             Assert.Equal(2695m, dt.Rows[0]["NetPrice"]);
@@ -74,10 +80,37 @@ namespace Enterprise.Tests.eFactor
         [Fact]
         public void ImportRefusesARowWhoseGoodIsUnknownAndKeepsTheOthers()
         {
-            var refused = Import("ImportBadRow.xlsx");
+            var refused = Import(1, "ImportBadRow.xlsx");
             Assert.Equal("X-202", refused.Single()["sNumber"]);
             Assert.Equal("کالا با این کد پیدا نشد", refused.Single()["sMessage"]);
             Assert.Equal(new[] { "X-201" }, List("X-201", "X-202").dt.Rows.Cast<DataRow>().Select(r => (string)r["sNumber"]));
+        }
+
+        [Fact]
+        public void AutomaticImportTakesTheInvoicesOfTheCompanysOwnView()
+        {
+            var main = new SqlConnectionStringBuilder(alrato.Global.cVariable.ConnectionString.ToString());
+            var local = new SqlConnectionStringBuilder(main.ConnectionString) { InitialCatalog = "SalesSystem" };
+            foreach (var (cs, sql) in new[] {
+                (local, "CREATE TABLE Sales (sNumber nvarchar(30), iDate nvarchar(10), sCodeCustomer nvarchar(20), sCodeEntity nvarchar(20), Few float, UnitPrice float)"),
+                (local, "CREATE VIEW vSales AS SELECT sNumber, iDate, sCodeCustomer, sCodeEntity, Few, UnitPrice FROM Sales"),
+                (local, "INSERT INTO Sales VALUES (N'W-1', N'1403/06/01', N'1002', N'101', 4, 250)"),
+                (main, "UPDATE dbo.Company SET ConnectionString = @c, AddressServer = @s, DataBaseName = @d, UserName = @u, UserPassword = @p WHERE Sn = 1") })
+                using (var conn = new SqlConnection(cs.ConnectionString))
+                using (var cmd = new SqlCommand(sql, conn))
+                {
+                    cmd.Parameters.AddWithValue("@c", "Data Source=$Server;Initial Catalog=$DB;User ID=$User;Password=$Pass;Pooling=false");
+                    cmd.Parameters.AddWithValue("@s", main.DataSource);
+                    cmd.Parameters.AddWithValue("@d", "SalesSystem");
+                    cmd.Parameters.AddWithValue("@u", main.UserID);
+                    cmd.Parameters.AddWithValue("@p", main.Password);
+                    conn.Open();
+                    cmd.ExecuteNonQuery();
+                }
+            new cCompany().GetData(cVariable.dsBaseData.dtCompany, 1);
+            alrato.Global.cVariable.IntermediaryView = "vSales";
+            Import(3, null);
+            Assert.Equal(1100m, List("W-1", "W-1").dt.Rows[0]["NetPrice"]);
         }
 
         [Fact]
@@ -98,7 +131,7 @@ namespace Enterprise.Tests.eFactor
                 fm.Show();
                 var row = (DataRowView)Ui.Get<BindingSource>(fm, "bs").Current;
                 Assert.Equal(("V-1", "فاکتور ردیف ندارد"), ((string)row["sNumber"], (string)row["sMessage"]));
-                Modal(DialogResult.OK, () => Ui.Click(fm, "btnShowFactor_Click"), f => opened = ((fmFactorUpdate)f).Sn);
+                Modal(DialogResult.OK, Run(fm, "btnShowFactor_Click"), f => { if (f is fmFactorUpdate up) opened = up.Sn; });
             }
             Assert.Equal(sn, opened);
         }
