@@ -107,8 +107,6 @@ namespace alrato.DeskTop.eFactor
             //مالی پرداختی
             obData.FinancialPay(dtFinancialPay, -1);
             dtFinancialPay.Clear();
-            // Load leaves the result's columns read-only; the dialogs write each saved row back here.
-            foreach (DataTable dt in new[] { dtFinancialCompany, dtFinancialDetail, dtFinancialPay }) foreach (DataColumn c in dt.Columns) c.ReadOnly = false;
 
             bs.DataSource = dtFinancialCompany;
             bsDetail.DataSource = dtFinancialDetail;

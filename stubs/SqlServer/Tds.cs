@@ -398,7 +398,8 @@ sealed class TdsSession : ISink
     public void Rows(ResultSet rs)
     {
         w.B(0x81); w.U16(rs.Cols.Count);
-        foreach (var c in rs.Cols) { w.I32(0); w.U16(1); w.TypeInfo(c.Type); w.BVar(c.Name ?? ""); }
+        // Flags: nullable, writability unknown (a client reads only writability 0 as a read-only column).
+        foreach (var c in rs.Cols) { w.I32(0); w.U16(0x0009); w.TypeInfo(c.Type); w.BVar(c.Name ?? ""); }
         foreach (var row in rs.Rows)
         {
             w.B(0xD1);

@@ -130,10 +130,7 @@ namespace Enterprise.Tests.eFactor
             DataRow company = cVariable.dsBaseData.dtCompany.Rows[0];
             foreach (var (col, value) in new[] { ("ConnectionString", "Data Source=$Server;Initial Catalog=$DB;User ID=$User;Password=$Pass;Pooling=false"),
                 ("AddressServer", main.DataSource), ("DataBaseName", "Local"), ("UserName", main.UserID), ("UserPassword", main.Password) })
-            {
-                company.Table.Columns[col].ReadOnly = false;
                 company[col] = value;
-            }
             FmSaveTaxIDInLocalSystem fm = null;
             Assert.Empty(Ui.Answer(DialogResult.OK, () => { fm = new FmSaveTaxIDInLocalSystem(); fm.Show(); }));
             using (fm)

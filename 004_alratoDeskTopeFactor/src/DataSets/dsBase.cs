@@ -6,7 +6,7 @@ namespace alrato.DeskTop.eFactor
     /// <summary>
     /// The program's shared base data (cVariable.dsBaseData), filled at start by the obCmn loaders.
     /// Tables the code reads through typed rows, or before they are loaded, or whose rows the dialogs
-    /// write back after a save (Load would leave those columns read-only), declare their columns;
+    /// write back after a save, declare their columns;
     /// the rest take theirs from the procedure that fills them.
     /// </summary>
     public class dsBase : DataSet
