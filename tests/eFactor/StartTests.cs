@@ -70,6 +70,19 @@ namespace Enterprise.Tests.eFactor
             }
         }
 
+        [Fact]
+        public void RunLineButtonsOpenTheirForms()
+        {
+            using (FmMain main = Start())
+            {
+                Open(main, "mItemRunLine_Click");
+                var fm = main.MdiChildren.OfType<FmRunLine>().Single();
+                foreach (var (handler, form) in new[] { ("btnLine6S1_Click", "fmImportData"), ("btnLine6S2_Click", "FmCity"), ("btnLine6S3_Click", "FmGoods"),
+                    ("btnLine6S4_Click", "fmGroupingOp"), ("btnLine6S5_Click", "fmGroupingOp"), ("btnLine6S6_Click", "fmFactor"), ("btnLine6S7_Click", "fmFactor") })
+                    Assert.Contains(Ui.Click(fm, handler, DialogResult.Cancel), s => s.EndsWith(" " + form));
+            }
+        }
+
         static void Open(FmMain main, string handler) =>
             typeof(FmMain).GetMethod(handler, All).Invoke(main, new object[] { new AccordionControlElement { Text = handler }, EventArgs.Empty });
 
