@@ -180,10 +180,16 @@ namespace Enterprise.Tests.eFactor
             h.iDate = alrato.Global.cFunctions.ConvertsDateToiDate(alrato.Global.cVariable.sCurrDay.ToString());
             factor.UpdateData(1, 0, 0, null);
             int sn = (int)factor.Sn;
-            short format = new alrato.DeskTop.Cmn.fmPrintFormat(1, 0).Sn;
-            Assert.NotEqual(0, format);
 
-            Assert.Contains(Ui.Answer(DialogResult.Cancel, () => factor.PrintFactor(format, sn)), m => m.EndsWith("PreviewForm"));
+            // fmFactor's print button: the format dialog (kept at the default format), then the preview.
+            using (var fm = new fmFactor(0))
+            {
+                fm.Show();
+                var bs = Ui.Get<BindingSource>(fm, "bs");
+                bs.Position = bs.Find("Sn", sn);
+                Assert.Equal(sn, (int)((DataRowView)bs.Current)["Sn"]);
+                Assert.Contains(Ui.Click(fm, "btnPrint_Click", DialogResult.Cancel), m => m.EndsWith("PreviewForm"));
+            }
             Assert.Equal("P-1", alrato.DeskTop.Cmn.cVariable.frxParameter["psNumber"]);
         }
 
