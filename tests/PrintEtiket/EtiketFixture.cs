@@ -38,7 +38,7 @@ namespace Enterprise.Tests.PrintEtiket
             l.Start();
             Port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
-            var args = string.Join(" ", new[] { "Bravirio", "Branelia", "Garnobex", "Soltavan", "Pelnetix" }
+            var args = string.Join(" ", new[] { "Bravirio", "Branelia", "Garnobex", "Soltavan", "Pelnetix", "KarbordComputer", "Almass", "Sepidar" }
                 .Select(db => $"--script \"{db}={Path.Combine(scripts, "etiket_" + db.ToLowerInvariant() + ".sql")}\""));
             server = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --port {Port} --data \"{dataDir}\" --password Test-1 {args}")
             { UseShellExecute = false, RedirectStandardOutput = true });
