@@ -455,7 +455,7 @@ namespace PrintEtiket.Almass
         private List<InvDocSerial> GetFilteredData()
         {
             // Only rows that pass the grid's current filter are returned, in the grid's sort
-            // order. The OfType call drops any row that is not a InvDocSerial.
+            // order. The OfType call drops any row that is not an InvDocSerial.
             return gridView1.DataController.GetAllFilteredAndSortedRows().OfType<InvDocSerial>().ToList();
         }
 

@@ -409,7 +409,7 @@ namespace PrintEtiket.IxraDex
         private List<IxraDexExcel> GetFilteredData()
         {
             // Only rows that pass the grid's current filter are returned, in the grid's sort
-            // order. The OfType call drops any row that is not a IxraDexExcel.
+            // order. The OfType call drops any row that is not an IxraDexExcel.
             return gridView1.DataController.GetAllFilteredAndSortedRows().OfType<IxraDexExcel>().ToList();
         }
 

@@ -415,7 +415,7 @@ namespace PrintEtiket.Sepidar
         private List<InventoryReceiptItem> GetFilteredData()
         {
             // Only rows that pass the grid's current filter are returned, in the grid's sort
-            // order. The OfType call drops any row that is not a InventoryReceiptItem.
+            // order. The OfType call drops any row that is not an InventoryReceiptItem.
             return gridView1.DataController.GetAllFilteredAndSortedRows().OfType<InventoryReceiptItem>().ToList();
         }
 
