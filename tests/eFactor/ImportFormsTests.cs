@@ -14,14 +14,16 @@ namespace Enterprise.Tests.eFactor
     [Collection("eFactor")]
     public class ImportFormsTests
     {
-        /// <summary>Runs action; each modal form it opens is handed to read, then closed with answer.</summary>
+        /// <summary>Runs action; each modal form it opens is handed to read once, then closed with answer.</summary>
         static void Modal(DialogResult answer, Action action, Action<Form> read)
         {
             var timer = new Timer { Interval = 50 };
+            var seen = new System.Collections.Generic.HashSet<Form>();
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToList())
                 {
+                    if (!seen.Add(f)) continue;
                     read(f);
                     f.DialogResult = answer;
                 }
