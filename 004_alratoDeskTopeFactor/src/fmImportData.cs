@@ -22,6 +22,7 @@ namespace alrato.DeskTop.eFactor
     public partial class fmImportData : fmBase
     {
         byte _iCallFrom;
+        bool _bExcel;
         DataTable dtData = new DataTable("tFactor");
 
         public fmImportData(byte iTypeCall)
@@ -31,9 +32,10 @@ namespace alrato.DeskTop.eFactor
             GridViewData.OptionsFind.FindNullPrompt = GridFindFindNullPrompt;
             // The company's system holds the same domestic (1) and export (2) invoices as the Excel files.
             _iCallFrom = (byte)(iTypeCall == 3 ? 1 : iTypeCall == 5 ? 2 : iTypeCall);
-            EditFileName.Visible = iTypeCall != 3 && iTypeCall != 5;
-            btnFile.Visible = EditFileName.Visible;
-            btnLoad.Text = EditFileName.Visible ? "بارگذاری فایل" : "دریافت از سیستم جانبی";
+            _bExcel = iTypeCall != 3 && iTypeCall != 5;
+            EditFileName.Visible = _bExcel;
+            btnFile.Visible = _bExcel;
+            btnLoad.Text = _bExcel ? "بارگذاری فایل" : "دریافت از سیستم جانبی";
             switch (iTypeCall)
             {
                 case 1: Text = "دریافت فاکتورهای داخلی از اکسل"; break;
@@ -74,7 +76,7 @@ namespace alrato.DeskTop.eFactor
                 cDevMessageBox.Show(1, 0, "قالب دریافت اطلاعات را انتخاب نمایید", string.Empty, string.Empty, false);
                 return;
             }
-            DataTable dtSource = EditFileName.Visible ? ReadExcel() : ReadView();
+            DataTable dtSource = _bExcel ? ReadExcel() : ReadView();
             if (dtSource == null) return;
 
             // The layout's columns, each with the source column it is read from.
