@@ -62,21 +62,30 @@ namespace Enterprise.Tests.eFactor
             return refused;
         }
 
-        static dsFactor List(string sNumberMin, string sNumberMax)
+        /// <summary>fmFactor in mode 0 (management) listing the invoices numbered sNumberMin..sNumberMax.</summary>
+        static fmFactor Listed(string sNumberMin, string sNumberMax)
         {
-            var ds = new dsFactor();
-            new cFactor().GetData(0, ds.dt, sNumberMin, sNumberMax, 0, 99999999, 0, 0, 0);
-            return ds;
+            fmFactor fm = null;
+            Assert.Empty(Ui.Answer(DialogResult.OK, () => { fm = new fmFactor(0); fm.Show(); }));
+            Ui.Get<TextEdit>(fm, "textBoxsNumberMin").Text = sNumberMin;
+            Ui.Get<TextEdit>(fm, "textBoxsNumberMax").Text = sNumberMax;
+            Ui.Get<TextEdit>(fm, "textBoxDateMin").Text = "1300/01/01";
+            Ui.Get<TextEdit>(fm, "textBoxDateMax").Text = "1500/12/29";
+            Assert.Empty(Ui.Click(fm, "btnCall_Click"));
+            return fm;
         }
+
+        static DataRowView[] Rows(fmFactor fm) => Ui.Get<BindingSource>(fm, "bs").Cast<DataRowView>().ToArray();
 
         [Fact]
         public void ExcelFileOfTwoInvoicesIsImported()
         {
             Assert.Empty(Import(1, "ImportInvoices.xlsx"));
-            var dt = List("X-101", "X-102").dt;
-            Assert.Equal(new[] { "X-101", "X-102" }, dt.Rows.Cast<DataRow>().Select(r => (string)r["sNumber"]));
-            Assert.Equal(2695m, dt.Rows[0]["NetPrice"]);
-            Assert.Equal(14030510, dt.Rows[0]["iDate"]);
+            using (var fm = Listed("X-101", "X-102"))
+            {
+                Assert.Equal(new[] { "X-101", "X-102" }, Rows(fm).Select(r => (string)r["sNumber"]));
+                Assert.Equal((2695m, 14030510), ((decimal)Rows(fm)[0]["NetPrice"], (int)Rows(fm)[0]["iDate"]));
+            }
         }
 
         [Fact]
@@ -85,7 +94,8 @@ namespace Enterprise.Tests.eFactor
             var refused = Import(1, "ImportBadRow.xlsx");
             Assert.Equal("X-202", refused.Single()["sNumber"]);
             Assert.Equal("کالا با این کد پیدا نشد", refused.Single()["sMessage"]);
-            Assert.Equal(new[] { "X-201" }, List("X-201", "X-202").dt.Rows.Cast<DataRow>().Select(r => (string)r["sNumber"]));
+            using (var fm = Listed("X-201", "X-202"))
+                Assert.Equal(new[] { "X-201" }, Rows(fm).Select(r => (string)r["sNumber"]));
         }
 
         [Fact]
@@ -112,11 +122,12 @@ namespace Enterprise.Tests.eFactor
             new cCompany().GetData(cVariable.dsBaseData.dtCompany, 1);
             alrato.Global.cVariable.IntermediaryView = "vSales";
             Import(3, null);
-            Assert.Equal(1100m, List("W-1", "W-1").dt.Rows[0]["NetPrice"]);
+            using (var fm = Listed("W-1", "W-1"))
+                Assert.Equal(1100m, Rows(fm).Single()["NetPrice"]);
         }
 
         [Fact]
-        public void ValidationMessageOfAnInvoiceWithoutLinesIsShownAndOpensTheInvoice()
+        public void ValidationShowsTheMessageOfAnInvoiceWithoutLinesAndOpensTheInvoice()
         {
             new cCustomer().GetData(cVariable.dsBaseData.dtCustomer);
             var factor = new cFactor();
@@ -125,37 +136,37 @@ namespace Enterprise.Tests.eFactor
             h.iDate = alrato.Global.cFunctions.ConvertsDateToiDate(alrato.Global.cVariable.sCurrDay.ToString());
             factor.UpdateData(1, 0, 0, null);
             int sn = (int)factor.Sn;
-            var messages = new dsMessages();
-            factor.FactorControl(sn, messages.dt, 0);
             object opened = null;
-            using (var fm = new fmShowMessageError(1, messages.dt, factor))
-            {
-                fm.Show();
-                var row = (DataRowView)Ui.Get<BindingSource>(fm, "bs").Current;
-                Assert.Equal(("V-1", "فاکتور ردیف ندارد"), ((string)row["sNumber"], (string)row["sMessage"]));
-                Modal(DialogResult.OK, Run(fm, "btnShowFactor_Click"), f => { if (f is fmFactorUpdate up) opened = up.Sn; });
-            }
+            (string, string) shown = default;
+            using (var fm = Listed("V-1", "V-1"))
+                Modal(DialogResult.No, Run(fm, "btnControls_Click"), f =>
+                {
+                    if (!(f is fmShowMessageError)) return;
+                    var row = (DataRowView)Ui.Get<BindingSource>(f, "bs").Current;
+                    shown = ((string)row["sNumber"], (string)row["sMessage"]);
+                    Modal(DialogResult.OK, Run(f, "btnShowFactor_Click"), up => opened = (up as fmFactorUpdate)?.Sn);
+                });
+            Assert.Equal(("V-1", "فاکتور ردیف ندارد"), shown);
             Assert.Equal(sn, opened);
         }
 
         [Fact]
-        public void PatternFormGivesTheChosenPattern()
+        public void NewInvoiceOpensWithThePatternChosenInFmPattern()
         {
             var patterns = cVariable.dsBaseData.dtPatternsCompany;
             patterns.Rows.Add((byte)1, "فروش - نوع اول", (byte)1, (byte)1);
             patterns.Rows.Add((byte)7, "صادرات", (byte)1, (byte)7);
             try
             {
-                using (var fm = new FmPattern())
-                {
-                    DialogResult result = DialogResult.None;
-                    Modal(DialogResult.OK, () => result = fm.ShowDialog(), f =>
+                using (var fm = Listed("N-1", "N-1"))
+                    Modal(DialogResult.OK, Run(fm, "BtnNew_Click"), f =>
                     {
+                        if (!(f is FmPattern)) return;
                         Ui.Get<RadioGroup>(f, "rgPattern").SelectedIndex = 1;
                         Ui.Click(f, "btnSave_Click");
                     });
-                    Assert.Equal((DialogResult.OK, (byte)7), (result, fm.Sn));
-                }
+                using (var up = Application.OpenForms.OfType<fmFactorUpdate>().Single())
+                    Assert.Equal((byte)7, Ui.Get<byte>(up, "_iPattern"));
             }
             finally { patterns.Rows.Clear(); }
         }
