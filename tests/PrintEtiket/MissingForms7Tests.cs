@@ -3,13 +3,16 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
+using PrintEtiket;
 using PrintEtiket.Almass;
 using PrintEtiket.IxraDex;
 using PrintEtiket.KarbordComputer;
+using PrintEtiket.Model;
 using PrintEtiket.Model.Almass;
 using PrintEtiket.Model.IxraDex;
 using PrintEtiket.Model.KarbordComputer;
@@ -172,6 +175,57 @@ namespace Enterprise.Tests.PrintEtiket
                 Assert.Equal(new[] { "FrmShowImage:پیراهن" }, Ui.Dialogs(form, () => Ui.Field<BarSubItem>(form, "bsiKalaImages").PerformClick()));
                 AssertPrints(form, 2);
             }
+        }
+    }
+
+    /// <summary>
+    /// The program's start (Program.Main): the trial dialog, then, going on as a trial, the form of
+    /// the software Setting.ini names. A class of its own: Main ends with Application.Exit.
+    /// </summary>
+    [Collection("PrintEtiket")]
+    public class ProgramStartTests
+    {
+        readonly EtiketFixture fx;
+
+        public ProgramStartTests(EtiketFixture fixture)
+        {
+            fx = fixture;
+        }
+
+        [Fact]
+        public void TheStartShowsTheTrialThenTheFormOfTheSoftwareSet()
+        {
+            fx.UseDatabase("Sepidar");
+            var ini = new IniFile(Application.StartupPath + "\\Setting.ini");
+            ini.IniWriteValue("Params", "InvSoftWare", ((int)MyEnums.InvSoftWare.Sepidar).ToString());
+            // A fresh trial: its files go to the application data folder (empty special folders).
+            var trial = Path.Combine(Path.GetTempPath(), "trial-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", trial);
+            var seen = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && (f.GetType().Name == "TrialForm" || f.Name.StartsWith("FrmChap"))).ToList())
+                {
+                    seen.Add(form.GetType().Name);
+                    var go = form.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.OK);
+                    if (go != null) go.PerformClick(); else form.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                typeof(FrmChapSepidar).Assembly.GetType("PrintEtiket.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            }
+            finally
+            {
+                timer.Dispose();
+                ini.IniWriteValue("Params", "InvSoftWare", "0");
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
+            }
+            Assert.Equal(new[] { "TrialForm", "FrmChapSepidar" }, seen);
+            Assert.True(File.Exists(Path.Combine(trial, "SoftwareLock", "PrintEtiket", "RegLANBEREXFile.ini")));
+            Directory.Delete(trial, true);
         }
     }
 }
