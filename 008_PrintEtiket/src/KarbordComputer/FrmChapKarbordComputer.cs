@@ -120,9 +120,23 @@ namespace PrintEtiket.KarbordComputer
         }
 
         /// <summary>
-        /// The warehouses (Inv) and the entry/exit types (Mod) the document is picked by.
+        /// The warehouses (Inv) and the entry/exit types (Mod) the document is picked by. A
+        /// database that cannot give them is reported and leaves the lists empty, so the settings
+        /// stay reachable to correct it.
         /// </summary>
         private void RefreshInvAndMod()
+        {
+            try
+            {
+                LoadInvAndMod();
+            }
+            catch (SqlException ex)
+            {
+                XtraMessageBox.Show(ex.Message);
+            }
+        }
+
+        private void LoadInvAndMod()
         {
             cboInv.Properties.DataSource = _db.Query<Inv>("SELECT Code, Name FROM Inv ORDER BY Code").ToList();
             cboInv.Properties.DisplayMember = nameof(Inv.Name);
@@ -204,6 +218,7 @@ namespace PrintEtiket.KarbordComputer
             // read again afterwards. _db is static, so this change is seen by every instance of
             // this form.
             _db.ConnectionString = GetConnectionString();
+            RefreshInvAndMod();
         }
 
         private void bsiAbout_ItemClick(object sender, ItemClickEventArgs e)
