@@ -2526,7 +2526,8 @@ AS
 BEGIN
     DECLARE @x nvarchar(max), @sRow nvarchar(100), @r nvarchar(max), @p int, @e int, @iRow int, @sNumber nvarchar(30), @sDate nvarchar(20),
         @iDate int, @SnCustomer int, @SnEntity int, @SnFactor int, @St tinyint, @Few float, @UnitPrice float, @TotalPrice decimal(18, 0),
-        @FractPrice decimal(18, 0), @TaxPercent decimal(5, 2), @Tax decimal(18, 0), @iPattern tinyint
+        @FractPrice decimal(18, 0), @TaxPercent decimal(5, 2), @Tax decimal(18, 0), @iPattern tinyint, @SnRef int, @Bit tinyint,
+        @TaxID nvarchar(30), @DateOld int
     SET @iDateRunQuery = dbo.fnJalaliNow()
     SET @SnLogin = ISNULL(@SnLogin, 0)
     SET @iType = ISNULL(@iType, 1)
@@ -2566,29 +2567,44 @@ BEGIN
         SET @Few = CAST(dbo.fnXmlNum(@r, N'Few') AS float)
         SET @UnitPrice = CAST(dbo.fnXmlNum(@r, N'UnitPrice') AS float)
         SET @FractPrice = FLOOR(dbo.fnXmlNum(@r, N'FractPrice'))
-        IF @sNumber = N'' OR @iDate = 0 OR @SnCustomer IS NULL OR @SnEntity IS NULL OR @Few <= 0 OR @iType NOT IN (1, 2)
+        IF @sNumber = N'' OR @iDate = 0 OR @SnCustomer IS NULL OR @SnEntity IS NULL OR @Few <= 0 OR @iType NOT IN (1, 2, 4)
             INSERT INTO dbo.ErrorRows (SnLogin, iRow, sNumber, sField, sMessage)
             VALUES (@SnLogin, @iRow, @sNumber,
-                CASE WHEN @iType NOT IN (1, 2) THEN N'iType' WHEN @sNumber = N'' THEN N'sNumber' WHEN @iDate = 0 THEN N'iDate'
+                CASE WHEN @iType NOT IN (1, 2, 4) THEN N'iType' WHEN @sNumber = N'' THEN N'sNumber' WHEN @iDate = 0 THEN N'iDate'
                      WHEN @SnCustomer IS NULL THEN N'sCodeCustomer' WHEN @SnEntity IS NULL THEN N'sCodeEntity' ELSE N'Few' END,
-                CASE WHEN @iType NOT IN (1, 2) THEN N'این نوع دریافت پشتیبانی نمی شود' WHEN @sNumber = N'' THEN N'شماره فاکتور خالی است'
+                CASE WHEN @iType NOT IN (1, 2, 4) THEN N'این نوع دریافت پشتیبانی نمی شود' WHEN @sNumber = N'' THEN N'شماره فاکتور خالی است'
                      WHEN @iDate = 0 THEN N'تاریخ نادرست است' WHEN @SnCustomer IS NULL THEN N'خریدار با این کد پیدا نشد'
                      WHEN @SnEntity IS NULL THEN N'کالا با این کد پیدا نشد' ELSE N'مقدار نادرست است' END)
         ELSE
         BEGIN
             SET @SnFactor = NULL
             SET @St = NULL
-            SELECT @SnFactor = Sn, @St = iStatus FROM dbo.Factor
-            WHERE IDCompany = @IDCompany AND sNumber = @sNumber AND iTypeFactor = 1 AND bArchive = 0
-            IF @SnFactor IS NOT NULL AND @St <> 6 AND (@St <> 5 OR (@iBitSetting & 1) = 0)
+            SET @SnRef = NULL
+            IF @iType = 4
+            BEGIN
+                /* Corrective: the row's number is an invoice registered in the tax system (bit 8); the
+                   file's lines make its corrective invoice (iTypeFactor 2), as FactorUpdate TypeCall 20 does. */
+                SELECT @SnRef = Sn, @Bit = iBitTaxSystem, @TaxID = TaxID, @DateOld = iDate, @iPattern = iPattern FROM dbo.Factor
+                WHERE IDCompany = @IDCompany AND sNumber = @sNumber AND iTypeFactor = 1 AND bArchive = 0
+                SELECT @SnFactor = Sn, @St = iStatus FROM dbo.Factor
+                WHERE IDCompany = @IDCompany AND SnRef = ISNULL(@SnRef, 0) AND iTypeFactor = 2 AND iStatus = 6
+            END
+            ELSE
+                SELECT @SnFactor = Sn, @St = iStatus FROM dbo.Factor
+                WHERE IDCompany = @IDCompany AND sNumber = @sNumber AND iTypeFactor = 1 AND bArchive = 0
+            IF @iType = 4 AND (@SnRef IS NULL OR (@Bit & 8) = 0)
+                INSERT INTO dbo.ErrorRows (SnLogin, iRow, sNumber, sField, sMessage)
+                VALUES (@SnLogin, @iRow, @sNumber, N'sNumber', N'فاکتور اصلی این شماره در سامانه ثبت نشده است')
+            ELSE IF @SnFactor IS NOT NULL AND @St <> 6 AND (@St <> 5 OR (@iBitSetting & 1) = 0)
                 INSERT INTO dbo.ErrorRows (SnLogin, iRow, sNumber, sField, sMessage)
                 VALUES (@SnLogin, @iRow, @sNumber, N'sNumber', N'فاکتوری با این شماره پیش از این ثبت شده است')
             ELSE
             BEGIN
                 IF @SnFactor IS NULL
                 BEGIN
-                    INSERT INTO dbo.Factor (IDCompany, iPattern, inty, iTypeFactor, iStatus, iTypePay, sNumber, iDate, iDateMain, SnCustomer, iDateInsert, SnUser)
-                    VALUES (@IDCompany, @iPattern, 1, 1, 6, 1, @sNumber, @iDate, @iDate, @SnCustomer, @iDateRunQuery, @SnUser)
+                    INSERT INTO dbo.Factor (IDCompany, iPattern, inty, iTypeFactor, iStatus, iTypePay, sNumber, iDate, iDateMain, SnCustomer, SnRef, irtaxid, iDateInsert, SnUser)
+                    VALUES (@IDCompany, @iPattern, 1, CASE WHEN @iType = 4 THEN 2 ELSE 1 END, 6, 1, @sNumber, @iDate, CASE WHEN @iType = 4 THEN @DateOld ELSE @iDate END,
+                        @SnCustomer, ISNULL(@SnRef, 0), CASE WHEN @iType = 4 THEN @TaxID ELSE N'' END, @iDateRunQuery, @SnUser)
                     SET @SnFactor = SCOPE_IDENTITY()
                 END
                 ELSE IF @St = 5

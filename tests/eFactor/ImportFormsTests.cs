@@ -89,6 +89,28 @@ namespace Enterprise.Tests.eFactor
         }
 
         [Fact]
+        public void CorrectiveFileCorrectsOnlyAnInvoiceRegisteredInTheTaxSystem()
+        {
+            Import(1, "ImportInvoices.xlsx"); // unless another test imported them first
+            int sn;
+            using (var fm = Listed("X-101", "X-101"))
+                sn = (int)Rows(fm).Single()["Sn"];
+            var factor = new cFactor();
+            factor.UpdateData(4, sn, 0, null);
+            factor.eFactorUpdate(22, sn, "A11111TAXX1", "uid-x1", Guid.NewGuid().ToString(), "", "", "");
+            factor.UpdateData(8, sn, 0, null);
+
+            var refused = Import(4, "ImportInvoices.xlsx");
+            Assert.NotEmpty(refused);
+            Assert.All(refused, r => Assert.Equal("X-102", r["sNumber"]));
+            using (var fm = Listed("X-101", "X-101"))
+            {
+                var corrective = Rows(fm).Single(r => Convert.ToInt32(r["iTypeFactor"]) == 2);
+                Assert.Equal((2695m, 14030510), ((decimal)corrective["NetPrice"], (int)corrective["iDateMain"]));
+            }
+        }
+
+        [Fact]
         public void ImportRefusesARowWhoseGoodIsUnknownAndKeepsTheOthers()
         {
             var refused = Import(1, "ImportBadRow.xlsx");
