@@ -91,19 +91,19 @@ namespace Enterprise.Tests.eFactor
         [Fact]
         public void CorrectiveFileCorrectsOnlyAnInvoiceRegisteredInTheTaxSystem()
         {
-            Import(1, "ImportInvoices.xlsx"); // unless another test imported them first
+            Assert.Empty(Import(1, "ImportCorrective.xlsx")); // as ImportInvoices.xlsx's two
             int sn;
-            using (var fm = Listed("X-101", "X-101"))
+            using (var fm = Listed("X-301", "X-301"))
                 sn = (int)Rows(fm).Single()["Sn"];
             var factor = new cFactor();
             factor.UpdateData(4, sn, 0, null);
             factor.eFactorUpdate(22, sn, "A11111TAXX1", "uid-x1", Guid.NewGuid().ToString(), "", "", "");
             factor.UpdateData(8, sn, 0, null);
 
-            var refused = Import(4, "ImportInvoices.xlsx");
+            var refused = Import(4, "ImportCorrective.xlsx");
             Assert.NotEmpty(refused);
-            Assert.All(refused, r => Assert.Equal("X-102", r["sNumber"]));
-            using (var fm = Listed("X-101", "X-101"))
+            Assert.All(refused, r => Assert.Equal("X-302", r["sNumber"]));
+            using (var fm = Listed("X-301", "X-301"))
             {
                 var corrective = Rows(fm).Single(r => Convert.ToInt32(r["iTypeFactor"]) == 2);
                 Assert.Equal((2695m, 14030510), ((decimal)corrective["NetPrice"], (int)corrective["iDateMain"]));
