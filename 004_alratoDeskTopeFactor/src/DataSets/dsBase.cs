@@ -5,8 +5,7 @@ namespace alrato.DeskTop.eFactor
 {
     /// <summary>
     /// The program's shared base data (cVariable.dsBaseData), filled at start by the obCmn loaders.
-    /// Tables the code reads through typed rows, or before they are loaded, or whose rows the dialogs
-    /// write back after a save, declare their columns;
+    /// Tables the code reads through typed rows, or before they are loaded, declare their columns;
     /// the rest take theirs from the procedure that fills them.
     /// </summary>
     public class dsBase : DataSet
@@ -22,14 +21,7 @@ namespace alrato.DeskTop.eFactor
                 dtSettingsMain = new dtSettingsDataTable("dtSettingsMain"), dtSettingsApp = new dtSettingsDataTable("dtSettingsApp"),
                 dtHyperlinkLabel = new dtTable("dtHyperlinkLabel", "Sn", typeof(short), "iPlace", typeof(byte), "sCaption", typeof(string), "sAddress", typeof(string)),
                 dtUserFinancial = new dtTable("dtUserFinancial", "Sn", typeof(short), "sName", typeof(string), "RefUser", typeof(short)),
-                dtCitysTbl = new dtTable("dtCitysTbl", "Sn", typeof(int), "SnProvince", typeof(byte), "sCode", typeof(string), "sName", typeof(string),
-                    "sCodeBillOfLading", typeof(string), "bNear", typeof(bool), "sNameNear", typeof(string), "sNameProvince", typeof(string)),
-                dtEntitys = new dtTable("dtEntitys", "Sn", typeof(int), "IsGood", typeof(bool), "sCodeGlobal", typeof(string), "sNameGlobal", typeof(string),
-                    "TaxRate", typeof(decimal), "sCode", typeof(string), "sName", typeof(string), "SnUnit", typeof(short), "sNameUnit", typeof(string),
-                    "odt", typeof(string), "odr", typeof(decimal), "olt", typeof(string), "olr", typeof(decimal), "InActive", typeof(bool), "isReadOnly", typeof(bool)),
-                dtSalesContract = new dtTable("dtSalesContract", "Sn", typeof(int), "sNumber", typeof(string), "sNumberInternal", typeof(string),
-                    "SnCustomer", typeof(int), "Price", typeof(decimal), "Prepaid", typeof(decimal), "sDescription", typeof(string), "InActive", typeof(bool),
-                    "sNameCustomer", typeof(string)),
+                dtCitysTbl = new dtTable("dtCitysTbl"), dtEntitys = new dtTable("dtEntitys"), dtSalesContract = new dtTable("dtSalesContract"),
                 dtGood = new dtTable("dtGood", "Sn", typeof(int), "sName", typeof(string), "sCodeGlobal", typeof(string), "sNameGlobal", typeof(string)), dtCurrency = new dtTable("dtCurrency", "Sn", typeof(short), "sName", typeof(string), "LatinAbbreviation", typeof(string)), dtUsers = new dtTable("dtUsers"), dtProvince = new dtTable("dtProvince"),
                 dtImportExcelColumnsMap = new dtTable("dtImportExcelColumnsMap"), dtImportDataColumns = new dtTable("dtImportDataColumns"),
                 dtImportData = new dtTable("dtImportData"), dtAccessLevel = new dtTable("dtAccessLevel") });
