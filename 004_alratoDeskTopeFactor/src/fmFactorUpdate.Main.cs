@@ -255,7 +255,7 @@ namespace alrato.DeskTop.eFactor
         }
 
         /// <summary>
-        /// Lines from an Excel sheet go through the import form, which is not in this build.
+        /// Lines from an Excel sheet come in with their invoices through the import form (fmImportData).
         /// </summary>
         private void btnLoadFromExcel_Click(object sender, EventArgs e)
         {

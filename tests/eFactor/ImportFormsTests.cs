@@ -62,11 +62,11 @@ namespace Enterprise.Tests.eFactor
             return refused;
         }
 
-        /// <summary>fmFactor in mode 0 (management) listing the invoices numbered sNumberMin..sNumberMax.</summary>
-        static fmFactor Listed(string sNumberMin, string sNumberMax)
+        /// <summary>fmFactor in a mode (0 management) listing the invoices numbered sNumberMin..sNumberMax.</summary>
+        internal static fmFactor Listed(string sNumberMin, string sNumberMax, byte typeCall = 0)
         {
             fmFactor fm = null;
-            Assert.Empty(Ui.Answer(DialogResult.OK, () => { fm = new fmFactor(0); fm.Show(); }));
+            Assert.Empty(Ui.Answer(DialogResult.OK, () => { fm = new fmFactor(typeCall); fm.Show(); }));
             Ui.Get<TextEdit>(fm, "textBoxsNumberMin").Text = sNumberMin;
             Ui.Get<TextEdit>(fm, "textBoxsNumberMax").Text = sNumberMax;
             Ui.Get<TextEdit>(fm, "textBoxDateMin").Text = "1300/01/01";
@@ -75,7 +75,7 @@ namespace Enterprise.Tests.eFactor
             return fm;
         }
 
-        static DataRowView[] Rows(fmFactor fm) => Ui.Get<BindingSource>(fm, "bs").Cast<DataRowView>().ToArray();
+        internal static DataRowView[] Rows(fmFactor fm) => Ui.Get<BindingSource>(fm, "bs").Cast<DataRowView>().ToArray();
 
         [Fact]
         public void ExcelFileOfTwoInvoicesIsImported()
