@@ -367,6 +367,10 @@ namespace BrariTia.myClass
 
                 await connectTask;
 
+                // SocketIOClient 3.0.6 ends ConnectAsync once its connect packet is out; Connected follows the server's answer.
+                while (_socket?.Connected != true && !timeoutTask.IsCompleted)
+                    await Task.Delay(50);
+
                 lock (_stateLock)
                 {
                     if (_socket?.Connected == true)
