@@ -193,6 +193,11 @@ namespace BrariTia
         private void SocketManager_Reconnecting(object sender, int attempt) => onReconnecting();
         private void SocketManager_Error(object sender, SocketErrorEventArgs e) => OnError();
 
+        private void cb_showLogo_CheckedChanged(object sender, EventArgs e) => Program.RnadSetting.show_logo = cb_showLogo.Checked;
+        private void cb_showNumberOfUserOrdersInSecretary_CheckedChanged(object sender, EventArgs e) => Program.RnadSetting.showNumberOfUserOrdersSecretary = cb_showNumberOfUserOrdersInSecretary.Checked;
+        private void cb_showNumberOfUserOrdersInProvider_CheckedChanged(object sender, EventArgs e) => Program.RnadSetting.showNumberOfUserOrdersProvider = cb_showNumberOfUserOrdersInProvider.Checked;
+        private void cb_saveCallerIdLogs_CheckedChanged(object sender, EventArgs e) => Program.RnadSetting.isSaveCallerIdLog = cb_saveCallerIdLogs.Checked;
+
         #region Caller-ID IP list
         /// <summary>Adds a machine that receives this machine's caller-ID events; false for a malformed address.</summary>
         private bool AddValidCallerIdIP(string ip, string machineName = null)

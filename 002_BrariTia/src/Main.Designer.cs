@@ -1348,6 +1348,10 @@ namespace BrariTia
             this.cb_showBarcode.CheckedChanged += new System.EventHandler(this.cb_showBarcode_CheckedChanged);
             this.cb_showBranchName.CheckedChanged += new System.EventHandler(this.cb_showBranchName_CheckedChanged);
             this.cb_showClmProductsProvider.CheckedChanged += new System.EventHandler(this.cb_showClmProductsProvider_CheckedChanged);
+            this.cb_showLogo.CheckedChanged += new System.EventHandler(this.cb_showLogo_CheckedChanged);
+            this.cb_showNumberOfUserOrdersInSecretary.CheckedChanged += new System.EventHandler(this.cb_showNumberOfUserOrdersInSecretary_CheckedChanged);
+            this.cb_showNumberOfUserOrdersInProvider.CheckedChanged += new System.EventHandler(this.cb_showNumberOfUserOrdersInProvider_CheckedChanged);
+            this.cb_saveCallerIdLogs.CheckedChanged += new System.EventHandler(this.cb_saveCallerIdLogs_CheckedChanged);
             this.cb_showCreditInPrinter.CheckedChanged += new System.EventHandler(this.cb_showCreditInPrinter_CheckedChanged);
             this.cb_showCustomerNameProvider.CheckedChanged += new System.EventHandler(this.cb_showCustomerNameProvider_CheckedChanged);
             this.cb_showJust3NumberOfOrderCodeProviders.CheckedChanged += new System.EventHandler(this.cb_showJust3NumberOfOrderCodeProviders_CheckedChanged);

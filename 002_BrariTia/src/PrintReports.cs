@@ -159,7 +159,7 @@ namespace BrariTia
                 date = printedDate,
                 time = createdAt.ToString("HH:mm"),
                 nameFamilyPhoneNumber = string.Join(" ", new[] { s.show_firstname ? order.user_name : null, order.user_family, order.mobile }.Where(t => !string.IsNullOrEmpty(t))),
-                addressManual = string.IsNullOrEmpty(order.type_address) && string.IsNullOrEmpty(order.address) ? null : Helper.typeAddress(order.type_address) + " " + order.address,
+                addressManual = !s.show_address_manual || string.IsNullOrEmpty(order.type_address) && string.IsNullOrEmpty(order.address) ? null : Helper.typeAddress(order.type_address) + " " + order.address,
                 typePayment = order.payment_type,
                 description = order.description,
                 count_user_orders = s.showNumberOfUserOrdersSecretary && order.count_user_orders > 1 ? order.count_user_orders.ToString() : null,
@@ -211,7 +211,7 @@ namespace BrariTia
                 var widths = new[] { .5f, .15f, .35f };
                 Columns(widths, true, report.textTblProductName, report.textTbltProductCount, report.textTblProductCountPrice);
                 foreach (var item in report.items)
-                    Columns(widths, false, item.Name, item.Count.ToString(), item.strSumFirstPrice + item.strSumPrice);
+                    Columns(widths, false, item.Name, item.Count.ToString(), (item.FirstPrice != item.Price ? Money(item.SumFirstPrice) + "\n" : "") + Money(item.SumPrice));
                 Rule();
                 Pair(report.textSumPriceProducts, report.sumPriceProducts);
                 Pair(report.textDiscount, report.discount);
@@ -245,7 +245,7 @@ namespace BrariTia
                 marginLeft = s.printer_spacefrom_left_provider,
                 marginRight = s.printer_spacefrom_right_provider,
                 showRowClm = s.cb_show_clm_products_provider,
-                isBlankTop = s.show_blank_for_kitchen ? s.number_line_blank_for_kitchen.ToString() : "0",
+                isBlankTop = s.number_line_blank_for_kitchen.ToString(),
                 providerName = printer?.server_name,
                 textOrderCode = GlobalString.cr_order_number,
                 orderCode = OrderCode(canceled ? order.cancel_order_code : order.order_code, s.show_just_3_number_of_order_code_provider),

@@ -101,6 +101,7 @@ namespace BrariTia
         {
             Directory.CreateDirectory(Path.Combine(pathFile, cachePath));
             Directory.CreateDirectory(Path.Combine(pathFile, imagePath));
+            FilesHelper.BackupCacheOncePerDay();
             savedNuxtServer = Path.Combine(pathFile, "dist");
             RnadSetting = Helper.DeserializeFromJson<InternalSetting>(FilesHelper.ReadEncryptedFile(SettingFilePath)) ?? new InternalSetting();
             if (!string.IsNullOrEmpty(backendUrl)) RnadSetting.base_url = backendUrl.EndsWith("/") ? backendUrl : backendUrl + "/";

@@ -79,6 +79,15 @@ namespace Enterprise.Tests.BrariTia
         }
 
         [Fact]
+        public void PaymentOfAnOfflineOrderAnswersAndSavesItsOfflineCode()
+        {
+            var reply = JObject.Parse(Http.GetStringAsync($"http://127.0.0.1:{Program.RnadSetting.local_server_port}/posbank?amount=5000&offlineOrderCode=1077&orderCode=71&shopId={Program.RnadSetting.shop_id}&pos_terminal_id=33").Result);
+            Assert.True((bool)reply["status"], (string)reply["message"]);
+            Assert.Equal(1077, (int)reply["offlineOrderCode"]);
+            Assert.Equal(1077, (int)Sent()["order_id"]);
+        }
+
+        [Fact]
         public void TerminalTestFromTheGridChargesTheRowsTerminal()
         {
             var grid = Find<DataGridView>(_main, "dgv_PFSAllPos");

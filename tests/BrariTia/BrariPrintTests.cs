@@ -59,6 +59,15 @@ namespace Enterprise.Tests.BrariTia
         }
 
         [Fact]
+        public void ReceiptInTomanShowsEveryAmountInToman()
+        {
+            Program.RnadSetting.replace_rial_with_toman = true;
+            Post("emit/print_order", Order(Run + 5));
+            var receipt = WaitForPdfs(1, t => t.Contains((Run + 5).ToString()) && t.Contains("33,000")).Single();
+            foreach (var shown in new[] { "24,000", "9,000" }) Assert.Contains(shown, receipt);
+        }
+
+        [Fact]
         public void CancelFromPanelPrintsItsTicket()
         {
             Post("emit/cancel_order_secretary", $@"{{""send_for_printer"":""ALL"",""cancel_order"":{{""order_id"":{Run + 2},""order_code"":{Run + 2},

@@ -78,6 +78,7 @@ namespace Enterprise.Tests.BrariTia
             OnUi(main, () =>
             {
                 Find<CheckBox>(main, "cb_dont_show_tax").Checked = true;
+                Find<CheckBox>(main, "cb_showLogo").Checked = true;
                 Find<TextBox>(main, "tb_server_port").Text = port;
                 // Logout saves the settings, as a full exit does before the process ends.
                 typeof(Main).GetMethod("logout", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
@@ -89,6 +90,7 @@ namespace Enterprise.Tests.BrariTia
             Program.RnadSetting = null;
             Program.LoadSettings(_backend.Url);
             Assert.True(Program.RnadSetting.dont_show_tax);
+            Assert.True(Program.RnadSetting.show_logo);
             Assert.Equal(port, Program.RnadSetting.local_server_port);
             bool shownChecked = false; string shownPort = null;
             RunSta(() =>

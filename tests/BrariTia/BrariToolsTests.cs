@@ -46,9 +46,11 @@ namespace Enterprise.Tests.BrariTia
         [Fact]
         public void BackupChosenInMainIsRestoredOverTheSettings()
         {
-            const string day = "2026-12-12";
+            string day = DateTime.Now.ToString("yyyy-MM-dd");
             using (var app = new BrariOfflineMain(() =>
             {
+                // The start keeps a copy of the cache under today's date (here an empty one).
+                Assert.True(Directory.Exists(Path.Combine(FilesHelper.BackupPath, day)));
                 var saved = Helper.DeserializeFromJson<global::BrariTia.Model.InternalSetting>(Helper.SerializeToJson(Program.RnadSetting));
                 saved.shop_name = "Restored shop";
                 FilesHelper.WriteEncryptedFileAsync(Path.Combine(FilesHelper.BackupPath, day, Program.settingFileName), Helper.SerializeToJson(saved)).Wait();

@@ -99,6 +99,20 @@ namespace BrariTia.myClass
             Program.RnadSetting.time_get_secretary_apis = 0;
         }
 
+        /// <summary>
+        /// Copies the cache files to a backup folder named by today's date, once a day (the
+        /// data-recovery buttons restore them); the five newest days are kept.
+        /// </summary>
+        public static void BackupCacheOncePerDay()
+        {
+            string today = Path.Combine(BackupPath, DateTime.Now.ToString("yyyy-MM-dd"));
+            if (Directory.Exists(today)) return;
+            Directory.CreateDirectory(today);
+            foreach (string file in Directory.GetFiles(Path.Combine(Program.pathFile, Program.cachePath)))
+                File.Copy(file, Path.Combine(today, Path.GetFileName(file)));
+            foreach (var old in GetAllBackupFolders().Skip(5)) old.Delete(true);
+        }
+
         /// <summary>Backup folders (named by date), newest first.</summary>
         public static List<DirectoryInfo> GetAllBackupFolders()
         {

@@ -482,10 +482,7 @@ namespace BrariTia.myClass
 
                         if (key == "offlineOrderCode")
                         {
-                            // On GET, offlineOrderCode is written into orderCode and
-                            // offlineOrderCode stays 0. Whichever of the two keys comes later in
-                            // the query wins.
-                            stp.orderCode = int.Parse(context.Request.QueryString[key]);
+                            stp.offlineOrderCode = int.Parse(context.Request.QueryString[key]);
                         }
 
                         if (key == "shopId")
@@ -517,7 +514,7 @@ namespace BrariTia.myClass
                     return new RouteResult(CreateMsg(false, GlobalString.pos_terminal_not_found, 0));
                 }
 
-                // For POST bodies, an offline code takes precedence over the online order code.
+                // An offline code takes precedence over the online order code.
                 if (stp.offlineOrderCode != 0)
                 {
                     stp.orderCode = stp.offlineOrderCode;
