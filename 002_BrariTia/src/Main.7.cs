@@ -349,6 +349,7 @@ namespace BrariTia
                     {
                         pb_mi_autoDns.Value = attempt * 3 + 2;
                         lbl_mi_dns_setted.Text = brarifen.GlobalString.net_des_dns_has_been_set + dnsName;
+                        Program.RnadSetting.dns_selected_index = currentDnsIndex;
 
                         bool ok = await checkAllNet();
 
