@@ -38,7 +38,8 @@ namespace BrariTia
         protected void Title(string text, float scale = 1.4f) { if (!string.IsNullOrEmpty(text)) rows.Add(new Row { Cells = new[] { text }, Widths = new[] { 1f }, Bold = true, Scale = scale }); }
         protected void Line(string text) { if (!string.IsNullOrEmpty(text)) rows.Add(new Row { Cells = new[] { text }, Widths = new[] { 1f } }); }
         protected void Pair(string label, string value, bool bold = false) { if (!string.IsNullOrEmpty(value)) rows.Add(new Row { Cells = new[] { label, value }, Widths = new[] { .55f, .45f }, Bold = bold }); }
-        protected void Columns(float[] widths, bool bold, params string[] cells) => rows.Add(new Row { Cells = cells, Widths = widths, Bold = bold, Scale = productScale });
+        // The products' rows take the products' scale in place of the general one.
+        protected void Columns(float[] widths, bool bold, params string[] cells) => rows.Add(new Row { Cells = cells, Widths = widths, Bold = bold, Scale = productScale / fontScale });
         protected void Rule() => rows.Add(new Row { Rule = true });
         protected void Blank(int lines) { for (int i = 0; i < lines; i++) rows.Add(new Row { Cells = new[] { " " }, Widths = new[] { 1f } }); }
         protected void Picture(Image image) { if (image != null) rows.Add(new Row { Picture = image }); }

@@ -94,7 +94,7 @@ namespace BrariTia
         }
 
         /// <summary>
-        /// Loads the settings file (a fresh setting when there is none) and sets the paths and
+        /// Loads the settings file (a fresh setting, with its declared defaults, when there is none) and sets the paths and
         /// lists the forms read. backendUrl is the shop's panel server, e.g. "http://127.0.0.1:3100/".
         /// </summary>
         internal static void LoadSettings(string backendUrl)
@@ -103,7 +103,7 @@ namespace BrariTia
             Directory.CreateDirectory(Path.Combine(pathFile, imagePath));
             FilesHelper.BackupCacheOncePerDay();
             savedNuxtServer = Path.Combine(pathFile, "dist");
-            RnadSetting = Helper.DeserializeFromJson<InternalSetting>(FilesHelper.ReadEncryptedFile(SettingFilePath)) ?? new InternalSetting();
+            RnadSetting = Helper.DeserializeFromJson<InternalSetting>(FilesHelper.ReadEncryptedFile(SettingFilePath)) ?? Helper.DeserializeFromJson<InternalSetting>("{}");
             if (!string.IsNullOrEmpty(backendUrl)) RnadSetting.base_url = backendUrl.EndsWith("/") ? backendUrl : backendUrl + "/";
             if (string.IsNullOrEmpty(RnadSetting.local_server_port)) RnadSetting.local_server_port = "60124";
             if (string.IsNullOrEmpty(RnadSetting.lang)) RnadSetting.lang = "fa";
