@@ -12,6 +12,8 @@ using PrintEtiket.Bravirio;
 using PrintEtiket.Garnobex;
 using PrintEtiket.Pelnetix;
 using PrintEtiket.Soltavan;
+using PrintEtiket;
+using PrintEtiket.Repository;
 using Xunit;
 
 namespace Enterprise.Tests.PrintEtiket
@@ -225,6 +227,28 @@ namespace Enterprise.Tests.PrintEtiket
                 Ui.Pump(() => Grid(form).RowCount == 1);
                 Assert.Equal("7001000001", Ui.Field<System.Collections.Generic.List<global::PrintEtiket.Model.Garnobex.BarcodeList>>(form, "_kalaList")[0].Fld_Barcode);
                 Ui.Dialogs(form, () => Ui.Click(form, "btnPrintFormat_Click"), () => Grid(form).RowCount == 0);
+            }
+        }
+
+        [Fact]
+        public void GarnobexTakesTheFormatChosenInTheFormatSearch()
+        {
+            fx.UseDatabase("Garnobex");
+            fx.UseFormat("Garnobex");
+            Ui.Wait(Ui.Wait(MyDataRepository.Instance.Value).SavePrintFormatAsync(new PrintFormat { Id = Guid.NewGuid(), RepNumber = 2, Title = "Other", ReportFileName = "Garnobex" }));
+            using (var form = new FrmChapGarnobex(true, 0))
+            using (var search = new FrmSearchPrintFormats())
+            {
+                form.Show();
+                var combo = Ui.Field<LookUpEdit>(form, "cboPrintFormats");
+                Ui.Pump(() => combo.ItemIndex == 0);
+                search.Show();
+                var grid = Ui.Field<GridView>(search, "gridView1");
+                Ui.Pump(() => grid.RowCount == 2);
+                grid.FocusedRowHandle = Enumerable.Range(0, 2).Single(i => !Equals(grid.GetRowCellValue(i, "Id"), combo.EditValue));
+                var chosen = grid.GetRowCellValue(grid.FocusedRowHandle, "Id");
+                search.ChooseFocusedRow();
+                Ui.Pump(() => Equals(combo.EditValue, chosen));
             }
         }
 

@@ -216,6 +216,7 @@ namespace PrintEtiket.Pelnetix
             this.btnSearchFormat.Name = "btnSearchFormat";
             this.btnSearchFormat.Size = new System.Drawing.Size(24, 20);
             this.btnSearchFormat.TabIndex = 17;
+            this.btnSearchFormat.Click += new System.EventHandler(this.btnSearchFormat_Click);
             // 
             // cboPrintFormats
             // 

@@ -435,6 +435,11 @@ namespace PrintEtiket.Sepidar
             lblCount.Text = $"تعداد : {GetFilteredData()?.Count}";
         }
 
+        public void SetRepFormat(PrintFormat printFormat)
+        {
+            cboPrintFormats.EditValue = printFormat.Id;
+        }
+
         private void btnSearchFormat_Click(object sender, EventArgs e)
         {
             // Formats are reloaded before the search dialog opens, not after it closes.
