@@ -642,9 +642,13 @@ INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (1, 1, N'فروش')
 INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (1, 2, N'فروش - نوع دوم')
 INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (1, 7, N'صادرات')
 INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (1, 8, N'بارنامه')
-INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 1, N'نقدی')
-INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 2, N'نسیه')
-INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 3, N'نقدی و نسیه')
+INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 1, N'تایید')
+INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 2, N'برگشت به ثبت اولیه')
+INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 3, N'تغییر تاریخ')
+INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 4, N'حذف')
+INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (3, 1, N'نقدی')
+INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (3, 2, N'نسیه')
+INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (3, 3, N'نقدی و نسیه')
 INSERT INTO dbo.FactoriBitTaxSystemDescription (iValue, sValue) VALUES (1, N'کنترل شده')
 INSERT INTO dbo.FactoriBitTaxSystemDescription (iValue, sValue) VALUES (2, N'ارسال شده، بدون استعلام')
 INSERT INTO dbo.FactoriBitTaxSystemDescription (iValue, sValue) VALUES (4, N'رد شده در سامانه')
@@ -2030,7 +2034,7 @@ BEGIN
         + N',"PostalCode":' + dbo.fnJson(ISNULL(c.PostalCode, N'')) + N'}'
     FROM dbo.Factor f
         LEFT JOIN dbo.Customer c ON c.Sn = f.SnCustomer
-        LEFT JOIN dbo.TitleValues t ON t.iType = 2 AND t.iValue = f.iTypePay
+        LEFT JOIN dbo.TitleValues t ON t.iType = 3 AND t.iValue = f.iTypePay
     WHERE f.Sn = @Sn AND f.IDCompany = @IDCompany
     SELECT d.Sn, d.SnEntity, e.sCode, e.sName, ISNULL(u.sName, N'') AS sNameUnit, e.sCodeGlobal, e.sNameGlobal, d.TaxPercent,
         d.Few, d.Few AS FewBase, d.UnitPrice, d.TotalPrice, d.FractPrice, d.Tax, d.LegalInc, d.LegalDec, d.NetPrice, d.sscv, d.nw,
@@ -2104,7 +2108,7 @@ BEGIN
     FROM dbo.Factor f
         LEFT JOIN dbo.Customer c ON c.Sn = f.SnCustomer
         LEFT JOIN dbo.Currency cu ON cu.Sn = f.SnCurrency
-        LEFT JOIN dbo.TitleValues t ON t.iType = 2 AND t.iValue = f.iTypePay
+        LEFT JOIN dbo.TitleValues t ON t.iType = 3 AND t.iValue = f.iTypePay
         LEFT JOIN dbo.Citys o ON o.Sn = f.RefOCity
         LEFT JOIN dbo.Citys dc ON dc.Sn = f.RefDCity
     WHERE f.IDCompany = @IDCompany AND f.bArchive = 0
@@ -2178,7 +2182,7 @@ BEGIN
         UPDATE dbo.Factor SET iBitTaxSystem = (iBitTaxSystem & 241) | 4, iDateSend = @iDateRunQuery,
             sStatusInInquiry = ISNULL(@ErrorCode, N'') + N' ' + ISNULL(@ErrorDetail, N''), iDateLastOp = @iDateRunQuery
         WHERE Sn = @Sn
-    ELSE IF ISNULL(@ErrorCode, N'') = N'True'
+    ELSE IF ISNULL(@ErrorCode, N'') = N'True' AND ISNULL(@Status, N'') = N'SUCCESS'
         UPDATE dbo.Factor SET iBitTaxSystem = (iBitTaxSystem & 241) | 8, sStatusInInquiry = ISNULL(@Status, N''),
             iDateLastInquiry = @iDateRunQuery, iDateLastOp = @iDateRunQuery
         WHERE Sn = @Sn

@@ -334,6 +334,7 @@ namespace Enterprise.Tests.eFactor
                 Assert.Empty(Ui.Click(fm, "btnCall_Click"));
                 Assert.Equal(1, Ui.Get<BindingSource>(fm, "bs").Count);
                 Ui.Get<LookUpEdit>(fm, "DBTypeOp").EditValue = (short)1;
+                Assert.Equal("تایید", Ui.Get<LookUpEdit>(fm, "DBTypeOp").Text);
                 Assert.Single(Ui.Click(fm, "btnRun_Click", DialogResult.Yes));
             }
             var ds = new dsFactor();

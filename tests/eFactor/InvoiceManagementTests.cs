@@ -99,6 +99,24 @@ namespace Enterprise.Tests.eFactor
         }
 
         [Fact]
+        public void ListInquiryDoesNotRegisterAnInvoiceTheTaxSystemDoesNotKnow()
+        {
+            int sn = NewInvoice("S-2");
+            new cFactor().UpdateData(4, sn, 0, null);
+            alrato.Global.cVariable.IDTax = "A11111";
+            alrato.Global.cVariable.PrivateKey = "company-key";
+            using (var fm = ImportFormsTests.Listed("S-2", "S-2", 1))
+            {
+                Press(fm, "btnSend", DialogResult.Yes);
+                string sFile = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(TaxCollectData.Library.Business.TaxApiService).Assembly.Location),
+                    "TaxCollectData", "sent", Stored(sn)["ReferenceNumber"].ToString().Trim() + ".json");
+                System.IO.File.Delete(sFile);
+                Press(fm, "btnInInquiryList", DialogResult.Yes);
+            }
+            Assert.Equal(0, (byte)Stored(sn)["iBitTaxSystem"] & 8);
+        }
+
+        [Fact]
         public void RegisteredInvoiceGetsCorrectiveReturnAndCancellationInvoices()
         {
             int sn = NewInvoice("C-1");
