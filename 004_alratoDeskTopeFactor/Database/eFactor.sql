@@ -2154,7 +2154,7 @@ GO
 
 /* The tax system's answer for invoice @Sn, logged in eFactorSending. TypeCall 22 a send
    (@TaxId the tax ID, @UID, @ReferenceNumber; @ErrorCode/@ErrorDetail when refused at once);
-   2 an inquiry (@ReferenceNumber, @Status its text, @ErrorCode 'True' when registered). */
+   2 an inquiry (@ReferenceNumber, @Status its text, @ErrorCode 'True' when no error came; registered when @Status is SUCCESS too). */
 CREATE PROCEDURE dbo.eFactorUpdate
     @TypeCall tinyint, @Sn int, @TaxId nvarchar(50), @UID nvarchar(50), @ReferenceNumber nvarchar(50), @Status nvarchar(1000),
     @ErrorCode nvarchar(100), @ErrorDetail nvarchar(max),
