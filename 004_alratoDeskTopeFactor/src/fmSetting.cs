@@ -86,6 +86,9 @@ namespace alrato.DeskTop.eFactor
             cVariable.bEntityOtherLegalEnabled = cFunctions.SettingGetType_Boolean("EntityOtherLegalEnabled");
             // The company table FmMain reads on a change of company gets the saved data.
             obData.GetData(cVariable.dsBaseData.dtCompany, alrato.Global.cVariable.SnUser);
+            // The send takes the tax memory ID and key saved here, as FmMain.SetCompany reads them.
+            alrato.Global.cVariable.IDTax = EditIDTax.Text.Trim();
+            alrato.Global.cVariable.PrivateKey = EditPrivateKey.Text.Trim().Replace("\r\n", "").Replace(" ", "");
             DialogResult = DialogResult.OK;
             Close();
         }

@@ -135,11 +135,14 @@ namespace Enterprise.Tests.eFactor
                 Ui.Get<TextEdit>(fm, "EditIDTax").Text = "A1B";
                 Assert.Contains(Ui.Click(fm, "btnSave_Click"), m => m.Contains("شش کاراکتر"));
                 Ui.Get<TextEdit>(fm, "EditIDTax").Text = "A1B2C3";
+                alrato.Global.cVariable.IDTax = string.Empty;
                 Ui.Get<TextEdit>(fm, "EditRegistrationNumber").Text = "R-55";
                 Ui.Get<CheckEdit>(fm, "cBoxEntityOtherTaxEnable").Checked = true;
                 Assert.Empty(Ui.Click(fm, "btnSave_Click"));
             }
             Assert.True(cVariable.bEntityOtherTaxEnable);
+            // The send takes the tax memory ID saved here.
+            Assert.Equal("A1B2C3", alrato.Global.cVariable.IDTax);
             using (var fm = new fmSetting())
             {
                 fm.Show();
