@@ -2084,7 +2084,7 @@ GO
 /* The invoice list (dsFactor.dt). @TypeCall is fmFactor's mode: 0 all, 1 to send (confirmed, not
    registered), 2 to validate (first entry), 3/4/5 registered ones (cancellation, corrective, return).
    @iStatus 0 all, 1 first entry, 2 confirmed, 3 cancelled; @iStatusInSystem 0 all, 1 not sent,
-   2 sent without inquiry, 3 refused, 4 registered, 5 without number; @iTypeFactor 0 all. */
+   2 sent without inquiry, 3 refused, 4 registered, 5 without number; @iTypeFactor 0 all, 5 the changes (all but main). */
 CREATE PROCEDURE dbo.FactorHeaderTbl
     @TypeCall tinyint, @sNumberMin nvarchar(30), @sNumberMax nvarchar(30), @iDateMin int, @iDateMax int, @iStatus tinyint,
     @iStatusInSystem tinyint, @iTypeFactor tinyint,
@@ -2122,7 +2122,7 @@ BEGIN
       AND (ISNULL(@iStatusInSystem, 0) = 0 OR (@iStatusInSystem = 1 AND (f.iBitTaxSystem & 14) = 0)
            OR (@iStatusInSystem = 2 AND (f.iBitTaxSystem & 2) = 2) OR (@iStatusInSystem = 3 AND (f.iBitTaxSystem & 4) = 4)
            OR (@iStatusInSystem = 4 AND (f.iBitTaxSystem & 8) = 8) OR (@iStatusInSystem = 5 AND f.iNumber = 0))
-      AND (ISNULL(@iTypeFactor, 0) = 0 OR f.iTypeFactor = @iTypeFactor)
+      AND (ISNULL(@iTypeFactor, 0) = 0 OR f.iTypeFactor = @iTypeFactor OR (@iTypeFactor = 5 AND f.iTypeFactor <> 1))
     ORDER BY f.iDate, f.sNumber
 END
 GO

@@ -145,6 +145,13 @@ namespace Enterprise.Tests.eFactor
             Assert.Equal((byte)3, Stored(sn)["iStatus"]);
             var cancel = Stored("sNumber='C-1/A'");
             Assert.Equal(((byte)3, (byte)1, Stored(sn)["NetPrice"]), ((byte)cancel["iTypeFactor"], (byte)cancel["iStatus"], cancel["NetPrice"]));
+            // The list's "changes" choice shows the corrective, cancellation and return invoices.
+            using (var fm = ImportFormsTests.Listed("C-1", "C-1/A"))
+            {
+                Ui.Get<RadioGroup>(fm, "cBoxStatus").SelectedIndex = 0;
+                Ui.Get<RadioGroup>(fm, "rgTypeFactor").SelectedIndex = 5;
+                Assert.Equal(new byte[] { 2, 3, 4 }, ImportFormsTests.Rows(fm).Select(r => (byte)r["iTypeFactor"]).OrderBy(b => b));
+            }
         }
     }
 }
