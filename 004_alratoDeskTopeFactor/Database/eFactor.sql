@@ -1279,7 +1279,7 @@ BEGIN
     BEGIN
         SET @ErrorNumber = 43
         SET @ErrorMessage = N'کد واحد تکراری است'
-        SET @ActiveControl = N'textBoxiCode'
+        SET @ActiveControl = N'textBoxCode'
         RETURN 0
     END
     IF @TypeCall = 1

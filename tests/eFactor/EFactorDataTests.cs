@@ -98,7 +98,7 @@ namespace Enterprise.Tests.eFactor
 
             units.UpdateData(1, 0, 9001, "تکراری");
             Assert.True(units.ErrorNumber > 0);
-            Assert.Equal("textBoxiCode", units.ActiveControl);
+            Assert.Equal("textBoxCode", units.ActiveControl);
 
             units.UpdateData(3, sn, 9001, "کارتن");
             Assert.Equal(0, units.ErrorNumber);
