@@ -256,6 +256,7 @@ namespace Enterprise.Tests.eFactor
                 var dtM = Ui.Get<DataTable>(fm, "dtM");
                 Assert.Equal("D-1", dtM.Select("sName='inno'").Single()["sValue"]);
                 Assert.Equal(2, Ui.Get<DataTable>(fm, "dtD").Rows.Count);
+                Assert.Equal("sstid", Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(fm, "GridViewDetail").Columns[0].FieldName);
             }
         }
 
