@@ -1,13 +1,14 @@
 namespace alrato.DeskTop.eFactor;
 
 /// <summary>
-/// FactorUpdate TypeCall of the invoice form: 1 add, 2 edit, 11 save again after an add.
+/// FactorUpdate TypeCall of the invoice form: 1 add, 2 edit. AddEdit, the edit of a saved record
+/// (the invoice after each save, a customer or good opened from the invoice), is an edit too.
 /// </summary>
 public enum eFactorTypeCall : byte
 {
   Add = 1,
   Edit = 2,
-  AddEdit = 11
+  AddEdit = 2
 }
 
 /// <summary>

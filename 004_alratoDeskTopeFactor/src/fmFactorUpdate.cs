@@ -187,8 +187,8 @@ namespace alrato.DeskTop.eFactor
                     return;
                 }
             btnNew.Enabled = true;
-            // After the first save of a new invoice the form switches to AddEdit and reloads using
-            // the new Sn. It also keeps the new last-operation stamp, which is passed back on the
+            // After a save of a new or edited invoice the form switches to AddEdit (edit) and reloads using
+            // its Sn. It also keeps the new last-operation stamp, which is passed back on the
             // next save.
             if (_TypeCall == (byte)eFactorTypeCall.Add || _TypeCall == (byte)eFactorTypeCall.AddEdit)
             {

@@ -59,7 +59,18 @@ namespace Enterprise.Tests.eFactor
                 Assert.Empty(Ui.Answer(DialogResult.OK, () => fm.Show()));
                 Assert.Equal("F-1", Ui.Get<TextEdit>(fm, "EditNumber").Text);
                 Assert.Equal(2, Ui.Get<BindingSource>(fm, "bs").Count);
+                // An edit saved twice in the same form: each save takes the one before it.
+                var view = Ui.Get<GridView>(fm, "GridViewData");
+                foreach (var few in new[] { "3", "4" })
+                {
+                    view.FocusedRowHandle = 0;
+                    view.FocusedColumn = view.Columns["Few"];
+                    view.SetRowCellValue(0, view.FocusedColumn, few);
+                    Assert.Single(Ui.Click(fm, "btnSave_Click", DialogResult.Yes));
+                }
             }
+            factor.GetData(0, ds.dt, "F-1", "F-1", 0, 99999999, 0, 0, 0);
+            Assert.Equal(6050m, ds.dt.Rows[0]["NetPrice"]);
         }
 
         [Fact]
