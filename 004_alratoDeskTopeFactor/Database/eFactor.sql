@@ -2788,6 +2788,7 @@ BEGIN
     WHERE Sn = @Sn
     SELECT Sn, sNumber, iDate, iDateLastOp FROM dbo.Factor WHERE Sn = @Sn
     RETURN @Sn
+END
 GO
 
 -- fmEntitys, fmCustomer, FmSalesContract, FmCity, FmGoods, FmFinancial
