@@ -667,15 +667,6 @@ INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (
 INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (2, N'tdis', N'تخفیف', 7, 1)
 INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (2, N'tvam', N'مالیات', 8, 1)
 INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (2, N'tbill', N'مبلغ کل', 9, 1)
-INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder) VALUES (3, N'sstid', N'شناسه کالا', 1)
-INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder) VALUES (3, N'sstt', N'شرح کالا', 2)
-INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder) VALUES (3, N'Am', N'مقدار', 3)
-INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder) VALUES (3, N'mu', N'واحد', 4)
-INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (3, N'fee', N'فی', 5, 1)
-INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (3, N'prdis', N'مبلغ قبل از تخفیف', 6, 1)
-INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (3, N'dis', N'تخفیف', 7, 1)
-INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (3, N'vam', N'مالیات', 8, 1)
-INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (3, N'tsstam', N'مبلغ کل', 9, 1)
 INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder) VALUES (4, N'sNumber', N'شماره فاکتور', 1)
 INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder) VALUES (4, N'iDate', N'تاریخ', 2)
 INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder) VALUES (4, N'sNameCustomer', N'خریدار', 3)
@@ -2810,4 +2801,17 @@ INSERT INTO dbo.ImportData (iType, sName) VALUES (2, N'فاکتور صادرات
 INSERT INTO dbo.ImportData (iType, sName) VALUES (4, N'فاکتور اصلاحی از اکسل')
 INSERT INTO dbo.ImportDataColumns (SnRef, iOrder, sNameColumn, sCaption, bRequired)
 SELECT d.Sn, c.iOrder, c.sNameColumn, c.sCaption, c.bRequired FROM dbo.ImportData d, dbo.ImportDataColumns c WHERE d.iType IN (2, 4) AND c.SnRef = 1
+GO
+
+-- fmeFactorSendData
+/* The sent-data form's lines grid (gridViewFooter.ViewType.eFactorSendData = 3). */
+INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder) VALUES (3, N'sstid', N'شناسه کالا', 1)
+INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder) VALUES (3, N'sstt', N'شرح کالا', 2)
+INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder) VALUES (3, N'Am', N'مقدار', 3)
+INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder) VALUES (3, N'mu', N'واحد', 4)
+INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (3, N'fee', N'فی', 5, 1)
+INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (3, N'prdis', N'مبلغ قبل از تخفیف', 6, 1)
+INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (3, N'dis', N'تخفیف', 7, 1)
+INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (3, N'vam', N'مالیات', 8, 1)
+INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (3, N'tsstam', N'مبلغ کل', 9, 1)
 GO
