@@ -642,9 +642,13 @@ INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (1, 1, N'فروش')
 INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (1, 2, N'فروش - نوع دوم')
 INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (1, 7, N'صادرات')
 INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (1, 8, N'بارنامه')
-INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 1, N'نقدی')
-INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 2, N'نسیه')
-INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 3, N'نقدی و نسیه')
+INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 1, N'تایید')
+INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 2, N'برگشت به ثبت اولیه')
+INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 3, N'تغییر تاریخ')
+INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 4, N'حذف')
+INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (3, 1, N'نقدی')
+INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (3, 2, N'نسیه')
+INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (3, 3, N'نقدی و نسیه')
 INSERT INTO dbo.FactoriBitTaxSystemDescription (iValue, sValue) VALUES (1, N'کنترل شده')
 INSERT INTO dbo.FactoriBitTaxSystemDescription (iValue, sValue) VALUES (2, N'ارسال شده، بدون استعلام')
 INSERT INTO dbo.FactoriBitTaxSystemDescription (iValue, sValue) VALUES (4, N'رد شده در سامانه')
@@ -1275,7 +1279,7 @@ BEGIN
     BEGIN
         SET @ErrorNumber = 43
         SET @ErrorMessage = N'کد واحد تکراری است'
-        SET @ActiveControl = N'textBoxiCode'
+        SET @ActiveControl = N'textBoxCode'
         RETURN 0
     END
     IF @TypeCall = 1
@@ -2030,7 +2034,7 @@ BEGIN
         + N',"PostalCode":' + dbo.fnJson(ISNULL(c.PostalCode, N'')) + N'}'
     FROM dbo.Factor f
         LEFT JOIN dbo.Customer c ON c.Sn = f.SnCustomer
-        LEFT JOIN dbo.TitleValues t ON t.iType = 2 AND t.iValue = f.iTypePay
+        LEFT JOIN dbo.TitleValues t ON t.iType = 3 AND t.iValue = f.iTypePay
     WHERE f.Sn = @Sn AND f.IDCompany = @IDCompany
     SELECT d.Sn, d.SnEntity, e.sCode, e.sName, ISNULL(u.sName, N'') AS sNameUnit, e.sCodeGlobal, e.sNameGlobal, d.TaxPercent,
         d.Few, d.Few AS FewBase, d.UnitPrice, d.TotalPrice, d.FractPrice, d.Tax, d.LegalInc, d.LegalDec, d.NetPrice, d.sscv, d.nw,
@@ -2080,7 +2084,7 @@ GO
 /* The invoice list (dsFactor.dt). @TypeCall is fmFactor's mode: 0 all, 1 to send (confirmed, not
    registered), 2 to validate (first entry), 3/4/5 registered ones (cancellation, corrective, return).
    @iStatus 0 all, 1 first entry, 2 confirmed, 3 cancelled; @iStatusInSystem 0 all, 1 not sent,
-   2 sent without inquiry, 3 refused, 4 registered, 5 without number; @iTypeFactor 0 all. */
+   2 sent without inquiry, 3 refused, 4 registered, 5 without number; @iTypeFactor 0 all, 5 the changes (all but main). */
 CREATE PROCEDURE dbo.FactorHeaderTbl
     @TypeCall tinyint, @sNumberMin nvarchar(30), @sNumberMax nvarchar(30), @iDateMin int, @iDateMax int, @iStatus tinyint,
     @iStatusInSystem tinyint, @iTypeFactor tinyint,
@@ -2104,7 +2108,7 @@ BEGIN
     FROM dbo.Factor f
         LEFT JOIN dbo.Customer c ON c.Sn = f.SnCustomer
         LEFT JOIN dbo.Currency cu ON cu.Sn = f.SnCurrency
-        LEFT JOIN dbo.TitleValues t ON t.iType = 2 AND t.iValue = f.iTypePay
+        LEFT JOIN dbo.TitleValues t ON t.iType = 3 AND t.iValue = f.iTypePay
         LEFT JOIN dbo.Citys o ON o.Sn = f.RefOCity
         LEFT JOIN dbo.Citys dc ON dc.Sn = f.RefDCity
     WHERE f.IDCompany = @IDCompany AND f.bArchive = 0
@@ -2118,7 +2122,7 @@ BEGIN
       AND (ISNULL(@iStatusInSystem, 0) = 0 OR (@iStatusInSystem = 1 AND (f.iBitTaxSystem & 14) = 0)
            OR (@iStatusInSystem = 2 AND (f.iBitTaxSystem & 2) = 2) OR (@iStatusInSystem = 3 AND (f.iBitTaxSystem & 4) = 4)
            OR (@iStatusInSystem = 4 AND (f.iBitTaxSystem & 8) = 8) OR (@iStatusInSystem = 5 AND f.iNumber = 0))
-      AND (ISNULL(@iTypeFactor, 0) = 0 OR f.iTypeFactor = @iTypeFactor)
+      AND (ISNULL(@iTypeFactor, 0) = 0 OR f.iTypeFactor = @iTypeFactor OR (@iTypeFactor = 5 AND f.iTypeFactor <> 1))
     ORDER BY f.iDate, f.sNumber
 END
 GO
@@ -2150,7 +2154,7 @@ GO
 
 /* The tax system's answer for invoice @Sn, logged in eFactorSending. TypeCall 22 a send
    (@TaxId the tax ID, @UID, @ReferenceNumber; @ErrorCode/@ErrorDetail when refused at once);
-   2 an inquiry (@ReferenceNumber, @Status its text, @ErrorCode 'True' when registered). */
+   2 an inquiry (@ReferenceNumber, @Status its text, @ErrorCode 'True' when no error came; registered when @Status is SUCCESS too). */
 CREATE PROCEDURE dbo.eFactorUpdate
     @TypeCall tinyint, @Sn int, @TaxId nvarchar(50), @UID nvarchar(50), @ReferenceNumber nvarchar(50), @Status nvarchar(1000),
     @ErrorCode nvarchar(100), @ErrorDetail nvarchar(max),
@@ -2178,7 +2182,7 @@ BEGIN
         UPDATE dbo.Factor SET iBitTaxSystem = (iBitTaxSystem & 241) | 4, iDateSend = @iDateRunQuery,
             sStatusInInquiry = ISNULL(@ErrorCode, N'') + N' ' + ISNULL(@ErrorDetail, N''), iDateLastOp = @iDateRunQuery
         WHERE Sn = @Sn
-    ELSE IF ISNULL(@ErrorCode, N'') = N'True'
+    ELSE IF ISNULL(@ErrorCode, N'') = N'True' AND ISNULL(@Status, N'') = N'SUCCESS'
         UPDATE dbo.Factor SET iBitTaxSystem = (iBitTaxSystem & 241) | 8, sStatusInInquiry = ISNULL(@Status, N''),
             iDateLastInquiry = @iDateRunQuery, iDateLastOp = @iDateRunQuery
         WHERE Sn = @Sn
@@ -2775,6 +2779,7 @@ BEGIN
     WHERE Sn = @Sn
     SELECT Sn, sNumber, iDate, iDateLastOp FROM dbo.Factor WHERE Sn = @Sn
     RETURN @Sn
+END
 GO
 
 -- fmEntitys, fmCustomer, FmSalesContract, FmCity, FmGoods, FmFinancial
@@ -2796,4 +2801,17 @@ INSERT INTO dbo.ImportData (iType, sName) VALUES (2, N'فاکتور صادرات
 INSERT INTO dbo.ImportData (iType, sName) VALUES (4, N'فاکتور اصلاحی از اکسل')
 INSERT INTO dbo.ImportDataColumns (SnRef, iOrder, sNameColumn, sCaption, bRequired)
 SELECT d.Sn, c.iOrder, c.sNameColumn, c.sCaption, c.bRequired FROM dbo.ImportData d, dbo.ImportDataColumns c WHERE d.iType IN (2, 4) AND c.SnRef = 1
+GO
+
+-- fmeFactorSendData
+/* The sent-data form's lines grid (gridViewFooter.ViewType.eFactorSendData = 3). */
+INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder) VALUES (3, N'sstid', N'شناسه کالا', 1)
+INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder) VALUES (3, N'sstt', N'شرح کالا', 2)
+INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder) VALUES (3, N'Am', N'مقدار', 3)
+INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder) VALUES (3, N'mu', N'واحد', 4)
+INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (3, N'fee', N'فی', 5, 1)
+INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (3, N'prdis', N'مبلغ قبل از تخفیف', 6, 1)
+INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (3, N'dis', N'تخفیف', 7, 1)
+INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (3, N'vam', N'مالیات', 8, 1)
+INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (3, N'tsstam', N'مبلغ کل', 9, 1)
 GO

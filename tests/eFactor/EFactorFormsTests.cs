@@ -256,6 +256,7 @@ namespace Enterprise.Tests.eFactor
                 var dtM = Ui.Get<DataTable>(fm, "dtM");
                 Assert.Equal("D-1", dtM.Select("sName='inno'").Single()["sValue"]);
                 Assert.Equal(2, Ui.Get<DataTable>(fm, "dtD").Rows.Count);
+                Assert.Equal("sstid", Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(fm, "GridViewDetail").Columns[0].FieldName);
             }
         }
 
@@ -334,6 +335,7 @@ namespace Enterprise.Tests.eFactor
                 Assert.Empty(Ui.Click(fm, "btnCall_Click"));
                 Assert.Equal(1, Ui.Get<BindingSource>(fm, "bs").Count);
                 Ui.Get<LookUpEdit>(fm, "DBTypeOp").EditValue = (short)1;
+                Assert.Equal("تایید", Ui.Get<LookUpEdit>(fm, "DBTypeOp").Text);
                 Assert.Single(Ui.Click(fm, "btnRun_Click", DialogResult.Yes));
             }
             var ds = new dsFactor();

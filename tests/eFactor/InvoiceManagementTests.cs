@@ -99,6 +99,24 @@ namespace Enterprise.Tests.eFactor
         }
 
         [Fact]
+        public void ListInquiryDoesNotRegisterAnInvoiceTheTaxSystemDoesNotKnow()
+        {
+            int sn = NewInvoice("S-2");
+            new cFactor().UpdateData(4, sn, 0, null);
+            alrato.Global.cVariable.IDTax = "A11111";
+            alrato.Global.cVariable.PrivateKey = "company-key";
+            using (var fm = ImportFormsTests.Listed("S-2", "S-2", 1))
+            {
+                Press(fm, "btnSend", DialogResult.Yes);
+                string sFile = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(TaxCollectData.Library.Business.TaxApiService).Assembly.Location),
+                    "TaxCollectData", "sent", Stored(sn)["ReferenceNumber"].ToString().Trim() + ".json");
+                System.IO.File.Delete(sFile);
+                Press(fm, "btnInInquiryList", DialogResult.Yes);
+            }
+            Assert.Equal(0, (byte)Stored(sn)["iBitTaxSystem"] & 8);
+        }
+
+        [Fact]
         public void RegisteredInvoiceGetsCorrectiveReturnAndCancellationInvoices()
         {
             int sn = NewInvoice("C-1");
@@ -127,6 +145,13 @@ namespace Enterprise.Tests.eFactor
             Assert.Equal((byte)3, Stored(sn)["iStatus"]);
             var cancel = Stored("sNumber='C-1/A'");
             Assert.Equal(((byte)3, (byte)1, Stored(sn)["NetPrice"]), ((byte)cancel["iTypeFactor"], (byte)cancel["iStatus"], cancel["NetPrice"]));
+            // The list's "changes" choice shows the corrective, cancellation and return invoices.
+            using (var fm = ImportFormsTests.Listed("C-1", "C-1/A"))
+            {
+                Ui.Get<RadioGroup>(fm, "cBoxStatus").SelectedIndex = 0;
+                Ui.Get<RadioGroup>(fm, "rgTypeFactor").SelectedIndex = 5;
+                Assert.Equal(new byte[] { 2, 3, 4 }, ImportFormsTests.Rows(fm).Select(r => (byte)r["iTypeFactor"]).OrderBy(b => b));
+            }
         }
     }
 }
