@@ -94,8 +94,9 @@ namespace BrariTia
         }
 
         /// <summary>
-        /// Loads the settings file (a fresh setting, with its declared defaults, when there is none) and sets the paths and
-        /// lists the forms read. backendUrl is the shop's panel server, e.g. "http://127.0.0.1:3100/".
+        /// Loads the settings file (a fresh setting, with its declared defaults, when there is none)
+        /// and sets the paths and lists the forms read. backendUrl is the shop's panel server, e.g.
+        /// "http://127.0.0.1:3100/".
         /// </summary>
         internal static void LoadSettings(string backendUrl)
         {
