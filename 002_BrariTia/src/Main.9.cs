@@ -95,7 +95,9 @@ namespace BrariTia
             selectDataForPrinterVersion();
             Microsoft.Win32.SystemEvents.DisplaySettingsChanged += OnDisplaySettingsChanged;
             initForm();
-            Load += (s, e) => connectSocket();
+            // A restart asked for by the connection management (admin rights for the DNS) opens on the internet tab.
+            if (Program.RnadSetting.start_in_page == "MANAGE_INTERNET") { tabControlMain.SelectedTab = tabPageInternet; Program.RnadSetting.start_in_page = null; }
+            Load += (s, e) => { LoadCallerIdLogsToListBox(); connectSocket(); };
         }
 
         /// <summary>

@@ -10,7 +10,8 @@
 //                                 and goes out as order_not_printer on the next auto-print check
 //   GET  /api/test/orders         the orders and whether a printer reported them printed
 //   GET  /api/test/pos_transactions  the card payments printers reported (pos_terminal_transaction)
-// GET /releases/notes.json is the release feed's notes (releases/notes.json): what each version brings.
+// GET /releases/notes.json is the release feed's notes (releases/notes.json): what each version brings;
+// GET / is the release page, naming the newest of them.
 // Sessions (tokens) are kept in <tmp>/brari-backend-<port>-sessions.json, so a restart keeps them.
 'use strict';
 const http = require('http');
@@ -102,7 +103,8 @@ const server = http.createServer(async (req, res) => {
     const zip = req.method === 'GET' && /^\/download\/([a-z_]+)\.zip$/.exec(req.url);
     if (zip && fs.existsSync(path.join(__dirname, 'download', zip[1]))) return send(res, 200, zipFolder(path.join(__dirname, 'download', zip[1])), 'application/zip');
     if (req.method === 'GET' && req.url === '/releases/notes.json') return send(res, 200, fs.readFileSync(path.join(__dirname, 'releases', 'notes.json')));
-    if (req.method === 'GET' && req.url === '/') return send(res, 200, '<html><body>BrariTia backend stand-in</body></html>', 'text/html');
+    // The release page names the newest version of the notes (the update check reads its app-version input).
+    if (req.method === 'GET' && req.url === '/') return send(res, 200, `<html><body>BrariTia backend stand-in<input type="hidden" id="app-version" value="${JSON.parse(fs.readFileSync(path.join(__dirname, 'releases', 'notes.json'))).pop().version}" /></body></html>`, 'text/html');
     send(res, 404, { status: false, message: 'Not found' });
   } catch (e) {
     send(res, 500, { status: false, message: String(e) });

@@ -15,7 +15,7 @@ using GlobalString = brarifen.GlobalString;
 
 namespace Enterprise.Tests.BrariTia
 {
-    /// <summary>Main's tools: time zone and font, backup restore, logo (Main offline).</summary>
+    /// <summary>Main's tools: time zone and font, backup restore, logo, call records (Main offline).</summary>
     public class BrariToolsTests
     {
         [Fact]
@@ -100,6 +100,23 @@ namespace Enterprise.Tests.BrariTia
             }
         }
 
+        [Fact]
+        public void CallRecordsKeptEarlierAreShownWhenMainOpens()
+        {
+            var record = new global::BrariTia.Model.CallerIdLogEntry { timestamp = DateTime.Now, device_index = 1, line_index = 1, phone_number = "09130000001",
+                event_type = global::BrariTia.Model.CallerIdEventType.HookOn, log_type = global::BrariTia.Model.CallLogType.Successful };
+            using (var app = new BrariOfflineMain(() => CallerIdLogManager.Instance.AddLog(record)))
+                WaitUntil(() => OnUi(app.Main, () => Find<DataGridView>(app.Main, "dgv_callerId2Info").Rows.Cast<DataGridViewRow>().Any(r => r.Tag == record)));
+        }
+
+        [Fact]
+        public void RestartForTheConnectionManagementOpensOnTheInternetTab()
+        {
+            using (var app = new BrariOfflineMain(() => Program.RnadSetting.start_in_page = "MANAGE_INTERNET"))
+                Assert.Equal("tabPageInternet", OnUi(app.Main, () => Find<TabControl>(app.Main, "tabControlMain").SelectedTab.Name));
+            Assert.Null(Program.RnadSetting.start_in_page);
+        }
+
         /// <summary>Closes the message box Main shows (as its OK button does).</summary>
         private static void CloseMessageBox()
         {
@@ -154,6 +171,15 @@ namespace Enterprise.Tests.BrariTia
                 Assert.Contains("Caller-ID lines shown per device.", Program.RnadSetting.last_version_know_from_server_msg);
                 Assert.DoesNotContain("Offline secretary panel", Program.RnadSetting.last_version_know_from_server_msg);
             }
+        }
+
+        [Fact]
+        public void NewerVersionKnownFromAnEarlierRunShowsNeedUpdateAtTheNextStart()
+        {
+            // The start asks the release page (the panel's) for the newest version again.
+            using (var app = new BrariOfflineMain(() => Program.RnadSetting.last_version_know_from_server = "2.0.0.71", _backend.Url))
+                WaitUntil(() => Program.RnadSetting.last_version_know_from_server_msg.Contains("Caller-ID lines shown per device."));
+            Assert.Equal("2.0.0.71", Program.RnadSetting.last_version_know_from_server);
         }
     }
 }
