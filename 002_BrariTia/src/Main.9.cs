@@ -199,6 +199,12 @@ namespace BrariTia
         private void cb_showNumberOfUserOrdersInSecretary_CheckedChanged(object sender, EventArgs e) => Program.RnadSetting.showNumberOfUserOrdersSecretary = cb_showNumberOfUserOrdersInSecretary.Checked;
         private void cb_showNumberOfUserOrdersInProvider_CheckedChanged(object sender, EventArgs e) => Program.RnadSetting.showNumberOfUserOrdersProvider = cb_showNumberOfUserOrdersInProvider.Checked;
         private void cb_saveCallerIdLogs_CheckedChanged(object sender, EventArgs e) => Program.RnadSetting.isSaveCallerIdLog = cb_saveCallerIdLogs.Checked;
+        /// <summary>Start with Windows: the setting, then the Run entry set to it (ClickOnce installs only).</summary>
+        private void cb_autoStartUp_CheckedChanged(object sender, EventArgs e)
+        {
+            Program.RnadSetting.autoStartApp = cb_autoStartUp.Checked;
+            Helper.SafeExecuteAsync(() => { Helper.ManageAutoStartup(); return Task.CompletedTask; }, "ManageAutoStartup");
+        }
 
         #region Caller-ID IP list
         /// <summary>Adds a machine that receives this machine's caller-ID events; false for a malformed address.</summary>

@@ -1352,6 +1352,7 @@ namespace BrariTia
             this.cb_showNumberOfUserOrdersInSecretary.CheckedChanged += new System.EventHandler(this.cb_showNumberOfUserOrdersInSecretary_CheckedChanged);
             this.cb_showNumberOfUserOrdersInProvider.CheckedChanged += new System.EventHandler(this.cb_showNumberOfUserOrdersInProvider_CheckedChanged);
             this.cb_saveCallerIdLogs.CheckedChanged += new System.EventHandler(this.cb_saveCallerIdLogs_CheckedChanged);
+            this.cb_autoStartUp.CheckedChanged += new System.EventHandler(this.cb_autoStartUp_CheckedChanged);
             this.cb_showCreditInPrinter.CheckedChanged += new System.EventHandler(this.cb_showCreditInPrinter_CheckedChanged);
             this.cb_showCustomerNameProvider.CheckedChanged += new System.EventHandler(this.cb_showCustomerNameProvider_CheckedChanged);
             this.cb_showJust3NumberOfOrderCodeProviders.CheckedChanged += new System.EventHandler(this.cb_showJust3NumberOfOrderCodeProviders_CheckedChanged);

@@ -79,6 +79,7 @@ namespace Enterprise.Tests.BrariTia
             {
                 Find<CheckBox>(main, "cb_dont_show_tax").Checked = true;
                 Find<CheckBox>(main, "cb_showLogo").Checked = true;
+                Find<CheckBox>(main, "cb_autoStartUp").Checked = false; // on by default
                 Find<TextBox>(main, "tb_server_port").Text = port;
                 // Logout saves the settings, as a full exit does before the process ends.
                 typeof(Main).GetMethod("logout", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
@@ -91,6 +92,7 @@ namespace Enterprise.Tests.BrariTia
             Program.LoadSettings(_backend.Url);
             Assert.True(Program.RnadSetting.dont_show_tax);
             Assert.True(Program.RnadSetting.show_logo);
+            Assert.False(Program.RnadSetting.autoStartApp);
             Assert.Equal(port, Program.RnadSetting.local_server_port);
             bool shownChecked = false; string shownPort = null;
             RunSta(() =>
