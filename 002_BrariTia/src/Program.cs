@@ -113,6 +113,8 @@ namespace BrariTia
             RnadSetting.localPrinterInfos ??= new List<LocalPrinterInfo>();
             RnadSetting.serverPrinterInfos ??= new List<PrintersInfo>();
             RnadSetting.pos_terminals ??= new List<PosTerminal>();
+            // Nothing is served yet: the flag saved at the last exit would keep Main from starting the offline panel.
+            RnadSetting.is_run_owin_server = false;
             releaseInfo = RnadSetting.base_url;
             loginDomain = new Uri(RnadSetting.base_url).Authority;
             numberOfStartApplication++;

@@ -143,6 +143,21 @@ namespace Enterprise.Tests.BrariTia
             SignOut(main);
         }
 
+        [Fact]
+        public void PanelServedWhenTheProgramLastEndedIsServedAgainAtTheNextStart()
+        {
+            // The last run ended with the panel served: its files, and the settings saved at the exit.
+            Program.RnadSetting.isFirstTimeAutoInstallerExecuted = true;
+            Program.RnadSetting.is_run_owin_server = true;
+            Directory.CreateDirectory(Program.savedNuxtServer);
+            File.WriteAllText(Path.Combine(Program.savedNuxtServer, "index.html"), "Offline secretary panel");
+            Helper.SaveInternalSettingsAsync(Program.RnadSetting).Wait();
+            Program.LoadSettings(Program.RnadSetting.base_url);
+            var main = SignInToMain();
+            WaitUntil(() => TryGet($"http://127.0.0.1:{Program.RnadSetting.local_server_offline_port}/") != null);
+            SignOut(main);
+        }
+
         private Main SignInToMain()
         {
             _backend = new BrariBackendFixture(_backendPort);
