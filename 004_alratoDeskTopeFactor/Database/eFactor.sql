@@ -642,9 +642,9 @@ INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (1, 1, N'فروش')
 INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (1, 2, N'فروش - نوع دوم')
 INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (1, 7, N'صادرات')
 INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (1, 8, N'بارنامه')
-INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 1, N'تایید')
-INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 2, N'برگشت به ثبت اولیه')
-INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 3, N'تغییر تاریخ')
+INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 2, N'تایید')
+INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 1, N'برگشت به ثبت اولیه')
+INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 5, N'تغییر تاریخ')
 INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 4, N'حذف')
 INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (3, 1, N'نقدی')
 INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (3, 2, N'نسیه')
@@ -2359,7 +2359,7 @@ BEGIN
 END
 GO
 
-/* Invoices for group operations; filters as in FactorHeaderTbl. */
+/* Invoices for group operations; filters as in FactorHeaderTbl, but @iStatusInSystem 2 is the rejected ones. */
 CREATE PROCEDURE dbo.FactorOpGroupingTbl
     @sNumberMin nvarchar(30), @sNumberMax nvarchar(30), @iDateMin int, @iDateMax int, @iStatus tinyint, @iStatusInSystem tinyint,
     @IDSystem tinyint, @SnUser smallint, @iBitUser tinyint, @IDCompany smallint, @MAC nvarchar(30), @Version nvarchar(13), @SnLogin int,
@@ -2383,14 +2383,14 @@ BEGIN
       AND (ISNULL(@iStatus, 0) = 0 OR (@iStatus = 1 AND f.iStatus = 5) OR (@iStatus = 2 AND f.iStatus = 1)
            OR (@iStatus = 3 AND f.iStatus NOT IN (1, 5)))
       AND (ISNULL(@iStatusInSystem, 0) = 0 OR (@iStatusInSystem = 1 AND (f.iBitTaxSystem & 14) = 0)
-           OR (@iStatusInSystem = 2 AND (f.iBitTaxSystem & 2) = 2) OR (@iStatusInSystem = 3 AND (f.iBitTaxSystem & 4) = 4)
+           OR (@iStatusInSystem = 2 AND (f.iBitTaxSystem & 4) = 4) OR (@iStatusInSystem = 3 AND (f.iBitTaxSystem & 4) = 4)
            OR (@iStatusInSystem = 4 AND (f.iBitTaxSystem & 8) = 8) OR (@iStatusInSystem = 5 AND f.iNumber = 0))
     ORDER BY f.iDate, f.sNumber
 END
 GO
 
-/* One invoice of a group operation: @iTypeOp 1 confirm (with @iTypeNumbering 2 it is numbered too),
-   2 back to first entry, 3 date set to @iDate, 4 delete. */
+/* One invoice of a group operation: @iTypeOp 2 confirm (with @iTypeNumbering 2 it is numbered too),
+   1 back to first entry, 5 date set to @iDate, 4 delete (the run line presets 2 and 5). */
 CREATE PROCEDURE dbo.FactorOpGroupingUpdate
     @TypeCall tinyint, @Sn int, @iDateLastOp bigint, @iTypeNumbering tinyint, @iTypeOp tinyint, @iDate int,
     @IDSystem tinyint, @SnUser smallint, @iBitUser tinyint, @IDCompany smallint, @MAC nvarchar(30), @Version nvarchar(13), @SnLogin int,
@@ -2406,8 +2406,8 @@ BEGIN
         SET @ErrorMessage = N'عملیاتی بر روی فاکتور صورت گرفته. اطلاعات را مجدد فراخوانی کنید'
         RETURN 0
     END
-    IF (@iTypeOp IN (1, 3, 4) AND @St <> 5) OR (@iTypeOp = 2 AND (@St <> 1 OR (@Bit & 10) <> 0))
-        OR (@iTypeOp = 4 AND (@Bit & 10) <> 0) OR (@iTypeOp = 3 AND ISNULL(@iDate, 0) = 0) OR @iTypeOp NOT IN (1, 2, 3, 4)
+    IF (@iTypeOp IN (2, 5, 4) AND @St <> 5) OR (@iTypeOp = 1 AND (@St <> 1 OR (@Bit & 10) <> 0))
+        OR (@iTypeOp = 4 AND (@Bit & 10) <> 0) OR (@iTypeOp = 5 AND ISNULL(@iDate, 0) = 0) OR @iTypeOp NOT IN (1, 2, 4, 5)
     BEGIN
         SET @ErrorNumber = 104
         SET @ErrorMessage = N'وضعیت فاکتور اجازه این عملیات را نمی دهد'
@@ -2419,16 +2419,16 @@ BEGIN
         DELETE FROM dbo.Factor WHERE Sn = @Sn
         RETURN @Sn
     END
-    IF @iTypeOp = 1
+    IF @iTypeOp = 2
     BEGIN
         UPDATE dbo.Factor SET iStatus = 1 WHERE Sn = @Sn
         IF @iTypeNumbering = 2
             UPDATE dbo.Factor SET iNumber = 1 + ISNULL((SELECT MAX(o.iNumber) FROM dbo.Factor o WHERE o.IDCompany = @IDCompany), 0)
             WHERE Sn = @Sn AND iNumber = 0
     END
-    IF @iTypeOp = 2
+    IF @iTypeOp = 1
         UPDATE dbo.Factor SET iStatus = 5 WHERE Sn = @Sn
-    IF @iTypeOp = 3
+    IF @iTypeOp = 5
         UPDATE dbo.Factor SET iDate = @iDate, iDateMain = @iDate WHERE Sn = @Sn
     UPDATE dbo.Factor SET iDateLastOp = @iDateRunQuery WHERE Sn = @Sn
     SELECT Sn, sNumber, iDate, iStatus, iNumber, iBitTaxSystem, iDateLastOp FROM dbo.Factor WHERE Sn = @Sn

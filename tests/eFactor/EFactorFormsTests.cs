@@ -327,14 +327,14 @@ namespace Enterprise.Tests.eFactor
             new cEntitys().GetData(cVariable.dsBaseData.dtEntitys);
             alrato.DeskTop.DataLayer.cVariable.obCmn.BasicInformation("TitleValues", cVariable.dsBaseData.dtTitleValues);
             fmGroupingOp fm = null;
-            Assert.Empty(Ui.Answer(DialogResult.OK, () => { fm = new fmGroupingOp(); fm.Show(); }));
+            // As the run line's "group confirmation" opens it.
+            Assert.Empty(Ui.Answer(DialogResult.OK, () => { fm = new fmGroupingOp { TypeCallForm = 2 }; fm.Show(); }));
             using (fm)
             {
                 Ui.Get<TextEdit>(fm, "textBoxsNumberMin").Text = "G-1";
                 Ui.Get<TextEdit>(fm, "textBoxsNumberMax").Text = "G-1";
                 Assert.Empty(Ui.Click(fm, "btnCall_Click"));
                 Assert.Equal(1, Ui.Get<BindingSource>(fm, "bs").Count);
-                Ui.Get<LookUpEdit>(fm, "DBTypeOp").EditValue = (short)1;
                 Assert.Equal("تایید", Ui.Get<LookUpEdit>(fm, "DBTypeOp").Text);
                 Assert.Single(Ui.Click(fm, "btnRun_Click", DialogResult.Yes));
             }

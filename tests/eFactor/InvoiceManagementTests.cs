@@ -51,6 +51,19 @@ namespace Enterprise.Tests.eFactor
         }
 
         [Fact]
+        public void GroupOperationsListTheRefusedInvoicesUnderInquiryWithError()
+        {
+            int sn = NewInvoice("R-9");
+            new cFactor().UpdateData(4, sn, 0, null);
+            new cFactor().eFactorUpdate(22, sn, "T", "U", "11111111-1111-1111-1111-111111111111", "", "E1", "bad");
+            Assert.Equal(4, (byte)Stored(sn)["iBitTaxSystem"] & 4);
+            var ds = new dsFactor();
+            // fmGroupingOp's "in the system" choice 2 is "استعلام با خطا".
+            new cGroupingOp().GetData(ds.dt, "R-9", "R-9", 0, 99999999, 0, 2);
+            Assert.Equal(1, ds.dt.Rows.Count);
+        }
+
+        [Fact]
         public void ManagementConfirmsNumbersCopiesAndDeletesInvoices()
         {
             int sn = NewInvoice("M-1");
