@@ -86,9 +86,10 @@ namespace alrato.DeskTop.eFactor
             cVariable.bEntityOtherLegalEnabled = cFunctions.SettingGetType_Boolean("EntityOtherLegalEnabled");
             // The company table FmMain reads on a change of company gets the saved data.
             obData.GetData(cVariable.dsBaseData.dtCompany, alrato.Global.cVariable.SnUser);
-            // The send takes the tax memory ID and key saved here, as FmMain.SetCompany reads them.
+            // The send takes the tax memory ID and key saved here, and the automatic import the view, as FmMain.SetCompany reads them.
             alrato.Global.cVariable.IDTax = EditIDTax.Text.Trim();
             alrato.Global.cVariable.PrivateKey = EditPrivateKey.Text.Trim().Replace("\r\n", "").Replace(" ", "");
+            alrato.Global.cVariable.IntermediaryView = EditsNameView.Text.Trim();
             DialogResult = DialogResult.OK;
             Close();
         }

@@ -137,12 +137,15 @@ namespace Enterprise.Tests.eFactor
                 Ui.Get<TextEdit>(fm, "EditIDTax").Text = "A1B2C3";
                 alrato.Global.cVariable.IDTax = string.Empty;
                 Ui.Get<TextEdit>(fm, "EditRegistrationNumber").Text = "R-55";
+                Ui.Get<TextEdit>(fm, "EditsNameView").Text = "vSales";
                 Ui.Get<CheckEdit>(fm, "cBoxEntityOtherTaxEnable").Checked = true;
                 Assert.Empty(Ui.Click(fm, "btnSave_Click"));
             }
             Assert.True(cVariable.bEntityOtherTaxEnable);
             // The send takes the tax memory ID saved here.
             Assert.Equal("A1B2C3", alrato.Global.cVariable.IDTax);
+            // and the automatic import reads the view named here.
+            Assert.Equal("vSales", alrato.Global.cVariable.IntermediaryView);
             using (var fm = new fmSetting())
             {
                 fm.Show();
