@@ -614,17 +614,17 @@ VALUES (N'شرکت نمونه', N'10100000000', N'10100000000', N'1111111111', N
 GO
 INSERT INTO dbo.UserCompany (SnUser, IDCompany) VALUES (1, 1)
 GO
-INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100002, N'تنظیمات')
-INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100301, N'کپی فاکتور')
+INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100002, N'عملیات گروهی')
+INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100301, N'دریافت، درج و کپی فاکتور')
 INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100302, N'فاکتور اصلاحی')
 INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100303, N'ابطال فاکتور')
 INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100304, N'ویرایش فاکتور')
 INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100305, N'حذف فاکتور')
 INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100306, N'تایید فاکتور')
 INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100307, N'برگشت به ثبت اولیه')
-INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100308, N'ارسال به سامانه')
-INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100309, N'استعلام از سامانه')
-INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100401, N'گزارشات')
+INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100308, N'دریافت فاکتور صادراتی و بایگانی')
+INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100309, N'برگشت از بایگانی')
+INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100401, N'ارسال به سامانه')
 INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100501, N'ابزارها')
 GO
 INSERT INTO dbo.SettingsApp (sName, Type_String) VALUES (N'PatternPayTypeEnable', N'1,2,3')
