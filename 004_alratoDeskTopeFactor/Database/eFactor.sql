@@ -2267,7 +2267,7 @@ BEGIN
         CAST(CASE WHEN f.cdcd = 0 THEN NULL ELSE f.cdcd END AS int) AS cdcd, f.sNumberTransfer AS crn, CAST(N'' AS nvarchar(20)) AS billid,
         f.TotalPrice AS tprdis, f.FractPrice AS tdis, CAST(f.TotalPrice - f.FractPrice AS decimal(18, 0)) AS tadis, f.Tax AS tvam,
         CAST(f.odam + f.olam AS decimal(18, 0)) AS todam, f.NetPrice AS tbill,
-        CAST(CASE WHEN f.nw = 0 THEN NULL ELSE f.nw END AS float) AS tonw, CAST(NULL AS decimal(18, 0)) AS torv,
+        CAST(CASE WHEN f.tonw <> 0 THEN f.tonw WHEN f.nw = 0 THEN NULL ELSE f.nw END AS float) AS tonw, CAST(NULL AS decimal(18, 0)) AS torv,
         CAST(NULL AS decimal(18, 0)) AS tocv, CAST(f.iTypePay AS int) AS setm, f.CashPayment AS cap,
         CAST(f.NetPrice - f.CashPayment AS decimal(18, 0)) AS insp, CAST(NULL AS decimal(18, 0)) AS tvop,
         CAST(NULL AS decimal(18, 0)) AS tax17, CAST(N'' AS nvarchar(20)) AS tinc, CAST(N'' AS nvarchar(20)) AS lno,

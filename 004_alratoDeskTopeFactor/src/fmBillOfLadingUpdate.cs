@@ -85,6 +85,8 @@ namespace alrato.DeskTop.eFactor
                 tLines.Rows.Add(r["Sn", v], r["SnEntity", v], r["Few", v], r["UnitPrice", v], Math.Floor(Convert.ToDecimal(r["Few", v]) * Convert.ToDecimal(r["UnitPrice", v])),
                                 r["nw", v], r.RowState == DataRowState.Added ? 1 : r.RowState == DataRowState.Deleted ? 3 : 2, r["sDescription", v]);
             }
+            // A new bill starts from an empty header, not from the invoice the shared list object showed last.
+            if (TypeCall == 1) obData = new cFactor();
             var h = obData.HeaderData;
             h.iPattern = 8; h.inty = 1; h.iTypeFactor = 1; h.iStatus = 5; h.iTypePay = 1;
             h.sNumber = EditNumber.Text;

@@ -82,6 +82,8 @@ namespace Enterprise.Tests.eFactor
             new cEntitys().GetData(cVariable.dsBaseData.dtEntitys);
             alrato.DeskTop.DataLayer.cVariable.obCmn.GetCmnData("CitysTbl", cVariable.dsBaseData.dtCitysTbl);
             var factor = new cFactor();
+            // What the invoice fmFactor showed last left in the list's shared header.
+            factor.HeaderData.sDescription = "فاکتور دیگر";
             object sn;
             using (var fm = new fmBillOfLadingUpdate(factor) { TypeCall = 1, Sn = 0 })
             {
@@ -106,6 +108,13 @@ namespace Enterprise.Tests.eFactor
                 Assert.Equal("اصفهان", Ui.Get<LookUpEdit>(fm, "DBDCity").Text);
                 Assert.Equal(5500000m, Ui.Get<DataTable>(fm, "dt").Rows.Cast<DataRow>().Single()["NetPrice"]);
             }
+            var saved = new cFactor();
+            saved.GetDataFactor(0, sn, new DataTable());
+            Assert.Equal(string.Empty, saved.HeaderData.sDescription);
+            // The weight goes to the tax system.
+            DataTable master = new DataTable();
+            saved.FillDataeFactor(1, Convert.ToInt32(sn), 0, master, new DataTable(), new DataTable(), new DataTable());
+            Assert.Equal(12d, master.Rows[0]["tonw"]);
         }
 
         [Fact]
