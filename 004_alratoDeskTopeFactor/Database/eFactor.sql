@@ -677,7 +677,9 @@ INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (
 INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (4, N'TotalPrice', N'مبلغ', 8, 1)
 INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (4, N'FractPrice', N'تخفیف', 9, 1)
 INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (4, N'Tax', N'مالیات', 10, 1)
+INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder) VALUES (4, N'odr', N'نرخ سایر مالیات', 11)
 INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (4, N'odam', N'سایر مالیات', 11, 1)
+INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder) VALUES (4, N'olr', N'نرخ سایر وجوه قانونی', 12)
 INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (4, N'olam', N'سایر وجوه قانونی', 12, 1)
 INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (4, N'NetPrice', N'مبلغ خالص', 13, 1)
 GO

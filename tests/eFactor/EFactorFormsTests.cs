@@ -157,10 +157,14 @@ namespace Enterprise.Tests.eFactor
         public void InvoiceLinesReportListsTheSavedLines()
         {
             FmRptDetail fm = null;
+            cVariable.bEntityOtherTaxEnable = false;
+            alrato.DeskTop.DataLayer.cVariable.obCmn.BasicInformation("GridColumns", alrato.Global.cVariable.dsGlobal.dtGridColumns, false);
             Assert.Empty(Ui.Answer(DialogResult.OK, () => fm = new FmRptDetail()));
             using (fm)
             {
                 fm.Show();
+                // The other taxes' columns show only where the settings enable them.
+                Assert.False(Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(fm, "GridViewData").Columns["odam"].Visible);
                 Ui.Get<TextEdit>(fm, "EditDateMin").Text = "1300/01/01";
                 Ui.Get<TextEdit>(fm, "EditDateMax").Text = "1500/12/29";
                 Assert.Empty(Ui.Click(fm, "btnRefresh_Click"));
