@@ -754,7 +754,7 @@ namespace alrato.DeskTop.eFactor
             if (bChangeUser) documentManagers.View.Controller.CloseAll();
 
             if ((alrato.Global.cVariable.iBitUser & 7) == 0)
-                alrato.DeskTop.DataLayer.cVariable.obCmn.BasicInformation("AccessLevelUser", cVariable.dtAccessLevelUser, false);
+                alrato.DeskTop.DataLayer.cVariable.obCmn.BasicInformation("AccessLevelUser", cVariable.dtAccessLevelUser);
         }
 
         private void LabelUser_ItemClick(object sender, ItemClickEventArgs e)

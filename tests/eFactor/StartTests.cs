@@ -71,6 +71,40 @@ namespace Enterprise.Tests.eFactor
         }
 
         [Fact]
+        public void ASignInTakesTheNewUsersAccessLevelsAndTheCompanysSettingsReloadAsTheyWere()
+        {
+            using (FmMain main = Start())
+            {
+                byte admin = alrato.Global.cVariable.iBitUser;
+                short sn = alrato.Global.cVariable.SnUser;
+                try
+                {
+                    var access = new cAccessLevel();
+                    access.SetParam("@TypeCall", (byte)1);
+                    access.SetParam("@SnUserRef", sn);
+                    access.SetParam("@iAccessLevel", 100303);
+                    access.SaveData();
+                    alrato.Global.cVariable.iBitUser = 0;
+                    typeof(FmMain).GetMethod("SetUser", All).Invoke(main, new object[] { false });
+                    Assert.Single(cVariable.dtAccessLevelUser.Select("iAccessLevel=100303"));
+                    // Another user without access levels signs in at the status bar's user label.
+                    alrato.Global.cVariable.SnUser = 999;
+                    typeof(FmMain).GetMethod("SetUser", All).Invoke(main, new object[] { true });
+                    Assert.Empty(cVariable.dtAccessLevelUser.Select("iAccessLevel=100303"));
+                    // A change of company loads the settings again.
+                    typeof(FmMain).GetMethod("LoadDataCompany", All).Invoke(main, new object[] { false });
+                    Assert.Single(cVariable.dsBaseData.dtSettingsMain.Select("sName='AllowedPatterns'"));
+                }
+                finally
+                {
+                    alrato.Global.cVariable.iBitUser = admin;
+                    alrato.Global.cVariable.SnUser = sn;
+                    cVariable.dtAccessLevelUser.Clear();
+                }
+            }
+        }
+
+        [Fact]
         public void RunLineButtonsOpenTheirForms()
         {
             using (FmMain main = Start())

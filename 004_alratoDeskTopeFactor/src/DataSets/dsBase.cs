@@ -248,7 +248,9 @@ namespace alrato.DeskTop.eFactor
             public dtSettingsDataTable(string sName)
             {
                 TableName = sName;
-                Columns.Add("sName", typeof(string));
+                // Keyed by name: a company's settings loaded again (FmMain.LoadDataCompany) replace the rows.
+                PrimaryKey = new[] { Columns.Add("sName", typeof(string)) };
+                Columns["sName"].DefaultValue = string.Empty;
                 Columns.Add("Type_Boolean", typeof(byte)).DefaultValue = (byte)0;
                 Columns.Add("Type_Int", typeof(int)).DefaultValue = 0;
                 Columns.Add("Type_Decimal", typeof(decimal)).DefaultValue = 0m;
