@@ -99,6 +99,11 @@ namespace Enterprise.Tests.eFactor
                 {
                     alrato.Global.cVariable.iBitUser = admin;
                     alrato.Global.cVariable.SnUser = sn;
+                    var access = new cAccessLevel();
+                    access.SetParam("@TypeCall", (byte)3);
+                    access.SetParam("@SnUserRef", sn);
+                    access.SetParam("@iAccessLevel", 100303);
+                    access.SaveData();
                     cVariable.dtAccessLevelUser.Clear();
                 }
             }
