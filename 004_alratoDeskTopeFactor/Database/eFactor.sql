@@ -614,17 +614,17 @@ VALUES (N'شرکت نمونه', N'10100000000', N'10100000000', N'1111111111', N
 GO
 INSERT INTO dbo.UserCompany (SnUser, IDCompany) VALUES (1, 1)
 GO
-INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100002, N'تنظیمات')
-INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100301, N'کپی فاکتور')
+INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100002, N'عملیات گروهی')
+INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100301, N'دریافت، درج و کپی فاکتور')
 INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100302, N'فاکتور اصلاحی')
 INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100303, N'ابطال فاکتور')
 INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100304, N'ویرایش فاکتور')
 INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100305, N'حذف فاکتور')
 INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100306, N'تایید فاکتور')
 INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100307, N'برگشت به ثبت اولیه')
-INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100308, N'ارسال به سامانه')
-INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100309, N'استعلام از سامانه')
-INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100401, N'گزارشات')
+INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100308, N'دریافت فاکتور صادراتی و بایگانی')
+INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100309, N'برگشت از بایگانی')
+INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100401, N'ارسال به سامانه')
 INSERT INTO dbo.AccessLevel (iAccessLevel, sName) VALUES (100501, N'ابزارها')
 GO
 INSERT INTO dbo.SettingsApp (sName, Type_String) VALUES (N'PatternPayTypeEnable', N'1,2,3')
@@ -642,9 +642,9 @@ INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (1, 1, N'فروش')
 INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (1, 2, N'فروش - نوع دوم')
 INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (1, 7, N'صادرات')
 INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (1, 8, N'بارنامه')
-INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 1, N'تایید')
-INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 2, N'برگشت به ثبت اولیه')
-INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 3, N'تغییر تاریخ')
+INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 2, N'تایید')
+INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 1, N'برگشت به ثبت اولیه')
+INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 5, N'تغییر تاریخ')
 INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (2, 4, N'حذف')
 INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (3, 1, N'نقدی')
 INSERT INTO dbo.TitleValues (iType, iValue, sTitle) VALUES (3, 2, N'نسیه')
@@ -677,7 +677,9 @@ INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (
 INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (4, N'TotalPrice', N'مبلغ', 8, 1)
 INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (4, N'FractPrice', N'تخفیف', 9, 1)
 INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (4, N'Tax', N'مالیات', 10, 1)
+INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder) VALUES (4, N'odr', N'نرخ سایر مالیات', 11)
 INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (4, N'odam', N'سایر مالیات', 11, 1)
+INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder) VALUES (4, N'olr', N'نرخ سایر وجوه قانونی', 12)
 INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (4, N'olam', N'سایر وجوه قانونی', 12, 1)
 INSERT INTO dbo.GridColumns (ID, sField, sCaption, iOrder, iTypeFormat) VALUES (4, N'NetPrice', N'مبلغ خالص', 13, 1)
 GO
@@ -2267,7 +2269,7 @@ BEGIN
         CAST(CASE WHEN f.cdcd = 0 THEN NULL ELSE f.cdcd END AS int) AS cdcd, f.sNumberTransfer AS crn, CAST(N'' AS nvarchar(20)) AS billid,
         f.TotalPrice AS tprdis, f.FractPrice AS tdis, CAST(f.TotalPrice - f.FractPrice AS decimal(18, 0)) AS tadis, f.Tax AS tvam,
         CAST(f.odam + f.olam AS decimal(18, 0)) AS todam, f.NetPrice AS tbill,
-        CAST(CASE WHEN f.nw = 0 THEN NULL ELSE f.nw END AS float) AS tonw, CAST(NULL AS decimal(18, 0)) AS torv,
+        CAST(CASE WHEN f.tonw <> 0 THEN f.tonw WHEN f.nw = 0 THEN NULL ELSE f.nw END AS float) AS tonw, CAST(NULL AS decimal(18, 0)) AS torv,
         CAST(NULL AS decimal(18, 0)) AS tocv, CAST(f.iTypePay AS int) AS setm, f.CashPayment AS cap,
         CAST(f.NetPrice - f.CashPayment AS decimal(18, 0)) AS insp, CAST(NULL AS decimal(18, 0)) AS tvop,
         CAST(NULL AS decimal(18, 0)) AS tax17, CAST(N'' AS nvarchar(20)) AS tinc, CAST(N'' AS nvarchar(20)) AS lno,
@@ -2359,7 +2361,7 @@ BEGIN
 END
 GO
 
-/* Invoices for group operations; filters as in FactorHeaderTbl. */
+/* Invoices for group operations; filters as in FactorHeaderTbl, but @iStatusInSystem 2 is the rejected ones. */
 CREATE PROCEDURE dbo.FactorOpGroupingTbl
     @sNumberMin nvarchar(30), @sNumberMax nvarchar(30), @iDateMin int, @iDateMax int, @iStatus tinyint, @iStatusInSystem tinyint,
     @IDSystem tinyint, @SnUser smallint, @iBitUser tinyint, @IDCompany smallint, @MAC nvarchar(30), @Version nvarchar(13), @SnLogin int,
@@ -2383,14 +2385,14 @@ BEGIN
       AND (ISNULL(@iStatus, 0) = 0 OR (@iStatus = 1 AND f.iStatus = 5) OR (@iStatus = 2 AND f.iStatus = 1)
            OR (@iStatus = 3 AND f.iStatus NOT IN (1, 5)))
       AND (ISNULL(@iStatusInSystem, 0) = 0 OR (@iStatusInSystem = 1 AND (f.iBitTaxSystem & 14) = 0)
-           OR (@iStatusInSystem = 2 AND (f.iBitTaxSystem & 2) = 2) OR (@iStatusInSystem = 3 AND (f.iBitTaxSystem & 4) = 4)
+           OR (@iStatusInSystem = 2 AND (f.iBitTaxSystem & 4) = 4) OR (@iStatusInSystem = 3 AND (f.iBitTaxSystem & 4) = 4)
            OR (@iStatusInSystem = 4 AND (f.iBitTaxSystem & 8) = 8) OR (@iStatusInSystem = 5 AND f.iNumber = 0))
     ORDER BY f.iDate, f.sNumber
 END
 GO
 
-/* One invoice of a group operation: @iTypeOp 1 confirm (with @iTypeNumbering 2 it is numbered too),
-   2 back to first entry, 3 date set to @iDate, 4 delete. */
+/* One invoice of a group operation: @iTypeOp 2 confirm (with @iTypeNumbering 2 it is numbered too),
+   1 back to first entry, 5 date set to @iDate, 4 delete (the run line presets 2 and 5). */
 CREATE PROCEDURE dbo.FactorOpGroupingUpdate
     @TypeCall tinyint, @Sn int, @iDateLastOp bigint, @iTypeNumbering tinyint, @iTypeOp tinyint, @iDate int,
     @IDSystem tinyint, @SnUser smallint, @iBitUser tinyint, @IDCompany smallint, @MAC nvarchar(30), @Version nvarchar(13), @SnLogin int,
@@ -2406,8 +2408,8 @@ BEGIN
         SET @ErrorMessage = N'عملیاتی بر روی فاکتور صورت گرفته. اطلاعات را مجدد فراخوانی کنید'
         RETURN 0
     END
-    IF (@iTypeOp IN (1, 3, 4) AND @St <> 5) OR (@iTypeOp = 2 AND (@St <> 1 OR (@Bit & 10) <> 0))
-        OR (@iTypeOp = 4 AND (@Bit & 10) <> 0) OR (@iTypeOp = 3 AND ISNULL(@iDate, 0) = 0) OR @iTypeOp NOT IN (1, 2, 3, 4)
+    IF (@iTypeOp IN (2, 5, 4) AND @St <> 5) OR (@iTypeOp = 1 AND (@St <> 1 OR (@Bit & 10) <> 0))
+        OR (@iTypeOp = 4 AND (@Bit & 10) <> 0) OR (@iTypeOp = 5 AND ISNULL(@iDate, 0) = 0) OR @iTypeOp NOT IN (1, 2, 4, 5)
     BEGIN
         SET @ErrorNumber = 104
         SET @ErrorMessage = N'وضعیت فاکتور اجازه این عملیات را نمی دهد'
@@ -2419,16 +2421,16 @@ BEGIN
         DELETE FROM dbo.Factor WHERE Sn = @Sn
         RETURN @Sn
     END
-    IF @iTypeOp = 1
+    IF @iTypeOp = 2
     BEGIN
         UPDATE dbo.Factor SET iStatus = 1 WHERE Sn = @Sn
         IF @iTypeNumbering = 2
             UPDATE dbo.Factor SET iNumber = 1 + ISNULL((SELECT MAX(o.iNumber) FROM dbo.Factor o WHERE o.IDCompany = @IDCompany), 0)
             WHERE Sn = @Sn AND iNumber = 0
     END
-    IF @iTypeOp = 2
+    IF @iTypeOp = 1
         UPDATE dbo.Factor SET iStatus = 5 WHERE Sn = @Sn
-    IF @iTypeOp = 3
+    IF @iTypeOp = 5
         UPDATE dbo.Factor SET iDate = @iDate, iDateMain = @iDate WHERE Sn = @Sn
     UPDATE dbo.Factor SET iDateLastOp = @iDateRunQuery WHERE Sn = @Sn
     SELECT Sn, sNumber, iDate, iStatus, iNumber, iBitTaxSystem, iDateLastOp FROM dbo.Factor WHERE Sn = @Sn

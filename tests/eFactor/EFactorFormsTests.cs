@@ -157,10 +157,14 @@ namespace Enterprise.Tests.eFactor
         public void InvoiceLinesReportListsTheSavedLines()
         {
             FmRptDetail fm = null;
+            cVariable.bEntityOtherTaxEnable = false;
+            alrato.DeskTop.DataLayer.cVariable.obCmn.BasicInformation("GridColumns", alrato.Global.cVariable.dsGlobal.dtGridColumns, false);
             Assert.Empty(Ui.Answer(DialogResult.OK, () => fm = new FmRptDetail()));
             using (fm)
             {
                 fm.Show();
+                // The other taxes' columns show only where the settings enable them.
+                Assert.False(Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(fm, "GridViewData").Columns["odam"].Visible);
                 Ui.Get<TextEdit>(fm, "EditDateMin").Text = "1300/01/01";
                 Ui.Get<TextEdit>(fm, "EditDateMax").Text = "1500/12/29";
                 Assert.Empty(Ui.Click(fm, "btnRefresh_Click"));
@@ -327,14 +331,14 @@ namespace Enterprise.Tests.eFactor
             new cEntitys().GetData(cVariable.dsBaseData.dtEntitys);
             alrato.DeskTop.DataLayer.cVariable.obCmn.BasicInformation("TitleValues", cVariable.dsBaseData.dtTitleValues);
             fmGroupingOp fm = null;
-            Assert.Empty(Ui.Answer(DialogResult.OK, () => { fm = new fmGroupingOp(); fm.Show(); }));
+            // As the run line's "group confirmation" opens it.
+            Assert.Empty(Ui.Answer(DialogResult.OK, () => { fm = new fmGroupingOp { TypeCallForm = 2 }; fm.Show(); }));
             using (fm)
             {
                 Ui.Get<TextEdit>(fm, "textBoxsNumberMin").Text = "G-1";
                 Ui.Get<TextEdit>(fm, "textBoxsNumberMax").Text = "G-1";
                 Assert.Empty(Ui.Click(fm, "btnCall_Click"));
                 Assert.Equal(1, Ui.Get<BindingSource>(fm, "bs").Count);
-                Ui.Get<LookUpEdit>(fm, "DBTypeOp").EditValue = (short)1;
                 Assert.Equal("تایید", Ui.Get<LookUpEdit>(fm, "DBTypeOp").Text);
                 Assert.Single(Ui.Click(fm, "btnRun_Click", DialogResult.Yes));
             }
