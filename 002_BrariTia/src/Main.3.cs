@@ -755,6 +755,7 @@ namespace BrariTia
                         // The {time} placeholder in the label is replaced by the alert interval in
                         // minutes.
                         cb_checkOrders.Text = GlobalString.cb_check_order.Replace("{time}", Program.RnadSetting.time_check_alert.ToString());
+                        this.InvokeIfRequired(isCheckedOrder);
                         Program.RnadSetting.branch_text = printerInit.shop_info.printer_setting.shop_text;
                         Program.RnadSetting.lang = Program.RnadSetting.lang;
                     }

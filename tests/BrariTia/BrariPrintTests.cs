@@ -97,6 +97,15 @@ namespace Enterprise.Tests.BrariTia
         }
 
         [Fact]
+        public void AlertOptionsOpenOnceTheFirstInitGivesTheCheckInterval()
+        {
+            // A fresh data folder has no interval; the init brings it, and with order checks on
+            // the alert options can be set.
+            Assert.True(Program.RnadSetting.time_check_alert > 0 && Program.RnadSetting.cb_check_orders);
+            Assert.True(OnUi(_app.Main, () => Find<CheckBox>(_app.Main, "cb_active_auto_print").Enabled && Find<CheckBox>(_app.Main, "cb_print_notification_in_printer").Enabled));
+        }
+
+        [Fact]
         public void NameValueListFromPanelPrintsAStatusTicketOnTheSecretaryPrinter()
         {
             Post("emit/name_value_print", $@"{{""status"":true,""title"":""Sales {Run}"",""textTabelName"":""Product"",""textTabelValue"":""Sold"",
