@@ -39,6 +39,7 @@ namespace alrato.DeskTop.eFactor
                 fm.TypeCall = 1;
                 fm.Sn = 0;
                 if (fm.ShowDialog() != DialogResult.OK) return;
+                btnReload_Click(btnReload, e);
                 LocatRecord(fm.Sn);
             }
         }
@@ -51,6 +52,7 @@ namespace alrato.DeskTop.eFactor
                 fm.TypeCall = 2;
                 fm.Sn = ((DataRowView)bs.Current)["Sn"];
                 if (fm.ShowDialog() != DialogResult.OK) return;
+                btnReload_Click(btnReload, e);
                 LocatRecord(fm.Sn);
             }
         }

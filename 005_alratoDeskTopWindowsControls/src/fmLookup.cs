@@ -141,7 +141,7 @@ namespace alrato.DeskTop.WindowsControls
             if (_dt.Rows.Count == 0) bCopy = false;
             // Without a copy, the grid binds to the caller's own table.
             dt = bCopy ? new DataTable() : _dt;
-            if (bCopy) dt = _dt.Select(sFilter).CopyToDataTable();
+            if (bCopy) dt = _dt.Select(sFilter).Length == 0 ? _dt.Clone() : _dt.Select(sFilter).CopyToDataTable();
 
             // This forces the grid to initialize so AddField works before the form is shown.
             GridViewData.GridControl.ForceInitialize();

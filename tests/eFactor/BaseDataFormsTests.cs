@@ -84,6 +84,7 @@ namespace Enterprise.Tests.eFactor
                 }));
                 object sn = Current(list)["Sn"];
                 Assert.Equal("مینا کاظمی", Current(list)["sNameCompelete"]);
+                Assert.Equal(cSetRef.GetCustomerTypeName((byte)Current(list)["SnRefType"]), Current(list)["sType"]);
 
                 Assert.Empty(Dialog<fmCustomerUpdate>(list, "btnEdit_Click", up => Ui.Get<TextEdit>(up, "textBoxsFamily").Text = "احمدی"));
                 Assert.Equal("مینا احمدی", Current(list)["sNameCompelete"]);

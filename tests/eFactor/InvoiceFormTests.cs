@@ -74,6 +74,29 @@ namespace Enterprise.Tests.eFactor
         }
 
         [Fact]
+        public void InvoiceFormShowsItsSalesContractAndLooksUpAnotherCustomersNone()
+        {
+            new cCustomer().GetData(cVariable.dsBaseData.dtCustomer);
+            var sc = new cSalesContracts();
+            sc.mData.sNumber = "K-7"; sc.mData.sNumberInternal = ""; sc.mData.sDescription = ""; sc.mData.SnCustomer = 1;
+            sc.UpdateData(1, 0);
+            new cSalesContracts().GetData(cVariable.dsBaseData.dtSalesContract);
+            var factor = new cFactor();
+            var h = factor.HeaderData;
+            h.iPattern = 1; h.inty = 1; h.iTypeFactor = 1; h.iStatus = 5; h.iTypePay = 1; h.SnCust = 1; h.sNumber = "K-1"; h.SnRefSalesContract = (int)sc.Sn;
+            h.iDate = alrato.Global.cFunctions.ConvertsDateToiDate(alrato.Global.cVariable.sCurrDay.ToString());
+            factor.UpdateData(1, 0, 0, null);
+            using (var fm = new fmFactorUpdate(1, factor) { TypeCall = 2, Sn = factor.Sn })
+            {
+                Assert.Empty(Ui.Answer(DialogResult.OK, () => fm.Show()));
+                Assert.Equal("K-7", Ui.Get<TextEdit>(fm, "EditSalesContract").Text);
+                // Customer 2 has no contract: the lookup opens empty.
+                Ui.Get<LookUpEdit>(fm, "DBCustomer").EditValue = 2;
+                Assert.Single(Ui.Click(fm, "BtnSalesContract_Click", DialogResult.Cancel));
+            }
+        }
+
+        [Fact]
         public void ArchiveFormArchivesAnInvoiceAndReturnsIt()
         {
             new cCustomer().GetData(cVariable.dsBaseData.dtCustomer);
