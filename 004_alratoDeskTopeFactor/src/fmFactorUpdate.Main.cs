@@ -197,7 +197,7 @@ namespace alrato.DeskTop.eFactor
                 Editcdcd.Text = alrato.Global.cFunctions.ConvertiDateTosDate((h.cdcd ?? 0).ToString(), false);
                 Editscln.Text = h.scln;
                 EditSalesContract.Tag = h.SnRefSalesContract ?? 0;
-                EditSalesContract.Text = cVariable.dsBaseData.dtSalesContract.Select("Sn=" + EditSalesContract.Tag.ToString()).Select(r => r["sNumberInternal"].ToString().Trim() != string.Empty ? r["sNumberInternal"].ToString() : r["sNumber"].ToString()).FirstOrDefault() ?? string.Empty;
+                EditSalesContract.Text = (int)EditSalesContract.Tag == 0 ? string.Empty : cVariable.dsBaseData.dtSalesContract.Select("Sn=" + EditSalesContract.Tag.ToString()).Select(r => r["sNumberInternal"].ToString().Trim() != string.Empty ? r["sNumberInternal"].ToString() : r["sNumber"].ToString()).FirstOrDefault() ?? string.Empty;
                 rgPattern.SelectedIndex = (int)EditSalesContract.Tag == 0 ? 0 : 1;
                 cBoxAddDesc.Checked = h.bAddDescription;
                 EditDesc.Text = h.sDescription;
