@@ -96,6 +96,19 @@ namespace Enterprise.Tests.eFactor
         }
 
         [Fact]
+        public void AddEditDialogCancelButtonClosesIt()
+        {
+            using (var up = new fmCustomerUpdate(new cCustomer()) { TypeCall = 1, Sn = 0 })
+            using (var timer = new Timer { Interval = 50 })
+            {
+                int ticks = 0;
+                timer.Tick += (s, e) => { if (++ticks == 2) Ui.Get<SimpleButton>(up, "btnClose").PerformClick(); else if (ticks > 40) up.DialogResult = DialogResult.Abort; };
+                timer.Start();
+                Assert.Equal(DialogResult.Cancel, up.ShowDialog());
+            }
+        }
+
+        [Fact]
         public void SalesContractsListAddsEditsAndDeletesAndNeedsNumberAndCustomer()
         {
             new cCustomer().GetData(cVariable.dsBaseData.dtCustomer);
