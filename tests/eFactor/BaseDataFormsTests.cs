@@ -84,6 +84,7 @@ namespace Enterprise.Tests.eFactor
                 }));
                 object sn = Current(list)["Sn"];
                 Assert.Equal("مینا کاظمی", Current(list)["sNameCompelete"]);
+                Assert.Equal(cSetRef.GetCustomerTypeName((byte)Current(list)["SnRefType"]), Current(list)["sType"]);
 
                 Assert.Empty(Dialog<fmCustomerUpdate>(list, "btnEdit_Click", up => Ui.Get<TextEdit>(up, "textBoxsFamily").Text = "احمدی"));
                 Assert.Equal("مینا احمدی", Current(list)["sNameCompelete"]);
@@ -91,6 +92,19 @@ namespace Enterprise.Tests.eFactor
                 Assert.Single(Ui.Click(list, "btnDel_Click", DialogResult.Yes));
                 Ui.Click(list, "btnReload_Click");
                 Assert.Equal(-1, Ui.Get<BindingSource>(list, "bs").Find("Sn", sn));
+            }
+        }
+
+        [Fact]
+        public void AddEditDialogCancelButtonClosesIt()
+        {
+            using (var up = new fmCustomerUpdate(new cCustomer()) { TypeCall = 1, Sn = 0 })
+            using (var timer = new Timer { Interval = 50 })
+            {
+                int ticks = 0;
+                timer.Tick += (s, e) => { if (++ticks == 2) Ui.Get<SimpleButton>(up, "btnClose").PerformClick(); else if (ticks > 40) up.DialogResult = DialogResult.Abort; };
+                timer.Start();
+                Assert.Equal(DialogResult.Cancel, up.ShowDialog());
             }
         }
 
