@@ -25,6 +25,7 @@ namespace BrariTia
             public float[] Widths;
             public bool Bold;
             public float Scale = 1f;
+            public bool Product; // printed at the products' scale in place of the general one
             public bool Rule;
             public Image Picture;
         }
@@ -38,8 +39,7 @@ namespace BrariTia
         protected void Title(string text, float scale = 1.4f) { if (!string.IsNullOrEmpty(text)) rows.Add(new Row { Cells = new[] { text }, Widths = new[] { 1f }, Bold = true, Scale = scale }); }
         protected void Line(string text) { if (!string.IsNullOrEmpty(text)) rows.Add(new Row { Cells = new[] { text }, Widths = new[] { 1f } }); }
         protected void Pair(string label, string value, bool bold = false) { if (!string.IsNullOrEmpty(value)) rows.Add(new Row { Cells = new[] { label, value }, Widths = new[] { .55f, .45f }, Bold = bold }); }
-        // The products' rows take the products' scale in place of the general one.
-        protected void Columns(float[] widths, bool bold, params string[] cells) => rows.Add(new Row { Cells = cells, Widths = widths, Bold = bold, Scale = productScale / fontScale });
+        protected void Columns(float[] widths, bool bold, params string[] cells) => rows.Add(new Row { Cells = cells, Widths = widths, Bold = bold, Product = true });
         protected void Rule() => rows.Add(new Row { Rule = true });
         protected void Blank(int lines) { for (int i = 0; i < lines; i++) rows.Add(new Row { Cells = new[] { " " }, Widths = new[] { 1f } }); }
         protected void Picture(Image image) { if (image != null) rows.Add(new Row { Picture = image }); }
@@ -107,13 +107,13 @@ namespace BrariTia
                         float height;
                         if (row.Rule) height = 4;
                         else if (row.Picture != null) height = Math.Min(60f, row.Picture.Height * width / row.Picture.Width);
-                        else using (var font = new Font(family, 8f * fontScale * row.Scale, row.Bold ? FontStyle.Bold : FontStyle.Regular))
+                        else using (var font = new Font(family, 8f * (row.Product ? productScale : fontScale * row.Scale), row.Bold ? FontStyle.Bold : FontStyle.Regular))
                             height = row.Cells.Select((c, i) => g.MeasureString(c ?? "", font, (int)(width * row.Widths[i]), format).Height).Max();
                         if (y + height > bottom && y > top) { e.HasMorePages = true; return; }
 
                         if (row.Rule) g.DrawLine(Pens.Black, left, y + 2, left + width, y + 2);
                         else if (row.Picture != null) g.DrawImage(row.Picture, left + (width - height * row.Picture.Width / row.Picture.Height) / 2, y, height * row.Picture.Width / row.Picture.Height, height);
-                        else using (var font = new Font(family, 8f * fontScale * row.Scale, row.Bold ? FontStyle.Bold : FontStyle.Regular))
+                        else using (var font = new Font(family, 8f * (row.Product ? productScale : fontScale * row.Scale), row.Bold ? FontStyle.Bold : FontStyle.Regular))
                         {
                             float x = 0;
                             for (int i = 0; i < row.Cells.Length; i++)
