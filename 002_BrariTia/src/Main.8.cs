@@ -107,6 +107,19 @@ namespace BrariTia
             var terminal = Program.localServer.FindTerminalById((int)dgv_PFSAllPos.Rows[e.RowIndex].Tag);
             var driver = terminal.GetPspDriver();
 
+            // Get new IP and Port from DataGridView
+            string newIp = dgv_PFSAllPos.Rows[e.RowIndex].Cells["dfvt_pos_ip"].Value?.ToString() ?? "";
+            int newPort = 0;
+            // A port that is blank or does not parse becomes 0 and is saved as 0.
+            int.TryParse(dgv_PFSAllPos.Rows[e.RowIndex].Cells["dfvt_pos_port"].Value?.ToString(), out newPort);
+
+            // Update terminal settings
+            terminal.ip_address = newIp;
+            terminal.port = newPort;
+
+            // Save to settings file
+            Helper.SafeExecuteAsync(() => Helper.SaveInternalSettingsAsync(Program.RnadSetting), "SavePosTerminalSettings");
+
             Task.Run(async () =>
             {
                 try

@@ -1,4 +1,5 @@
 using BrariTia;
+using BrariTia.Model;
 using BrariTia.myClass;
 using Newtonsoft.Json.Linq;
 using System;
@@ -57,17 +58,20 @@ namespace Enterprise.Tests.BrariTia
         [InlineData("BEH_PARDAKHTE_MELLAT", 34)]
         [InlineData("SEP", 35)]
         [InlineData("NOVIN", 36)]
-        public void PaymentThroughThePosRouteReturnsTheDevicesApprovalSavedAndSent(string psp, int terminalId)
+        public void PaymentsThroughThePosRouteReturnTheDevicesApprovalSavedAndSent(string psp, int terminalId)
         {
             Assert.Equal(psp, Program.localServer.FindTerminalById(terminalId).psp_name);
-            var reply = Pay(5000, terminalId);
-            Assert.True((bool)reply["status"], (string)reply["message"]);
-            Assert.Equal(5000, (int)reply["amount"]);
-            Assert.False(string.IsNullOrEmpty((string)reply["reference_number"]));
-            var sent = Sent();
-            Assert.Equal(terminalId, (int)sent["pos_terminal_id"]);
-            Assert.Equal("success", (string)sent["status"]);
-            Assert.Equal((string)reply["reference_number"], (string)sent["reference_number"]);
+            for (int sale = 1; sale <= 3; sale++)
+            {
+                var reply = Pay(5000, terminalId);
+                Assert.True((bool)reply["status"], $"sale {sale}: {reply["message"]}");
+                Assert.Equal(5000, (int)reply["amount"]);
+                Assert.False(string.IsNullOrEmpty((string)reply["reference_number"]));
+                var sent = Sent(sale);
+                Assert.Equal(terminalId, (int)sent["pos_terminal_id"]);
+                Assert.Equal("success", (string)sent["status"]);
+                Assert.Equal((string)reply["reference_number"], (string)sent["reference_number"]);
+            }
         }
 
         [Fact]
@@ -88,12 +92,15 @@ namespace Enterprise.Tests.BrariTia
         }
 
         [Fact]
-        public void TerminalTestFromTheGridChargesTheRowsTerminal()
+        public void TerminalTestFromTheGridChargesTheRowsTerminalAtTheAddressTypedThere()
         {
+            var moved = new PosDevice.Terminal(0, 10000099, 200000099);
+            moved.Start();
             var grid = Find<DataGridView>(_main, "dgv_PFSAllPos");
             OnUi(_main, () =>
             {
                 var row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["dfvt_pos_psp"].Value == "AP");
+                row.Cells["dfvt_pos_port"].Value = moved.Port.ToString();
                 typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["dfvt_pos_test"].Index, row.Index) });
                 return 0;
@@ -103,7 +110,12 @@ namespace Enterprise.Tests.BrariTia
             Assert.True(record.status, record.message);
             Assert.Equal(33, record.posTerminalId);
             Assert.Equal(10000, record.amountInRial);
+            Assert.Equal("10000099", record.terminalID);
             Assert.True(OnUi(_main, () => (bool)grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["dfvt_pos_psp"].Value == "AP").Cells["dfvt_pos_active"].Value));
+            Assert.Equal(moved.Port, Helper.DeserializeFromJson<InternalSetting>(FilesHelper.ReadEncryptedFile(Program.SettingFilePath)).pos_terminals.Single(t => t.id == 33).port);
+            // A sale after the test goes through the driver the test set up.
+            Assert.True((bool)Pay(5000, 33)["status"]);
+            moved.Stop();
         }
 
         private JObject Pay(int amount, int terminalId) => JObject.Parse(Http.GetStringAsync(
@@ -113,12 +125,14 @@ namespace Enterprise.Tests.BrariTia
         /// The one transaction the backend received, once Main's grid shows it sent (the test reads
         /// the program's file only then: a read beside its write would fail that write).
         /// </summary>
-        private JToken Sent()
+        private JToken Sent(int count = 1)
         {
             WaitUntil(() => OnUi(_main, () => Find<DataGridView>(_main, "dgv_PFSAllTransaction").Rows.Cast<DataGridViewRow>()
-                .Any(r => Equals(r.Cells["dgv_col_sentToServer"].Value, true))));
-            Assert.True(FilesHelper.LoadPosTransactions().Single().sentToServer);
-            return JArray.Parse(Http.GetStringAsync(_backend.Url + "api/test/pos_transactions").Result).Single();
+                .Count(r => Equals(r.Cells["dgv_col_sentToServer"].Value, true)) == count));
+            Assert.Equal(count, FilesHelper.LoadPosTransactions().Count(t => t.sentToServer));
+            var sent = JArray.Parse(Http.GetStringAsync(_backend.Url + "api/test/pos_transactions").Result);
+            Assert.Equal(count, sent.Count);
+            return sent.Last;
         }
 
         public void Dispose()

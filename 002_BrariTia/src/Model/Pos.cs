@@ -26,8 +26,13 @@ namespace BrariTia.Model
         [Newtonsoft.Json.JsonIgnore]
         public bool is_initialized { get; set; }
 
-        /// <summary>The card-reader driver of this terminal's psp (null when there is none).</summary>
-        public myClass.POS.AllPosInterFace GetPspDriver() => Program.localServer.GetPosDriverByPspName(psp_name);
+        private myClass.POS.AllPosInterFace driver;
+
+        /// <summary>
+        /// The card-reader driver of this terminal's psp (null when there is none): one per terminal,
+        /// kept with is_initialized, so every sale after the first finds it set up.
+        /// </summary>
+        public myClass.POS.AllPosInterFace GetPspDriver() => driver ??= Program.localServer.GetPosDriverByPspName(psp_name);
     }
 
     /// <summary>

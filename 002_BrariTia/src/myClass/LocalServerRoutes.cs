@@ -70,7 +70,7 @@ namespace BrariTia.myClass
         /// <summary>Sends the amount to the terminal through its psp's driver and waits for its result.</summary>
         public async Task<Pos> SendToPosAndWaitAsync(SendInfoToPos stp, PosTerminal terminal)
         {
-            AllPosInterFace driver = GetPosDriverByPspName(terminal.psp_name);
+            AllPosInterFace driver = terminal.GetPspDriver();
             if (driver == null)
                 return new Pos { orderCode = stp.orderCode, status = false, message = brarifen.GlobalString.pos_terminal_not_found };
             return await driver.SendAmountAndWaitAsync(stp, terminal);
