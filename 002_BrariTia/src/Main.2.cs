@@ -139,9 +139,9 @@ namespace BrariTia
             if (dataGridView_offlineOrder.InvokeRequired)
                 dataGridView_offlineOrder.BeginInvoke((MethodInvoker)delegate
                 {
-                    // The value order must match the grid's column order. The delete and retry
-                    // handlers read the id through the named column col_offline_idOfjson, not by
-                    // position.
+                    // The value order must match the grid's column order. The delete button
+                    // column comes last (its text is the column's), and its handler reads the id
+                    // from cell 0.
                     dataGridView_offlineOrder.Rows.Insert(0, info.offline_order_id, info.must_pay, info.type_payment_name, info.user_number, info.user_name, info.address, info.secretary_name, info.foods, info.branch_name, info.disocunt_txt, info.disocunt_amount, info.area_price, info.tax_mount, info.created_date, info.created_time);
                 });
             else

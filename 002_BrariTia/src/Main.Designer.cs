@@ -243,6 +243,7 @@ namespace BrariTia
             this.col_offline_tax = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.col_offline_date = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.col_offline_time = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.col_offline_delete = new System.Windows.Forms.DataGridViewButtonColumn();
             this.btn_deleteSaved = new System.Windows.Forms.Button();
             this.btn_deleteErroneousOrders = new System.Windows.Forms.Button();
             this.tabPage_orderRegistered = new System.Windows.Forms.TabPage();
@@ -1216,7 +1217,11 @@ namespace BrariTia
             this.col_offline_date.HeaderText = "date";
             this.col_offline_time.Name = "col_offline_time";
             this.col_offline_time.HeaderText = "time";
-            this.dataGridView_offlineOrder.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.col_offline_idOfjson, this.col_offline_must_pay, this.col_offline_payment, this.col_offline_user_number, this.col_offline_user_name, this.col_offline_address, this.col_offline_secretary, this.col_offline_foods, this.col_offline_branch, this.col_offline_discount_txt, this.col_offline_discount, this.col_offline_area_price, this.col_offline_tax, this.col_offline_date, this.col_offline_time });
+            this.col_offline_delete.Name = "col_offline_delete";
+            this.col_offline_delete.HeaderText = "delete";
+            this.col_offline_delete.Text = "delete";
+            this.col_offline_delete.UseColumnTextForButtonValue = true;
+            this.dataGridView_offlineOrder.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.col_offline_idOfjson, this.col_offline_must_pay, this.col_offline_payment, this.col_offline_user_number, this.col_offline_user_name, this.col_offline_address, this.col_offline_secretary, this.col_offline_foods, this.col_offline_branch, this.col_offline_discount_txt, this.col_offline_discount, this.col_offline_area_price, this.col_offline_tax, this.col_offline_date, this.col_offline_time, this.col_offline_delete });
             this.tabPageOfflineOrders.Controls.Add(this.dataGridView_offlineOrder);
             this.btn_deleteSaved.Name = "btn_deleteSaved";
             this.btn_deleteSaved.Location = new System.Drawing.Point(10, 216);
@@ -1373,7 +1378,7 @@ namespace BrariTia
             this.dataGridViewPrinter.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewPrinter_CellContentClick);
             this.dataGridViewPrinter.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewPrinter_CellValueChanged);
             this.dataGridViewPrinter.CurrentCellDirtyStateChanged += new System.EventHandler(this.dataGridViewPrinter_CurrentCellDirtyStateChanged);
-            this.dataGridView_offlineOrder.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_offlineOrder_CellContentClick);
+            this.dataGridView_offlineOrder.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.Dgv_offLineOrder_CellContentClick);
             this.dgv_PFSAllPos.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_PFSAllPos_CellContentClick);
             this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
             this.lbl_offlineSettingNotInstall.Click += new System.EventHandler(this.lbl_offlineSettingNotInstall_Click);
@@ -1640,6 +1645,7 @@ namespace BrariTia
         private System.Windows.Forms.DataGridViewTextBoxColumn col_offline_tax;
         private System.Windows.Forms.DataGridViewTextBoxColumn col_offline_date;
         private System.Windows.Forms.DataGridViewTextBoxColumn col_offline_time;
+        private System.Windows.Forms.DataGridViewButtonColumn col_offline_delete;
         private System.Windows.Forms.Button btn_deleteSaved;
         private System.Windows.Forms.Button btn_deleteErroneousOrders;
         private System.Windows.Forms.TabPage tabPage_orderRegistered;
