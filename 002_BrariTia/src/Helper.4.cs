@@ -19,9 +19,13 @@ namespace BrariTia
         #region JSON and HTTP
         internal static string SerializeToJson(object value) => JsonConvert.SerializeObject(value);
 
-        /// <summary>default(T) for an empty text.</summary>
-        internal static T DeserializeFromJson<T>(string json) =>
-            string.IsNullOrWhiteSpace(json) ? default(T) : JsonConvert.DeserializeObject<T>(json);
+        /// <summary>default(T) for an empty text or one that is not JSON of T.</summary>
+        internal static T DeserializeFromJson<T>(string json)
+        {
+            if (string.IsNullOrWhiteSpace(json)) return default(T);
+            try { return JsonConvert.DeserializeObject<T>(json); }
+            catch (JsonException) { return default(T); }
+        }
 
         /// <summary>
         /// Sends a JSON body to another instance or to the backend, with the signed-in token as a

@@ -80,11 +80,13 @@ namespace Enterprise.Tests.BrariTia
             Assert.Null(orders["9003"]);
         }
 
-        [Fact]
-        public void CheckOtherAppAnswersWithThisMachinesInfo()
+        [Theory]
+        [InlineData("{\"status\":false,\"machineName\":\"other\"}")]
+        [InlineData("{\"status\":tru")]
+        public void CheckOtherAppAnswersWithThisMachinesInfo(string body)
         {
             Assert.True(Program.localServer.RunServer());
-            var reply = JObject.Parse(Post("checkOtherApp", "{\"status\":false,\"machineName\":\"other\"}"));
+            var reply = JObject.Parse(Post("checkOtherApp", body));
             Assert.True((bool)reply["status"]);
             Assert.Equal(Environment.MachineName, (string)reply["machineName"]);
         }

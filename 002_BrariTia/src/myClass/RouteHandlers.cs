@@ -391,7 +391,7 @@ namespace BrariTia.myClass
             {
                 // order_ids is itself a JSON array string, such as "[12,15]", not a
                 // comma-separated list.
-                List<int> ordersId = Helper.DeserializeFromJson<List<int>>(localServerGetData.order_ids);
+                List<int> ordersId = Helper.DeserializeFromJson<List<int>>(localServerGetData.order_ids) ?? new List<int>();
                 Dictionary<string, object> ordersInfo = new Dictionary<string, object>();
 
                 for (int i = 0; i < ordersId.Count; i++)
