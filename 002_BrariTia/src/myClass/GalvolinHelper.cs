@@ -9,7 +9,7 @@ public class GalvolinHelper
 {
     private static string GalvolinHelperName = "GalvolinHelper";
     private static string ExePath = Path.Combine(
-        Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName),
+        System.Windows.Forms.Application.StartupPath,
         GalvolinHelperName
     );
     private static string DataPath = Path.Combine(Program.pathFile, GalvolinHelperName);
@@ -24,6 +24,8 @@ public class GalvolinHelper
     private string resFile;
     private string reqFile;
     private Model.ResFromHelper resHelper = new Model.ResFromHelper();
+    // The helper this run started: Mono lists another managed program under the runtime's name, not its own.
+    private static Process helperProcess;
 
     public GalvolinHelper()
     {
@@ -179,7 +181,7 @@ public class GalvolinHelper
 
     public bool IsHelperRunning()
     {
-        return Process.GetProcessesByName(GalvolinHelperName).Any();
+        return Process.GetProcessesByName(GalvolinHelperName).Any() || helperProcess?.HasExited == false;
     }
 
     public async Task<bool> StartHelperIfNotRunningAsync()
@@ -193,6 +195,8 @@ public class GalvolinHelper
             Helper.saveLog($"GalvolinHelper.exe not found at: {helperPath}", TypeExceptionless.EXCEPTION);
             return false;
         }
+        // No helper runs: no request is pending, and the new helper finds empty folders to watch.
+        deleteAllFileAtStartApp();
 
         try
         {
@@ -206,7 +210,7 @@ public class GalvolinHelper
                 WindowStyle = ProcessWindowStyle.Hidden
             };
 
-            Process.Start(startInfo);
+            helperProcess = Process.Start(startInfo);
             return true;
         }
         catch (System.ComponentModel.Win32Exception ex) when (ex.NativeErrorCode == 1223)
