@@ -57,6 +57,13 @@ namespace Enterprise.Tests.BrariTia
             string code = (string)reply["offlineCode"];
             Assert.Contains("\"" + code + "\" : {", FilesHelper.ReadEncryptedFile(QueuePath));
             Assert.Equal(code, OnUi(main, () => Grid(main, "dataGridView_offlineOrder").Rows[0].Cells["col_offline_idOfjson"].Value?.ToString()));
+            // A second order, deleted by its row's button (the newest row is the first), is never sent.
+            string deleted = (string)JObject.Parse(Post("saveorder", "{\"branch_id\":5,\"must_pay\":90000,\"order_items\":[{\"id\":2,\"product_name\":\"Salad\",\"count\":1,\"price\":90000}]}"))["offlineCode"];
+            WaitUntil(() => OnUi(main, () => Grid(main, "dataGridView_offlineOrder").Rows.Count) == 2);
+            OnUi(main, () => typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Grid(main, "dataGridView_offlineOrder"),
+                new object[] { new DataGridViewCellEventArgs(Grid(main, "dataGridView_offlineOrder").Columns["col_offline_delete"].Index, 0) }));
+            WaitUntil(() => OnUi(main, () => Grid(main, "dataGridView_offlineOrder").Rows.Count) == 1);
+            Assert.DoesNotContain("\"" + deleted + "\"", FilesHelper.ReadEncryptedFile(QueuePath));
 
             _backend = new BrariBackendFixture(_backendPort);
             WaitUntil(() => OnUi(main, () => Grid(main, "dgv_orderRegistered").Rows.Count) == 1);
