@@ -32,6 +32,8 @@ namespace GalvolinHelper
             {
                 foreach (string reqFile in Directory.GetFiles(reqFolder))
                 {
+                    // A request written in the last moment may not be whole yet: it is read on a later round.
+                    if (DateTime.Now - File.GetLastWriteTime(reqFile) < TimeSpan.FromMilliseconds(100)) continue;
                     string request;
                     try { request = File.ReadAllText(reqFile); File.Delete(reqFile); }
                     catch (IOException) { continue; } // still being written
