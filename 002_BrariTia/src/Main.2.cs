@@ -806,6 +806,15 @@ namespace BrariTia
             List<LocalPrinterInfo> savedPrintersCopy = Program.RnadSetting.localPrinterInfos?.ToList();
             this.InvokeIfRequired(() =>
             {
+                // Mono hands the column's list only to rows added later: the rows already there
+                // get it here, cell by cell.
+                foreach (DataGridViewRow row in dataGridViewPrinter.Rows)
+                {
+                    var cell = (DataGridViewComboBoxCell)row.Cells[printer_name.Index];
+                    cell.DisplayMember = printer_name.DisplayMember;
+                    cell.ValueMember = printer_name.ValueMember;
+                    cell.DataSource = printer_name.DataSource;
+                }
                 try
                 {
                     if (localPrintersCopy != null && localPrintersCopy.Count > 0 &&

@@ -806,6 +806,13 @@ namespace BrariTia
         {
             if (e.RowIndex >= 0)
             {
+                // mono keeps the chosen entry's text as the combo's value: the chosen panel
+                // printer's id takes its place, and the list is rebuilt on that change.
+                if (e.ColumnIndex == printer_name.Index && dataGridViewPrinter.Rows[e.RowIndex].Cells[e.ColumnIndex].Value is string && dataGridViewPrinter.EditingControl is ComboBox chosen)
+                {
+                    dataGridViewPrinter.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = chosen.SelectedValue;
+                    return;
+                }
                 // The list is rebuilt only when the grid has its 8 columns and
                 // isSetPrinterFormSystem is not set.
                 if (dataGridViewPrinter.ColumnCount == 8)
@@ -881,6 +888,16 @@ namespace BrariTia
                     }
 
                 }
+            }
+        }
+
+        /// <summary>The site printer column shows the panel printer's name for its id (mono shows the id itself).</summary>
+        private void dataGridViewPrinter_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.ColumnIndex == printer_name.Index && e.Value != null && !(e.Value is string))
+            {
+                e.Value = printerInit?.printers?.FirstOrDefault(p => p.printer_id.ToString() == e.Value.ToString())?.printer_name;
+                e.FormattingApplied = true;
             }
         }
 

@@ -1370,6 +1370,7 @@ namespace BrariTia
             this.cb_show_tax_in_product.CheckedChanged += new System.EventHandler(this.cb_show_tax_in_product_CheckedChanged);
             this.cb_silentUpdate.CheckedChanged += new System.EventHandler(this.cb_silentUpdate_CheckedChanged);
             this.cb_type_address_for_provider.CheckedChanged += new System.EventHandler(this.cb_type_address_for_provider_CheckedChanged);
+            this.dataGridViewPrinter.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dataGridViewPrinter_CellFormatting);
             this.dataGridViewPrinter.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewPrinter_CellContentClick);
             this.dataGridViewPrinter.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewPrinter_CellValueChanged);
             this.dataGridViewPrinter.CurrentCellDirtyStateChanged += new System.EventHandler(this.dataGridViewPrinter_CurrentCellDirtyStateChanged);

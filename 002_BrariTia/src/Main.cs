@@ -225,6 +225,9 @@ namespace BrariTia
             bool isDebugLogEnabled = Program.IsDebugLogEnabled;
 
 
+            // Under mono each row added raises CellValueChanged: the flag keeps that from
+            // rebuilding the saved printer list out of the rows, still empty.
+            isSetPrinterFormSystem = true;
             foreach (string printerName in PrinterSettings.InstalledPrinters)
             {
                 // In debug mode every installed printer is listed, including the virtual ones
@@ -246,6 +249,7 @@ namespace BrariTia
 
                 dataGridViewPrinter.Rows.Add(printerName);
             }
+            isSetPrinterFormSystem = false;
 
 
             InstalledFontCollection installedFontCollection = new InstalledFontCollection();
