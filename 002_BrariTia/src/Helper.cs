@@ -686,9 +686,12 @@ namespace BrariTia
         {
             if (view != null)
             {
-                if (view.InvokeRequired)
+                // A control whose handle does not exist yet answers false on any thread (mono):
+                // its form answers for it.
+                Control owner = view.IsHandleCreated ? view : view.TopLevelControl ?? view;
+                if (owner.InvokeRequired)
                 {
-                    view.BeginInvoke(new MethodInvoker(delegate
+                    owner.BeginInvoke(new MethodInvoker(delegate
                     {
                         view.Visible = isVisibile;
                     }));
