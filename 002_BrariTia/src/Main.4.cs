@@ -218,6 +218,10 @@ namespace BrariTia
                 }
                 catch { }
 
+                // The tray icon goes first: left to its finalizer, mono takes it down after the
+                // X link has closed, and the exit stalls for 40-50 s.
+                notifyIcon1.Dispose();
+
                 // HardExit is followed by return, so the form-transition cleanup below never runs
                 // on the exit path.
                 Program.HardExit();

@@ -287,9 +287,9 @@ namespace BrariTia
             this.labelStatusConnection.Size = new System.Drawing.Size(170, 20);
             this.Controls.Add(this.labelStatusConnection);
             this.lbl_establishingConnection.Name = "lbl_establishingConnection";
-            this.lbl_establishingConnection.Location = new System.Drawing.Point(390, 40);
+            this.lbl_establishingConnection.Location = new System.Drawing.Point(10, 18);
             this.lbl_establishingConnection.Size = new System.Drawing.Size(170, 20);
-            this.Controls.Add(this.lbl_establishingConnection);
+            this.gb_mi_chechInternet.Controls.Add(this.lbl_establishingConnection);
             this.rb_switchingOfflineMode2.Name = "rb_switchingOfflineMode2";
             this.rb_switchingOfflineMode2.Location = new System.Drawing.Point(565, 10);
             this.rb_switchingOfflineMode2.Size = new System.Drawing.Size(125, 30);
@@ -1284,6 +1284,8 @@ namespace BrariTia
             this.notifyIcon1.Icon = System.Drawing.SystemIcons.Application;
             this.notifyIcon1.Text = "BrariTia";
             this.notifyIcon1.Visible = true;
+            // mono's NotifyIcon(IContainer) does not add itself: the form's Dispose would leave its tray icon.
+            this.components.Add(this.notifyIcon1);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Main_FormClosing);
             this.btn_addToListBoxCallerIdIp.Click += new System.EventHandler(this.btn_addToListBoxCallerIdIp_Click);
             this.btn_autoInstallerOfflineOrder.Click += new System.EventHandler(this.btn_autoInstallerOfflineOrder_Click);
