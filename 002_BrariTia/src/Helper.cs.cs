@@ -210,7 +210,7 @@ namespace BrariTia
             try
             {
                 // بررسی کن که آیا نصب ClickOnce فعال است
-                if (!System.Deployment.Application.ApplicationDeployment.IsNetworkDeployed)
+                if (!IsNetworkDeployed())
                     return;
 
                 // The setting decides whether the Run entry is added or removed below.
@@ -255,11 +255,20 @@ namespace BrariTia
 
                 key.Close();
             }
+            catch (TypeLoadException ex)
+            {
+                // No ClickOnce where ApplicationDeployment is missing (mono): nothing to register.
+                BrariTia.Helper.saveLog("Auto Startup: no ClickOnce", BrariTia.myClass.TypeExceptionless.WARNING, ex);
+            }
             catch (Exception ex)
             {
                 BrariTia.Helper.saveLog("Auto Startup: Configuration failed", BrariTia.myClass.TypeExceptionless.EXCEPTION, ex);
             }
         }
+
+        /// <summary>A method of its own (as ClickOnceUpdateWaiting): where ApplicationDeployment is missing (mono), the call throws and ManageAutoStartup catches it.</summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static bool IsNetworkDeployed() => System.Deployment.Application.ApplicationDeployment.IsNetworkDeployed;
 
         // Helper: ClickOnce Shortcut Path
         private static string GetClickOnceShortcutPath()
