@@ -11,7 +11,8 @@
 //   GET  /api/test/orders         the orders and whether a printer reported them printed
 //   GET  /api/test/pos_transactions  the card payments printers reported (pos_terminal_transaction)
 // GET /releases/notes.json is the release feed's notes (releases/notes.json): what each version brings;
-// GET / is the release page, naming the newest of them.
+// GET / is the release page, naming the newest of them. GET /images/<name>.png is a shop's logo
+// (users.json's shop.logo names the file; init_printer hands its URL).
 // Sessions (tokens) are kept in <tmp>/brari-backend-<port>-sessions.json, so a restart keeps them.
 'use strict';
 const http = require('http');
@@ -102,6 +103,8 @@ const server = http.createServer(async (req, res) => {
     if (req.url.startsWith('/api/test/')) return await testApi(req, res);
     const zip = req.method === 'GET' && /^\/download\/([a-z_]+)\.zip$/.exec(req.url);
     if (zip && fs.existsSync(path.join(__dirname, 'download', zip[1]))) return send(res, 200, zipFolder(path.join(__dirname, 'download', zip[1])), 'application/zip');
+    const image = req.method === 'GET' && /^\/images\/([\w-]+\.png)$/.exec(req.url);
+    if (image && fs.existsSync(path.join(__dirname, 'images', image[1]))) return send(res, 200, fs.readFileSync(path.join(__dirname, 'images', image[1])), 'image/png');
     if (req.method === 'GET' && req.url === '/releases/notes.json') return send(res, 200, fs.readFileSync(path.join(__dirname, 'releases', 'notes.json')));
     // The release page names the newest version of the notes (the update check reads its app-version input).
     if (req.method === 'GET' && req.url === '/') return send(res, 200, `<html><body>BrariTia backend stand-in<input type="hidden" id="app-version" value="${JSON.parse(fs.readFileSync(path.join(__dirname, 'releases', 'notes.json'))).pop().version}" /></body></html>`, 'text/html');
@@ -160,7 +163,7 @@ io.on('connection', (socket) => {
         domain: `127.0.0.1:${port}`,
         lang: shop.lang || req.lang,
         monetary_unit: shop.monetary_unit,
-        logo: null,
+        logo: shop.logo ? `http://127.0.0.1:${port}/images/${shop.logo}` : null,
         use_decimal: shop.use_decimal || 0,
         printer_setting: shop.printer_setting,
         food_makers: [],
