@@ -74,6 +74,7 @@ namespace BrariTia
             LoadSettings(ConfigurationManager.AppSettings["backend_url"]);
             Helper.goToVersion_2_0_0_27();
             Helper.goToVersion_2_0_0_70();
+            Helper.createDesktopShortcutIfNotExists();
             localServer = new LocalServer();
             RunForms();
             HardExit();
