@@ -1,4 +1,5 @@
 using BrariTia;
+using BrariTia.Model;
 using BrariTia.myClass;
 using System;
 using System.Collections.Generic;
@@ -41,7 +42,11 @@ namespace Enterprise.Tests.BrariTia
                 {
                     var row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == printer);
                     row.Cells[3].Value = true; // salon orders
-                    row.Cells[1].Value = id;
+                    // The panel printer is chosen as a user does: in the row's combo, among the cell's own items.
+                    grid.CurrentCell = row.Cells[1];
+                    grid.BeginEdit(false);
+                    ((ComboBox)grid.EditingControl).SelectedItem = ((DataGridViewComboBoxCell)row.Cells[1]).Items.Cast<PrintersInfo>().First(p => p.printer_id == id);
+                    grid.EndEdit();
                 }
                 return 0;
             });

@@ -1,4 +1,5 @@
 using BrariTia;
+using BrariTia.Model;
 using BrariTia.myClass;
 using System;
 using System.Collections.Concurrent;
@@ -72,6 +73,7 @@ namespace Enterprise.Tests.BrariTia
             Program.RnadSetting.is_offline = true; // no link to the panel: this token is no session of it
             Program.RnadSetting.name = "Sara";
             Program.userInfo = Program.getLoginUserInfo();
+            Program.RnadSetting.localPrinterInfos.Add(new LocalPrinterInfo { local_name = "Kitchen", printer_id = 21, isSalon = true }); // mapped before
             string port = BrariBackendFixture.FreePort().ToString();
             StartForms();
             var main = WaitForForm<Main>(null);
@@ -94,6 +96,7 @@ namespace Enterprise.Tests.BrariTia
             Assert.True(Program.RnadSetting.show_logo);
             Assert.False(Program.RnadSetting.autoStartApp);
             Assert.Equal(port, Program.RnadSetting.local_server_port);
+            Assert.Equal(21, Program.RnadSetting.localPrinterInfos.Single().printer_id);
             bool shownChecked = false; string shownPort = null;
             RunSta(() =>
             {

@@ -170,6 +170,9 @@ namespace Enterprise.Tests.BrariTia
                 // The notes of the versions after this one (2.0.0.70) only.
                 Assert.Contains("Caller-ID lines shown per device.", Program.RnadSetting.last_version_know_from_server_msg);
                 Assert.DoesNotContain("Offline secretary panel", Program.RnadSetting.last_version_know_from_server_msg);
+                // The Dashboard's update box shows them, made visible on the window's thread (else it never paints).
+                WaitUntil(() => OnUi(app.Main, () => Find<GroupBox>(app.Main, "gb_update") is var box && box.Visible && !box.InvokeRequired
+                    && Find<TextBox>(app.Main, "tb_update_message").Text.Contains("Caller-ID lines shown per device.")));
             }
         }
 
