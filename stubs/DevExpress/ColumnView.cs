@@ -621,7 +621,9 @@ namespace DevExpress.XtraGrid.Views.Base
             var shifted = selected.Where(i => i > li).ToList();
             foreach (var i in shifted) selected.Remove(i);
             foreach (var i in shifted) selected.Add(i - 1);
-            if (boundList == null) RefreshData();
+            if (focusedIndex > li) focusedIndex--;
+            // A plain list tells no one of the removal: its CurrencyManager re-reads it.
+            if (boundList == null) { cm?.Refresh(); RefreshData(); }
         }
         public void DeleteSelectedRows()
         {
