@@ -234,8 +234,10 @@ namespace FastReport
             var text = (string)value;
             if (string.IsNullOrEmpty(text))
                 return;
-            var width = Math.Max(1, (int)bounds.Width);
-            var height = Math.Max(1, (int)bounds.Height);
+            // The picture is made in the device's pixels (a page drawn in points has DpiX / 72 per point).
+            var dots = g.PageUnit == GraphicsUnit.Point ? g.DpiX / 72 : 1;
+            var width = Math.Max(1, (int)(bounds.Width * dots));
+            var height = Math.Max(1, (int)(bounds.Height * dots));
             using (var textFont = new Font(FontFamily.GenericSansSerif, Math.Max(6, height / 7f), GraphicsUnit.Pixel))
             try
             {

@@ -179,7 +179,8 @@ namespace FastReport
             document.PrintPage += (s, e) =>
             {
                 if (index < PreparedPages.Count)
-                    PreparedPages[index].Draw(e.Graphics, e.Graphics.DpiX);
+                    // In points: Mono's printer Graphics draws a font of n pixels n page units high.
+                    PreparedPages[index].Draw(e.Graphics, 72, System.Drawing.GraphicsUnit.Point);
                 e.HasMorePages = ++index < PreparedPages.Count;
             };
             return document;
