@@ -653,9 +653,9 @@ public class MyDataRepository
 
     public Task<int> GetJensNakhTarMaxNumberAsync()
     {
-        // Gives the number of JensNakhTar rows, 0 when there is none. The literal table
+        // Gives the highest RepNumber in JensNakhTar, or 0 when there is none. The literal table
         // name must match the JensNakhTar mapping.
-        return _database.ExecuteScalarAsync<int>("Select count(*) as MaxCode From JensNakhTar");
+        return _database.ExecuteScalarAsync<int>("Select ifnull(Max(RepNumber),0) as MaxCode From JensNakhTar");
     }
 
     public Task<int> UpdateJensNakhTarAsync(JensNakhTar jensNakhTar)
@@ -704,9 +704,9 @@ public class MyDataRepository
 
     public Task<int> GetJensNakhPoodMaxNumberAsync()
     {
-        // Gives the number of JensNakhPood rows, 0 when there is none. The literal table
+        // Gives the highest RepNumber in JensNakhPood, or 0 when there is none. The literal table
         // name must match the JensNakhPood mapping.
-        return _database.ExecuteScalarAsync<int>("Select count(*) as MaxCode From JensNakhPood");
+        return _database.ExecuteScalarAsync<int>("Select ifnull(Max(RepNumber),0) as MaxCode From JensNakhPood");
     }
 
     public Task<int> UpdateJensNakhPoodAsync(JensNakhPood jensNakhPood)
