@@ -287,12 +287,12 @@ namespace PrintEtiket.HoshmandNovin
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
-            panel1 = new Panel { Dock = DockStyle.Top, Height = 66 };
+            panel1 = new Panel { Dock = DockStyle.Top, Size = new Size(849, 66) };
             label1 = new Label { Text = "شماره سند :", Location = new Point(770, 24), AutoSize = true, Anchor = AnchorStyles.Top | AnchorStyles.Right };
             txtDocNo = new TextEdit { Name = "txtDocNo", Location = new Point(660, 20), Size = new Size(100, 20), Anchor = AnchorStyles.Top | AnchorStyles.Right };
             btnLoadData = new SimpleButton { Text = "  فراخوانی", Location = new Point(520, 11), Size = new Size(125, 40), Anchor = AnchorStyles.Top | AnchorStyles.Right };
             lblCount = new Label { Text = "تعداد : 0", Location = new Point(12, 10), Size = new Size(206, 43), Font = new Font("B Titr", 18F, FontStyle.Bold), ForeColor = Color.FromArgb(192, 0, 0), TextAlign = ContentAlignment.MiddleCenter };
-            panel2 = new Panel { Dock = DockStyle.Bottom, Height = 74 };
+            panel2 = new Panel { Dock = DockStyle.Bottom, Size = new Size(849, 74) };
             label3 = new Label { Text = "قالب : ", Location = new Point(786, 31), AutoSize = true, Anchor = AnchorStyles.Top | AnchorStyles.Right };
             cboPrintFormats = new LookUpEdit { Location = new Point(549, 28), Size = new Size(231, 20), Anchor = AnchorStyles.Top | AnchorStyles.Right };
             cboPrintFormats.Properties.NullText = "[هیچ قالبی وجود ندارد!]";
