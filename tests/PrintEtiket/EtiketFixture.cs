@@ -142,18 +142,33 @@ namespace Enterprise.Tests.PrintEtiket
         /// Runs the action; each dialog it opens is described (the preview's page count, the image
         /// view's or search's row count, or the window's text), answered Yes/OK (a search: its first
         /// row) and closed. Waits for done, by
-        /// default for the first dialog.
+        /// default for the first dialog. With print, the preview prints its pages first (its print
+        /// dialog answered with the default printer).
         /// </summary>
-        public static List<string> Dialogs(Form main, Action action, Func<bool> done = null)
+        public static List<string> Dialogs(Form main, Action action, Func<bool> done = null, bool print = false)
         {
             var seen = new List<string>();
+            var printing = new HashSet<Form>();
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f != main && f.Visible && f.Modal).ToList())
+                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f != main && f.Visible && f.Modal && !printing.Contains(f)).ToList())
                 {
+                    // The preview's print dialog.
+                    if (printing.Count > 0 && form.AcceptButton is Button ok)
+                    {
+                        ok.PerformClick();
+                        continue;
+                    }
                     if (form.Name == "PreviewForm")
+                    {
                         seen.Add("Preview:" + form.Controls.Find("pages", true)[0].Controls.Count);
+                        if (print && printing.Add(form))
+                        {
+                            form.BeginInvoke(new Action(() => { ((ToolStrip)form.Controls["bar"]).Items["btnPrint"].PerformClick(); form.Close(); }));
+                            continue;
+                        }
+                    }
                     else if (form is FrmPrintImage image)
                         seen.Add("Images:" + image.Pages.Count);
                     else if (form is SearchFormBase search)

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -36,12 +36,25 @@ namespace Enterprise.Tests.PrintEtiket
 
         static GridView Grid(Form form) => Ui.Field<GridView>(form, "gridView1");
 
+        static readonly string PdfDir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+
+        static string PdfText(string file)
+        {
+            var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", $"\"{file}\" -") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            var text = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return text;
+        }
+
         /// <summary>Keeps only the given rows, as a user selecting them and pressing "فیلتر انتخابی".</summary>
         static void KeepRows(Form form, params int[] rows)
         {
+            var kept = rows.Select(Grid(form).GetRow).ToList();
+            Grid(form).FocusedRowHandle = rows.Last();
             Grid(form).ClearSelection();
             foreach (var row in rows) Grid(form).SelectRow(row);
             Ui.Click(form, "button1_Click");
+            Assert.Equal(kept, Enumerable.Range(0, Grid(form).RowCount).Select(Grid(form).GetRow));
         }
 
         void AssertPrints(Form form, int labels)
@@ -55,7 +68,7 @@ namespace Enterprise.Tests.PrintEtiket
         public void BravirioLoadsReceiptBarcodesFiltersAndPrints()
         {
             fx.UseDatabase("Bravirio");
-            fx.UseFormat("Bravirio");
+            var format = fx.UseFormat("Bravirio");
             using (var form = new FrmChapBravirio(true, 0))
             {
                 form.Show();
@@ -73,9 +86,19 @@ namespace Enterprise.Tests.PrintEtiket
                 Assert.Equal(4, Grid(form).RowCount);
                 Assert.Equal("پوشاک", ((KalaView)Grid(form).GetRow(0)).Prg);
 
-                KeepRows(form, 0, 2);
-                Assert.Equal(2, Grid(form).RowCount);
+                KeepRows(form, 1, 2);
                 AssertPrints(form, 2);
+
+                // Printed from the viewer to the PDF printer, the labels keep their names and codes as text
+                // (pdftotext reads a letter's first contextual form only, so a name by its first letters).
+                var pdfs = Directory.GetFiles(PdfDir);
+                format.PrintType = PrintType.FastReportViewer;
+                Ui.Wait(Ui.Wait(MyDataRepository.Instance.Value).SavePrintFormatAsync(format));
+                Assert.Equal(new[] { "Preview:2" }, Ui.Dialogs(form, () => Ui.Click(form, "btnPrintFormat_Click"), print: true));
+                var labels = Enumerable.Range(0, 2).Select(i => (KalaView)Grid(form).GetRow(i)).ToList();
+                string text = null;
+                Ui.Pump(() => (text = Directory.GetFiles(PdfDir).Except(pdfs).Select(PdfText).FirstOrDefault(t => labels.All(k => t.Contains(k.KCode)))) != null, 60000);
+                Assert.All(labels, k => Assert.Contains(k.KDesc.Substring(0, 3), string.Concat(text.Where(c => !char.IsWhiteSpace(c)))));
 
                 // F1 searches: the warehouse, then its issues; the issue's barcodes.
                 Ui.Field<CheckBox>(form, "checkBox1").Checked = false;
@@ -293,7 +316,7 @@ namespace Enterprise.Tests.PrintEtiket
                 Ui.Field<TextEdit>(form, "txtResidCode").Text = "500";
                 Ui.Click(form, "btnLoadData_Click");
                 Assert.Equal(3, Grid(form).RowCount);
-                KeepRows(form, 0, 2);
+                KeepRows(form, 1, 2);
                 AssertPrints(form, 2);
             }
         }

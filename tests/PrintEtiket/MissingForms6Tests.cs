@@ -41,6 +41,9 @@ namespace Enterprise.Tests.PrintEtiket
         {
             form.Show();
             Ui.Pump(() => Ui.Field<LookUpEdit>(form, "cboPrintFormats").ItemIndex == 0);
+            // The search, load, format, print and preview controls lie inside the window.
+            foreach (var c in new[] { box, "btnLoadData", "cboPrintFormats", "btnPrintFormat", "btnPreview" }.Select(n => Ui.Field<Control>(form, n)))
+                Assert.InRange(form.PointToClient(c.Parent.PointToScreen(c.Location)).X + c.Width, c.Width, form.ClientSize.Width);
             Ui.Field<TextEdit>(form, box).Text = none;
             Ui.Click(form, "btnLoadData_Click");
             Assert.Equal(0, Grid(form).RowCount);
