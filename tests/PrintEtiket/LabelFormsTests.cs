@@ -87,7 +87,18 @@ namespace Enterprise.Tests.PrintEtiket
                 Assert.Equal("پوشاک", ((KalaView)Grid(form).GetRow(0)).Prg);
 
                 KeepRows(form, 1, 2);
+                // Product 1001 (group 12, properties 305 and 410) is given a red image: its labels show it.
+                var repository = Ui.Wait(MyDataRepository.Instance.Value);
+                Ui.Wait(repository.ExecuteAsync("Delete From KalaImage"));
+                using (var red = new Bitmap(8, 8))
+                {
+                    using (var g = Graphics.FromImage(red)) g.Clear(Color.Red);
+                    Ui.Wait(repository.SaveKalaImageAsync(new KalaImage { Id = Guid.NewGuid(), Title = "1001", PrgId = 12, Prop1Id = 305, Prop2Id = 410, ImageByte = global::PrintEtiket.Library.AppUtility.ImageToByteArray(red) }));
+                }
                 AssertPrints(form, 2);
+                for (var i = 0; i < 2; i++)
+                    using (var page = new Bitmap(Path.Combine(fx.AppDir, "Temp", i + ".jpg")))
+                        Assert.Equal(((KalaView)Grid(form).GetRow(i)).KCode == "1001", page.GetPixel(63, 63).G < 100);
 
                 // Printed from the viewer to the PDF printer, the labels keep their names and codes as text
                 // (pdftotext reads a letter's first contextual form only, so a name by its first letters).

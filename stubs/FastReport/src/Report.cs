@@ -50,6 +50,11 @@ namespace FastReport
     // - In Text, [Source.Column] is the band row's column (a DataTable column, a property name or
     //   a DisplayName), [Name] a parameter set with SetParameterValue, [expr:format] formats the
     //   value (e.g. [جدول بارکد.Price:N0]). An unknown expression stops Prepare with an error.
+    // - Relation (under Report): Name, ParentDataSource, ChildDataSource, ParentColumns and
+    //   ChildColumns (column names, one a line). [Child.Parent.Column] (in Text or DataColumn) is the
+    //   column of the first parent row whose columns equal the child row's, or empty without one:
+    //   <Relation Name="Images" ParentDataSource="جدول عکس محصولات" ChildDataSource="جدول بارکد"
+    //             ParentColumns="PrgId&#13;&#10;Prop1Id" ChildColumns="PrgId&#13;&#10;Prop1Id"/>
     // Any other element or attribute is ignored.
     public class Report : IDisposable
     {
@@ -57,6 +62,7 @@ namespace FastReport
         private readonly List<ReportPage> _pages = new List<ReportPage>();
         private readonly Dictionary<string, DataSourceBase> _sources = new Dictionary<string, DataSourceBase>();
         private readonly Dictionary<string, object> _parameters = new Dictionary<string, object>();
+        private readonly List<XElement> _relations = new List<XElement>();
         private string _fileName;
 
         public PreparedPages PreparedPages { get; } = new PreparedPages();
@@ -69,6 +75,8 @@ namespace FastReport
             _fileName = fileName;
             _pages.Clear();
             PreparedPages.Clear();
+            _relations.Clear();
+            _relations.AddRange(root.Elements("Relation"));
             foreach (var page in root.Elements("ReportPage"))
                 _pages.Add(new ReportPage(page));
         }
@@ -129,6 +137,14 @@ namespace FastReport
         internal object ColumnValue(string column, DataSourceBase source, object row)
         {
             var dot = column.LastIndexOf('.');
+            if (dot > 0 && _relations.FirstOrDefault(r => (string)r.Attribute("ChildDataSource") + "." + (string)r.Attribute("ParentDataSource") == column.Substring(0, dot)) is XElement relation)
+            {
+                string[] Columns(string name) => ((string)relation.Attribute(name) ?? "").Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                var key = Columns("ChildColumns").Select(c => Convert.ToString(ColumnValue((string)relation.Attribute("ChildDataSource") + "." + c, source, row))).ToList();
+                var parent = GetDataSource((string)relation.Attribute("ParentDataSource"));
+                var match = parent?.Rows.FirstOrDefault(r => Columns("ParentColumns").Select(c => Convert.ToString(parent.GetValue(r, c))).SequenceEqual(key));
+                return match == null ? null : parent.GetValue(match, column.Substring(dot + 1));
+            }
             if (dot <= 0 || !_sources.TryGetValue(column.Substring(0, dot), out var from))
                 throw new InvalidOperationException("Unknown data column [" + column + "]");
             if (!from.Enabled)
