@@ -224,6 +224,7 @@ namespace alrato.DeskTop.eFactor
             btnAddRecord.Enabled = !bView && _TypeCall != 23;
             btnLoadFromExcel.Enabled = !bView;
             GridViewData.OptionsBehavior.Editable = !bView;
+            GridViewData.OptionsBehavior.ReadOnly = bView;
             panelOtherData.Visible = alrato.Global.cVariable.bActiveFactorOtherData;
             PanelSalesContract.Visible = alrato.Global.cVariable.bActiveSalesContract;
             panelDescription.Visible = alrato.Global.cVariable.bFactorAddDesc;

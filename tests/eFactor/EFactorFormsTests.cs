@@ -36,6 +36,17 @@ namespace Enterprise.Tests.eFactor
             throw new MissingMethodException(o.GetType().Name, handler);
         }
 
+        /// <summary>Types text into a grid's cell as a user does (row -1: the new-item row), through the grid's editor.</summary>
+        public static void Type(DevExpress.XtraGrid.Views.Grid.GridView view, int row, string field, string text)
+        {
+            var g = view.GridControl.Controls.OfType<DataGridView>().Single();
+            g.CurrentCell = g.Rows[row < 0 ? g.NewRowIndex : row].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.Tag == view.Columns[field]);
+            if (!g.BeginEdit(true)) throw new InvalidOperationException(field + " can't be typed");
+            g.EditingControl.Text = text;
+            g.EndEdit();
+            Application.DoEvents();
+        }
+
         /// <summary>Runs action; each modal form it opens is read and closed with answer. Returns their texts.</summary>
         public static List<string> Answer(DialogResult answer, Action action)
         {

@@ -27,11 +27,8 @@ namespace Enterprise.Tests.eFactor
             timer.Start();
             try { Ui.Get<SimpleButton>(fm, "btnAddRecord").PerformClick(); } finally { timer.Dispose(); }
             var view = Ui.Get<GridView>(fm, "GridViewData");
-            foreach (var (field, value) in new[] { ("Few", few), ("UnitPrice", price) })
-            {
-                view.FocusedColumn = view.Columns[field];
-                view.SetRowCellValue(view.FocusedRowHandle, view.FocusedColumn, value);
-            }
+            Ui.Type(view, view.FocusedRowHandle, "Few", few);
+            Ui.Type(view, view.FocusedRowHandle, "UnitPrice", price);
         }
 
         [Fact]
