@@ -152,6 +152,8 @@ namespace alrato.DeskTop.eFactor
             _iPattern = iPattern == 0 ? (byte)1 : iPattern;
             GridViewData.GroupPanelText = GridGroupPanelText;
             GridViewData.OptionsFind.FindNullPrompt = GridFindFindNullPrompt;
+            GridViewData.CustomColumnDisplayText += GridViewData_CustomColumnDisplayText;
+            GridViewData.CustomDrawFooterCell += GridViewData_CustomDrawFooterCell;
         }
 
         private void fmeFactorUpdate_Load(object sender, EventArgs e)

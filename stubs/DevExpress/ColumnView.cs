@@ -27,6 +27,8 @@ namespace DevExpress.XtraGrid.Views.Base
         readonly HashSet<int> selected = new HashSet<int>();
         int focusedIndex = -1;
         bool filling, syncing;
+        /// <summary>The columns were made from the source's fields (none added by code since).</summary>
+        internal bool autoColumns;
         string activeFilter = string.Empty, findText = string.Empty;
 
         protected ColumnView()
@@ -101,7 +103,14 @@ namespace DevExpress.XtraGrid.Views.Base
                 g.SelectionChanged += (s, e) => { if (!syncing && !filling) OnGridSelectionChanged(); };
                 g.CellValueChanged += (s, e) => { if (!syncing && !filling && e.RowIndex >= 0) OnGridCellEdited(e.RowIndex, e.ColumnIndex); };
                 g.CurrentCellDirtyStateChanged += (s, e) => { if (g.CurrentCell is DataGridViewCheckBoxCell) g.CommitEdit(DataGridViewDataErrorContexts.Commit); };
-                g.CellBeginEdit += (s, e) => { if (e.RowIndex >= Off) { var c = new CancelEventArgs(); ShowingEditor?.Invoke(this, c); e.Cancel = c.Cancel; } };
+                g.CellBeginEdit += (s, e) =>
+                {
+                    if (e.RowIndex < Off) return;
+                    var c = new CancelEventArgs(); ShowingEditor?.Invoke(this, c); e.Cancel = c.Cancel;
+                    // The editor holds the cell's value, not its display text.
+                    if (!e.Cancel && e.RowIndex - Off < rows.Count && !(g.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) && !(shownColumns[e.ColumnIndex].ColumnEdit is RepositoryItemLookUpEdit))
+                    { filling = true; try { g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = Convert.ToString(GetListValue(shownColumns[e.ColumnIndex], rows[e.RowIndex - Off])); } finally { filling = false; } }
+                };
                 g.ColumnHeaderMouseClick += (s, e) => OnHeaderClick(e.ColumnIndex, e.Button);
                 g.DataError += (s, e) => e.ThrowException = false;
                 g.Click += (s, e) => Click?.Invoke(this, DXMouseEventArgs.GetMouseArgs(e));
@@ -162,6 +171,8 @@ namespace DevExpress.XtraGrid.Views.Base
             { RefreshRow(GetRowHandle(e.NewIndex)); return; }
             if (e.ListChangedType == ListChangedType.ItemAdded && AutoFocusNewRow)
             { RefreshData(); if (GetRowHandle(e.NewIndex) >= 0) FocusedRowHandle = GetRowHandle(e.NewIndex); return; }
+            // Automatic columns follow the fields the source gains or loses.
+            if (autoColumns && OptionsBehavior.AutoPopulateColumns && list != null && !ListBindingHelper.GetListItemProperties(list).Cast<PropertyDescriptor>().Where(p => p.IsBrowsable).Select(p => p.Name).SequenceEqual(Columns.Select(c => c.FieldName))) PopulateColumns();
             if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted || e.ListChangedType == ListChangedType.PropertyDescriptorChanged) return;
             RefreshData();
         }
@@ -336,6 +347,7 @@ namespace DevExpress.XtraGrid.Views.Base
             try
             {
                 g.Columns.Clear();
+                ApplyAppearance(g);
                 shownColumns = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenBy(c => Columns.IndexOf(c)).ToList();
                 g.ColumnHeadersVisible = ShowColumnHeaders;
                 foreach (var c in shownColumns)
@@ -356,7 +368,6 @@ namespace DevExpress.XtraGrid.Views.Base
                     if (c.SortOrder != ColumnSortOrder.None) dc.HeaderCell.SortGlyphDirection = c.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : SortOrder.Descending;
                     g.Columns.Add(dc);
                 }
-                ApplyAppearance(g);
             }
             finally { filling = false; }
             Fill();
@@ -386,7 +397,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     }
                 }
                 for (int h = 0; h < rows.Count; h++) g.Rows.Add(CellValues(h));
-                foreach (DataGridViewRow r in g.Rows) r.Selected = r.Index >= Off && selected.Contains(rows[r.Index - Off]);
+                foreach (DataGridViewRow r in g.Rows) r.Selected = r.Index >= Off && !r.IsNewRow && selected.Contains(rows[r.Index - Off]);
                 var fh = FocusedRowHandle;
                 if (fh >= 0 && fh + Off < g.Rows.Count)
                 {
@@ -476,7 +487,9 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             int h = rowIndex - Off;
             if (c.ColumnEdit is RepositoryItemLookUpEdit lu) value = lu.GetDataSourceRowByKeyValue(value) == null ? LookupValueOfText(lu, Convert.ToString(value)) : value;
-            SetRowCellValue(h, c, value);
+            // A value typed into the new-item row adds a row to the source (once the grid's edit is over).
+            if (h == rows.Count) Dgv.BeginInvoke(new Action(() => { AddNewRow(); SetFocusedRowCellValue(c, value); (GetFocusedRow() as IEditableObject)?.EndEdit(); }));
+            else SetRowCellValue(h, c, value);
         }
 
         static object LookupValueOfText(RepositoryItemLookUpEdit lu, string text) { var r = lu.FindRowByDisplay(text); return r == null ? null : lu.GetValue(r); }
@@ -652,6 +665,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (!p.IsBrowsable) continue;
                 Columns.Add(new GridColumn { FieldName = p.Name, Name = "col" + p.Name, Caption = p.DisplayName, VisibleIndex = i++ });
             }
+            autoColumns = true;
         }
         public void ClearColumnsFilter() { foreach (var c in Columns) c.FilterText = string.Empty; activeFilter = string.Empty; RefreshData(); }
         public void ClearSorting() { foreach (var c in Columns) c.SortOrderSilently(ColumnSortOrder.None); LayoutChanged(); RefreshData(); }

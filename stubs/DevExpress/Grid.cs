@@ -260,7 +260,7 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn this[string fieldName] => ColumnByFieldName(fieldName) ?? ColumnByName(fieldName);
         public GridColumn ColumnByFieldName(string fieldName) => this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase));
         public GridColumn ColumnByName(string name) => this.FirstOrDefault(c => c.Name == name);
-        public int Add(GridColumn c) { c.OwnerView = view; var r = List.Add(c); view.LayoutChanged(); return r; }
+        public int Add(GridColumn c) { c.OwnerView = view; view.autoColumns = false; var r = List.Add(c); view.LayoutChanged(); return r; }
         public GridColumn Add() { var c = new GridColumn(); Add(c); return c; }
         public void AddRange(GridColumn[] cs) { foreach (var c in cs) Add(c); }
         public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName, Name = "col" + fieldName }; Add(c); return c; }

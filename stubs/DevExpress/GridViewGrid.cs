@@ -193,6 +193,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (ColumnPanelRowHeight > 0) g.ColumnHeadersHeight = ColumnPanelRowHeight;
             g.RowHeadersVisible = OptionsView.ShowIndicator && IndicatorWidth > 0;
             g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            g.AllowUserToAddRows = OptionsView.NewItemRowPosition != NewItemRowPosition.None && OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
         }
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
