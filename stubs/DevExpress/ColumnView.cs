@@ -44,6 +44,7 @@ namespace DevExpress.XtraGrid.Views.Base
         protected virtual bool FooterShown => false;
         protected virtual bool ShowColumnHeaders => true;
         protected virtual bool AutoFocusNewRow => false;
+        protected virtual bool NewItemRowShown => false;
         int Off => AutoFilterRowShown ? 1 : 0;
 
         public GridColumnCollection Columns { get; }
@@ -397,7 +398,8 @@ namespace DevExpress.XtraGrid.Views.Base
                     }
                 }
                 for (int h = 0; h < rows.Count; h++) g.Rows.Add(CellValues(h));
-                foreach (DataGridViewRow r in g.Rows) r.Selected = r.Index >= Off && !r.IsNewRow && selected.Contains(rows[r.Index - Off]);
+                if (NewItemRowShown) g.Rows.Add();
+                foreach (DataGridViewRow r in g.Rows) r.Selected = r.Index >= Off && r.Index - Off < rows.Count && selected.Contains(rows[r.Index - Off]);
                 var fh = FocusedRowHandle;
                 if (fh >= 0 && fh + Off < g.Rows.Count)
                 {
@@ -615,10 +617,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
         void MirrorSelection()
         {
-            if (Dgv != null && Dgv.Rows.Count == rows.Count + Off)
+            if (Dgv != null && Dgv.Rows.Count == rows.Count + Off + (NewItemRowShown ? 1 : 0))
             {
                 syncing = true;
-                try { foreach (DataGridViewRow r in Dgv.Rows) r.Selected = r.Index >= Off && selected.Contains(rows[r.Index - Off]); }
+                try { foreach (DataGridViewRow r in Dgv.Rows) r.Selected = r.Index >= Off && r.Index - Off < rows.Count && selected.Contains(rows[r.Index - Off]); }
                 finally { syncing = false; }
             }
         }

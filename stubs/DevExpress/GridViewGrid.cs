@@ -182,6 +182,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         protected override bool ShowColumnHeaders => OptionsView.ShowColumnHeaders;
         /// <summary>A row added to the data source becomes the focused row (and the current one of its CurrencyManager).</summary>
         protected override bool AutoFocusNewRow => OptionsNavigation.AutoFocusNewRow;
+        /// <summary>An empty row under the rows: what is typed there adds a row to the data source.</summary>
+        protected override bool NewItemRowShown => OptionsView.NewItemRowPosition != NewItemRowPosition.None && OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
 
 
         protected override void ApplyAppearance(DataGridView g)
@@ -193,7 +195,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (ColumnPanelRowHeight > 0) g.ColumnHeadersHeight = ColumnPanelRowHeight;
             g.RowHeadersVisible = OptionsView.ShowIndicator && IndicatorWidth > 0;
             g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
-            g.AllowUserToAddRows = OptionsView.NewItemRowPosition != NewItemRowPosition.None && OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
         }
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)

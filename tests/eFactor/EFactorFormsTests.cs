@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -36,11 +36,11 @@ namespace Enterprise.Tests.eFactor
             throw new MissingMethodException(o.GetType().Name, handler);
         }
 
-        /// <summary>Types text into a grid's cell as a user does (row -1: the new-item row), through the grid's editor.</summary>
+        /// <summary>Types text into a grid's cell as a user does (row -1: the new-item row, the last), through the grid's editor.</summary>
         public static void Type(DevExpress.XtraGrid.Views.Grid.GridView view, int row, string field, string text)
         {
             var g = view.GridControl.Controls.OfType<DataGridView>().Single();
-            g.CurrentCell = g.Rows[row < 0 ? g.NewRowIndex : row].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.Tag == view.Columns[field]);
+            g.CurrentCell = g.Rows[row < 0 ? g.Rows.Count - 1 : row].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.Tag == view.Columns[field]);
             if (!g.BeginEdit(true)) throw new InvalidOperationException(field + " can't be typed");
             g.EditingControl.Text = text;
             g.EndEdit();

@@ -1,10 +1,11 @@
-using System;
+﻿using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using alrato.DeskTop.eFactor;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using Sdk = alrato.Global.SdkNoCSR.cFunctions;
 
@@ -24,6 +25,10 @@ namespace Enterprise.Tests.eFactor
             factor.UpdateData(4, factor.Sn, 0, null);
             return factor;
         }
+
+        /// <summary>Whether the grid shows a row with this text in the field's column.</summary>
+        static bool Lists(GridView view, string field, string text) =>
+            view.Columns.ColumnByFieldName(field) != null && Enumerable.Range(0, view.RowCount).Any(h => view.GetRowCellDisplayText(h, view.Columns.ColumnByFieldName(field)) == text);
 
         static DataRow Row(cFactor factor, string sNumber)
         {
@@ -55,6 +60,7 @@ namespace Enterprise.Tests.eFactor
                 var bs = Ui.Get<BindingSource>(fm, "bs");
                 bs.Position = bs.Find("ReferenceNumber", reference);
                 Assert.Equal(sn, ((DataRowView)bs.Current)["SnFactor"]);
+                Assert.True(Lists(Ui.Get<GridView>(fm, "GridViewData"), "ReferenceNumber", reference));
 
                 // The inquiry dialog the row's button opens is asked, then closed.
                 System.Collections.Generic.List<string> messages = null;
@@ -94,7 +100,14 @@ namespace Enterprise.Tests.eFactor
                 Ui.Get<TextEdit>(fm, "EditCno").Text = "12ب34511";
                 Ui.Get<TextEdit>(fm, "EditTonw").Text = "12";
                 Ui.Get<LookUpEdit>(fm, "DBDCity").EditValue = 2;
-                Ui.Get<DataTable>(fm, "dt").Rows.Add(0, 3, 1d, 5000000d, 0d, "کرایه حمل");
+                // The lines typed into the grid's new-item row, as a user adds them.
+                var view = Ui.Get<GridView>(fm, "GridViewData");
+                foreach (var (row, entity, price) in new[] { (0, "خدمات نصب", "5000000"), (1, "خودکار", "1000") })
+                {
+                    Ui.Type(view, -1, "SnEntity", entity);
+                    Ui.Type(view, row, "Few", "1");
+                    Ui.Type(view, row, "UnitPrice", price);
+                }
                 Assert.Single(Ui.Click(fm, "btnSave_Click", DialogResult.Yes));
                 sn = fm.Sn;
                 Assert.NotEqual(0, Convert.ToInt32(sn));
@@ -106,7 +119,7 @@ namespace Enterprise.Tests.eFactor
                 Assert.Equal("12ب34511", Ui.Get<TextEdit>(fm, "EditCno").Text);
                 Assert.Equal("12", Ui.Get<TextEdit>(fm, "EditTonw").Text);
                 Assert.Equal("اصفهان", Ui.Get<LookUpEdit>(fm, "DBDCity").Text);
-                Assert.Equal(5500000m, Ui.Get<DataTable>(fm, "dt").Rows.Cast<DataRow>().Single()["NetPrice"]);
+                Assert.Equal(new[] { 5500000m, 1100m }, Ui.Get<DataTable>(fm, "dt").Rows.Cast<DataRow>().Select(r => (decimal)r["NetPrice"]).OrderByDescending(v => v));
             }
             var saved = new cFactor();
             saved.GetDataFactor(0, sn, new DataTable());
@@ -125,7 +138,10 @@ namespace Enterprise.Tests.eFactor
             fmContradiction fm = null;
             Assert.Empty(Ui.Answer(DialogResult.OK, () => { fm = new fmContradiction(); fm.Show(); }));
             using (fm)
+            {
                 Assert.Contains(Ui.Get<DataTable>(fm, "dt").Rows.Cast<DataRow>(), r => (string)r["sNumber"] == "C-1" && ((string)r["sMessage"]).Contains("شماره مالیاتی"));
+                Assert.True(Lists(Ui.Get<GridView>(fm, "GridViewData"), "sNumber", "C-1"));
+            }
         }
 
         [Fact]
@@ -144,6 +160,7 @@ namespace Enterprise.Tests.eFactor
             Assert.Empty(Ui.Answer(DialogResult.OK, () => { fm = new FmSaveTaxIDInLocalSystem(); fm.Show(); }));
             using (fm)
             {
+                Assert.True(Lists(Ui.Get<GridView>(fm, "GridViewData"), "sNumber", "L-1"));
                 Ui.Get<TextEdit>(fm, "EditLocalDBTable").Text = "TaxIDs";
                 Assert.Contains(Ui.Click(fm, "btnSaveLocal_Click", DialogResult.Yes), m => m.Contains("ثبت شد"));
             }
