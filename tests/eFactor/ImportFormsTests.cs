@@ -129,11 +129,10 @@ namespace Enterprise.Tests.eFactor
                 (local, "CREATE TABLE Sales (sNumber nvarchar(30), iDate nvarchar(10), sCodeCustomer nvarchar(20), sCodeEntity nvarchar(20), Few float, UnitPrice float)"),
                 (local, "CREATE VIEW vSales AS SELECT sNumber, iDate, sCodeCustomer, sCodeEntity, Few, UnitPrice FROM Sales"),
                 (local, "INSERT INTO Sales VALUES (N'W-1', N'1403/06/01', N'1002', N'101', 4, 250)"),
-                (main, "UPDATE dbo.Company SET ConnectionString = @c, AddressServer = @s, DataBaseName = @d, UserName = @u, UserPassword = @p WHERE Sn = 1") })
+                (main, "UPDATE dbo.Company SET AddressServer = @s, DataBaseName = @d, UserName = @u, UserPassword = @p WHERE Sn = 1") })
                 using (var conn = new SqlConnection(cs.ConnectionString))
                 using (var cmd = new SqlCommand(sql, conn))
                 {
-                    cmd.Parameters.AddWithValue("@c", "Data Source=$Server;Initial Catalog=$DB;User ID=$User;Password=$Pass;Pooling=false");
                     cmd.Parameters.AddWithValue("@s", main.DataSource);
                     cmd.Parameters.AddWithValue("@d", "SalesSystem");
                     cmd.Parameters.AddWithValue("@u", main.UserID);
