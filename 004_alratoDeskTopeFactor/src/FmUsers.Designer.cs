@@ -229,6 +229,7 @@ namespace alrato.DeskTop.eFactor
             // 
             this.ClientSize = new System.Drawing.Size(900, 480);
             this.Controls.Add(this.panelAccess);
+            this.Controls.SetChildIndex(this.panelAccess, 1);
             this.Name = "FmUsers";
             this.Text = "مدیریت کاربران";
             this.Load += new System.EventHandler(this.FmUsers_Load);
