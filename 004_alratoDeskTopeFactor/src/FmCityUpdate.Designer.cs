@@ -65,7 +65,7 @@ namespace alrato.DeskTop.eFactor
             // 
             this.labelControl1.Location = new System.Drawing.Point(330, 16);
             this.labelControl1.Name = "labelControl1";
-            this.labelControl1.Size = new System.Drawing.Size(80, 13);
+            this.labelControl1.Size = new System.Drawing.Size(80, 18);
             this.labelControl1.Text = "استان :";
             // 
             // DBProvince
@@ -81,7 +81,7 @@ namespace alrato.DeskTop.eFactor
             // 
             this.labelControl2.Location = new System.Drawing.Point(330, 48);
             this.labelControl2.Name = "labelControl2";
-            this.labelControl2.Size = new System.Drawing.Size(80, 13);
+            this.labelControl2.Size = new System.Drawing.Size(80, 18);
             this.labelControl2.Text = "کد :";
             // 
             // textBoxsCode
@@ -96,7 +96,7 @@ namespace alrato.DeskTop.eFactor
             // 
             this.labelControl3.Location = new System.Drawing.Point(330, 80);
             this.labelControl3.Name = "labelControl3";
-            this.labelControl3.Size = new System.Drawing.Size(80, 13);
+            this.labelControl3.Size = new System.Drawing.Size(80, 18);
             this.labelControl3.Text = "* عنوان :";
             // 
             // textBoxsName
@@ -113,7 +113,7 @@ namespace alrato.DeskTop.eFactor
             // 
             this.labelControl4.Location = new System.Drawing.Point(330, 112);
             this.labelControl4.Name = "labelControl4";
-            this.labelControl4.Size = new System.Drawing.Size(80, 13);
+            this.labelControl4.Size = new System.Drawing.Size(80, 18);
             this.labelControl4.Text = "کد در سامانه :";
             // 
             // textBoxsCodeBillOfLading
