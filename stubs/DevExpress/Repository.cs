@@ -84,6 +84,7 @@ namespace DevExpress.XtraEditors.Repository
             values[name] = value;
             if (name == "MaskManagerType") MaskManagerType = value as Type;
             if (name == "MaskManagerType" && (Type)value == typeof(DevExpress.Data.Mask.NumericMaskManager)) owner.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            if (name == "MaskManagerType" && (Type)value == typeof(DevExpress.Data.Mask.SimpleMaskManager)) owner.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Simple;
             if (name == "mask") owner.Mask.EditMask = Convert.ToString(value);
         }
         public object Get(string name) => values.TryGetValue(name, out var v) ? v : null;
