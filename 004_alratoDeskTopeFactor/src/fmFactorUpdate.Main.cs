@@ -152,6 +152,8 @@ namespace alrato.DeskTop.eFactor
             _iPattern = iPattern == 0 ? (byte)1 : iPattern;
             GridViewData.GroupPanelText = GridGroupPanelText;
             GridViewData.OptionsFind.FindNullPrompt = GridFindFindNullPrompt;
+            GridViewData.CustomColumnDisplayText += GridViewData_CustomColumnDisplayText;
+            GridViewData.CustomDrawFooterCell += GridViewData_CustomDrawFooterCell;
         }
 
         private void fmeFactorUpdate_Load(object sender, EventArgs e)
@@ -224,6 +226,7 @@ namespace alrato.DeskTop.eFactor
             btnAddRecord.Enabled = !bView && _TypeCall != 23;
             btnLoadFromExcel.Enabled = !bView;
             GridViewData.OptionsBehavior.Editable = !bView;
+            GridViewData.OptionsBehavior.ReadOnly = bView;
             panelOtherData.Visible = alrato.Global.cVariable.bActiveFactorOtherData;
             PanelSalesContract.Visible = alrato.Global.cVariable.bActiveSalesContract;
             panelDescription.Visible = alrato.Global.cVariable.bFactorAddDesc;

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -34,6 +34,17 @@ namespace Enterprise.Tests.eFactor
                 if (m != null) return Answer(answer, () => m.Invoke(o, new object[] { null, EventArgs.Empty }));
             }
             throw new MissingMethodException(o.GetType().Name, handler);
+        }
+
+        /// <summary>Types text into a grid's cell as a user does (row -1: the new-item row, the last), through the grid's editor.</summary>
+        public static void Type(DevExpress.XtraGrid.Views.Grid.GridView view, int row, string field, string text)
+        {
+            var g = view.GridControl.Controls.OfType<DataGridView>().Single();
+            g.CurrentCell = g.Rows[row < 0 ? g.Rows.Count - 1 : row].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.Tag == view.Columns[field]);
+            if (!g.BeginEdit(true)) throw new InvalidOperationException(field + " can't be typed");
+            g.EditingControl.Text = text;
+            g.EndEdit();
+            Application.DoEvents();
         }
 
         /// <summary>Runs action; each modal form it opens is read and closed with answer. Returns their texts.</summary>
