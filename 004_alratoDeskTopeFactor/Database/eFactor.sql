@@ -607,10 +607,10 @@ GO
 /* ---------------------------------------------------------------- first data */
 
 /* admin / admin: PW is alrato.Global.cFunctions.EncryptString("admin") (SHA-256 of UTF-16, Base64). */
-INSERT INTO dbo.Users (sName, FirstName, LastName, PW, iBitSetting, iBitUser) VALUES (N'admin', N'مدیر', N'سیستم', N'dSPGKr23Yoxana2Pl9jYxcBA7eNlNeUxqKN0i2yufgA=', 0, 2)
+INSERT INTO dbo.Users (sName, FirstName, LastName, PW, iBitSetting, iBitUser) VALUES (N'admin', N'مدیر', N'سیستم', N'dSPGKr23Yoxana2Pl9jYxcBA7eNlNeUxqKN0i2yufgA=', 0, 3)
 GO
-INSERT INTO dbo.Company (sName, NationalID, EconomicCode, PostalCode, sAddress, sTel, IDTax, BaseUrl, ConnectionString, iTypeNumbering, iTypePayFactor, CPerson)
-VALUES (N'شرکت نمونه', N'10100000000', N'10100000000', N'1111111111', N'تهران', N'021-00000000', N'A1B2C3', N'https://tp.tax.gov.ir/req/api', N'Data Source=$Server;Initial Catalog=$DB;User ID=$User;Password=$Pass;Pooling=false', 1, 1, N'مدیر')
+INSERT INTO dbo.Company (sName, NationalID, EconomicCode, PostalCode, sAddress, sTel, IDTax, BaseUrl, ConnectionString, iTypeNumbering, iTypePayFactor, bSaveTaxID, CPerson)
+VALUES (N'شرکت نمونه', N'10100000000', N'10100000000', N'1111111111', N'تهران', N'021-00000000', N'A1B2C3', N'https://tp.tax.gov.ir/req/api', N'Data Source=$Server;Initial Catalog=$DB;User ID=$User;Password=$Pass;Pooling=false', 1, 1, 1, N'مدیر')
 GO
 INSERT INTO dbo.UserCompany (SnUser, IDCompany) VALUES (1, 1)
 GO
@@ -630,7 +630,7 @@ GO
 INSERT INTO dbo.SettingsApp (sName, Type_String) VALUES (N'PatternPayTypeEnable', N'1,2,3')
 INSERT INTO dbo.SettingsApp (sName, Type_String) VALUES (N'PatternTypeEnable', N'1,2,3')
 INSERT INTO dbo.SettingsApp (sName, Type_String) VALUES (N'SpecificErrors', N'')
-INSERT INTO dbo.SettingsMain (IDCompany, sName, Type_String) VALUES (1, N'AllowedPatterns', N'1,2,7')
+INSERT INTO dbo.SettingsMain (IDCompany, sName, Type_String) VALUES (1, N'AllowedPatterns', N'1,2,7,8')
 INSERT INTO dbo.SettingsMain (IDCompany, sName, Type_Boolean) VALUES (1, N'EntityOtherTaxEnable', 0)
 INSERT INTO dbo.SettingsMain (IDCompany, sName, Type_Boolean) VALUES (1, N'EntityOtherLegalEnabled', 0)
 GO
