@@ -82,8 +82,7 @@ namespace Enterprise.Tests.BrariTia
                 }
                 main.BeginInvoke(new Action(() => typeof(Main).GetMethod("pb_logo_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty })));
                 // The file dialog: the file's name typed in, then Open.
-                Form dialog = null;
-                WaitUntil(() => (dialog = Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible)) != null);
+                Form dialog = WaitForDialog("DialogForm");
                 OnUi(dialog, () =>
                 {
                     dialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = png;
@@ -120,10 +119,21 @@ namespace Enterprise.Tests.BrariTia
         /// <summary>Closes the message box Main shows (as its OK button does).</summary>
         private static void CloseMessageBox()
         {
-            Form box = null;
-            WaitUntil(() => (box = Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible)) != null);
+            Form box = WaitForDialog("MessageBoxForm");
             OnUi(box, () => { box.Close(); return 0; });
-            WaitUntil(() => OnUi(box, () => !box.Visible) );
+            WaitUntil(() => !box.IsHandleCreated || OnUi(box, () => !box.Visible));
+        }
+
+        /// <summary>
+        /// The dialog of that type once shown, a moment later: mono's ShowDialog pumps messages while
+        /// it maps the window, and a dialog closed then stays in its loop, hidden.
+        /// </summary>
+        private static Form WaitForDialog(string typeName)
+        {
+            Form dialog = null;
+            WaitUntil(() => (dialog = Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible)) != null);
+            System.Threading.Thread.Sleep(500);
+            return dialog;
         }
     }
 
