@@ -61,8 +61,8 @@ namespace Enterprise.Tests.BrariTia
                 Assert.Equal(day, OnUi(main, () => button.Text));
                 main.BeginInvoke(new Action(() => typeof(Main).GetMethod("btn_mi_dataRecovery", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(main, new object[] { button, EventArgs.Empty })));
-                CloseMessageBox(); // before restoring
-                CloseMessageBox(); // restored
+                CloseMessageBox(main); // before restoring
+                CloseMessageBox(main); // restored
                 Program.LoadSettings(Program.RnadSetting.base_url);
                 Assert.Equal("Restored shop", Program.RnadSetting.shop_name);
             }
@@ -80,6 +80,8 @@ namespace Enterprise.Tests.BrariTia
                     using (var g = Graphics.FromImage(bitmap)) g.Clear(Color.Red);
                     bitmap.Save(png, ImageFormat.Png);
                 }
+                // Mono's file dialog falls back to the desktop (a message box stops it where there is none).
+                Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
                 main.BeginInvoke(new Action(() => typeof(Main).GetMethod("pb_logo_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty })));
                 // The file dialog: the file's name typed in, then Open.
                 Form dialog = WaitForDialog("DialogForm");
@@ -117,11 +119,12 @@ namespace Enterprise.Tests.BrariTia
         }
 
         /// <summary>Closes the message box Main shows (as its OK button does).</summary>
-        private static void CloseMessageBox()
+        private static void CloseMessageBox(Main main)
         {
             Form box = WaitForDialog("MessageBoxForm");
-            OnUi(box, () => { box.Close(); return 0; });
-            WaitUntil(() => !box.IsHandleCreated || OnUi(box, () => !box.Visible));
+            // Until its loop has ended (ShowDialog then destroys its handle): mono's modal loop shows
+            // again a dialog closed before the loop began. Asked on Main's thread, where the handle stays.
+            WaitUntil(() => OnUi(main, () => { if (box.Visible) box.Close(); return !box.IsHandleCreated; }));
         }
 
         /// <summary>
