@@ -25,7 +25,7 @@ namespace Enterprise.Tests.BrariTia
     /// </summary>
     public class BrariPrintTests : IClassFixture<BrariBackendFixture>, IDisposable
     {
-        private static readonly string PdfDir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+        internal static readonly string PdfDir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
         private readonly BrariBackendFixture _backend;
         private readonly BrariMain _app;
         private readonly ICollection<string> _before = Directory.GetFiles(PdfDir, "*.pdf");
@@ -157,13 +157,16 @@ namespace Enterprise.Tests.BrariTia
             return texts;
         }
 
-        private IEnumerable<string> NewPdfTexts() => Directory.GetFiles(PdfDir, "*.pdf").Except(_before).Select(file =>
+        private IEnumerable<string> NewPdfTexts() => Directory.GetFiles(PdfDir, "*.pdf").Except(_before).Select(PdfText).ToList();
+
+        /// <summary>A PDF's text (pdftotext), empty while the file can't be read.</summary>
+        internal static string PdfText(string file)
         {
             var p = Process.Start(new ProcessStartInfo("pdftotext", $"\"{file}\" -") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
             string text = p.StandardOutput.ReadToEnd();
             p.WaitForExit();
             return p.ExitCode == 0 ? text : "";
-        }).ToList();
+        }
 
         public void Dispose() => _app.Dispose();
     }

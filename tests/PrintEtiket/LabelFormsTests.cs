@@ -13,6 +13,7 @@ using PrintEtiket.Garnobex;
 using PrintEtiket.Pelnetix;
 using PrintEtiket.Soltavan;
 using PrintEtiket;
+using static Enterprise.Tests.BrariTia.BrariPrintTests;
 using PrintEtiket.Repository;
 using Xunit;
 
@@ -35,16 +36,6 @@ namespace Enterprise.Tests.PrintEtiket
         }
 
         static GridView Grid(Form form) => Ui.Field<GridView>(form, "gridView1");
-
-        static readonly string PdfDir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
-
-        static string PdfText(string file)
-        {
-            var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", $"\"{file}\" -") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-            var text = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-            return text;
-        }
 
         /// <summary>Keeps only the given rows, as a user selecting them and pressing "فیلتر انتخابی".</summary>
         static void KeepRows(Form form, params int[] rows)
