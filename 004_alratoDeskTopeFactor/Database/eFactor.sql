@@ -609,8 +609,11 @@ GO
 /* admin / admin: PW is alrato.Global.cFunctions.EncryptString("admin") (SHA-256 of UTF-16, Base64). */
 INSERT INTO dbo.Users (sName, FirstName, LastName, PW, iBitSetting, iBitUser) VALUES (N'admin', N'مدیر', N'سیستم', N'dSPGKr23Yoxana2Pl9jYxcBA7eNlNeUxqKN0i2yufgA=', 0, 3)
 GO
-INSERT INTO dbo.Company (sName, NationalID, EconomicCode, PostalCode, sAddress, sTel, IDTax, BaseUrl, ConnectionString, iTypeNumbering, iTypePayFactor, bSaveTaxID, CPerson)
-VALUES (N'شرکت نمونه', N'10100000000', N'10100000000', N'1111111111', N'تهران', N'021-00000000', N'A1B2C3', N'https://tp.tax.gov.ir/req/api', N'Data Source=$Server;Initial Catalog=$DB;User ID=$User;Password=$Pass;Pooling=false', 1, 1, 1, N'مدیر')
+INSERT INTO dbo.Company (sName, NationalID, EconomicCode, PostalCode, sAddress, sTel, IDTax, BaseUrl, ConnectionString, iTypeNumbering, iTypePayFactor, bSaveTaxID, bActiveSalesContract, CPerson)
+VALUES (N'شرکت نمونه', N'10100000000', N'10100000000', N'1111111111', N'تهران', N'021-00000000', N'A1B2C3', N'https://tp.tax.gov.ir/req/api', N'Data Source=$Server;Initial Catalog=$DB;User ID=$User;Password=$Pass;Pooling=false', 1, 1, 1, 1, N'مدیر')
+GO
+/* The company's yearly fee (FmFinancialCompany takes payments against a year). */
+INSERT INTO dbo.CompanyFinancial (IDCompany, iYear, iDateStart, Price, PriceCompany, sDescription) VALUES (1, 1405, 14050101, 50000000, 0, N'')
 GO
 INSERT INTO dbo.UserCompany (SnUser, IDCompany) VALUES (1, 1)
 GO
@@ -1631,8 +1634,15 @@ CREATE PROCEDURE dbo.UserFinancialCompanyTbl
 AS
 BEGIN
     SET @iDateRunQuery = dbo.fnJalaliNow()
-    SELECT Sn, sName, sName AS sNameCompany, CPerson, CPersonTel FROM dbo.Company
-    WHERE Sn = @IDCompany OR (@iBitUser & 7) <> 0 ORDER BY Sn
+    /* Each company with the sums of its yearly fees and confirmed payments. */
+    SELECT c.Sn, c.sName, c.sName AS sNameCompany, c.CPerson, c.CPersonTel,
+        CAST(ISNULL((SELECT SUM(f.Price) FROM dbo.CompanyFinancial f WHERE f.IDCompany = c.Sn), 0) AS decimal(18, 0)) AS Price,
+        CAST(ISNULL((SELECT SUM(f.PriceCompany) FROM dbo.CompanyFinancial f WHERE f.IDCompany = c.Sn), 0) AS decimal(18, 0)) AS PriceCompany,
+        CAST(ISNULL((SELECT SUM(p.Price) FROM dbo.CompanyFinancialPay p INNER JOIN dbo.CompanyFinancial f ON f.Sn = p.SnDetail
+            WHERE f.IDCompany = c.Sn AND p.bConfirm = 1), 0) AS decimal(18, 0)) AS PricePay,
+        ISNULL((SELECT MIN(f.iDateStart) FROM dbo.CompanyFinancial f WHERE f.IDCompany = c.Sn), 0) AS iDateStart
+    FROM dbo.Company c
+    WHERE c.Sn = @IDCompany OR (@iBitUser & 7) <> 0 ORDER BY c.Sn
 END
 GO
 

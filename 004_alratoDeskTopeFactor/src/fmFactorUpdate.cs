@@ -197,6 +197,7 @@ namespace alrato.DeskTop.eFactor
                 obData.GetDataFactor(_TypeCall, _Sn, dsFactors.dtDetail);
                 _iDateLastOp = obData.HeaderData.iDateLastOp.Value;
             }
+            SetBtn();
         }
 
         private void btnAddRecord_Click(object sender, EventArgs e)

@@ -192,29 +192,53 @@ namespace Enterprise.Tests.eFactor
         }
 
         [Fact]
-        public void FinanceListEditsTheCompanysContactAndDeletesAPayment()
+        public void FinanceListEditsTheCompanysContactAndTakesAndDeletesAPaymentOfTheScriptsYear()
         {
-            var obData = new cFinancialCompany { SnUserFinancial = 1, iDate = 14020101, Price = 3000000 };
-            obData.UpdateData(1, 2, 0);
-            obData.Price = 1000000;
-            obData.SnDetail = (int)obData.Sn;
-            obData.UpdateData(1, 3, 0);
             // FmMain shows the finance screen to admins and to each company's RefUser.
             alrato.DeskTop.DataLayer.cVariable.obCmn.BasicInformation("UserFinancial", cVariable.dsBaseData.dtUserFinancial);
             Assert.Equal((short)0, cVariable.dsBaseData.dtUserFinancial.Select("Sn=1").Single()["RefUser"]);
+            decimal paid;
+            int snPay;
             using (var list = Opened(new FmFinancialCompany()))
             {
+                var bs = Ui.Get<BindingSource>(list, "bs");
+                bs.Position = bs.Find("Sn", (short)1);
                 Assert.Empty(Dialog<FmFinancialUpdate>(list, "btnEdit_Click", up => Ui.Get<TextEdit>(up, "textBoxCPerson").Text = "حسین"));
                 Assert.Equal("حسین", Current(list)["CPerson"]);
+                paid = (decimal)Current(list)["PricePay"];
 
+                // The script's year of the company: its edit saves, and «جدید» takes a confirmed payment against it.
                 var pay = Ui.Get<BindingSource>(list, "bsPay");
                 var detail = Ui.Get<BindingSource>(list, "bsDetail");
-                detail.Position = detail.Find("Sn", obData.SnDetail);
-                Assert.Equal(1, pay.Count);
+                detail.Position = detail.Find("iYear", (short)1405);
+                Assert.Equal((short)1405, ((DataRowView)detail.Current)["iYear"]);
+                Assert.Empty(Dialog<FmFinancialAnyYearUpdate>(list, "btnEditYear_Click", up => Ui.Get<TextEdit>(up, "textBoxPrice").Text = "60000000"));
+                Assert.Equal(60000000m, ((DataRowView)detail.Current)["Price"]);
+                int before = pay.Count;
+                Assert.Empty(Dialog<FmFinancialPayUpdate>(list, "btnInsert_Click", up =>
+                {
+                    Ui.Get<TextEdit>(up, "EditDate").Text = "1405/09/20";
+                    Ui.Get<TextEdit>(up, "textBoxPrice").Text = "2000000";
+                    Ui.Get<CheckEdit>(up, "cBoxConfirm").Checked = true;
+                }));
+                Assert.Equal(before + 1, pay.Count);
+                snPay = (int)((DataRowView)pay[pay.Find("iDatePay", 14050920)])["Sn"];
+            }
+            // Opened again, the company's paid sum counts the payment, which can be deleted.
+            using (var list = Opened(new FmFinancialCompany()))
+            {
+                var bs = Ui.Get<BindingSource>(list, "bs");
+                bs.Position = bs.Find("Sn", (short)1);
+                Assert.Equal(paid + 2000000m, Current(list)["PricePay"]);
+                var pay = Ui.Get<BindingSource>(list, "bsPay");
+                var detail = Ui.Get<BindingSource>(list, "bsDetail");
+                detail.Position = detail.Find("iYear", (short)1405);
+                int count = pay.Count;
+                pay.Position = pay.Find("Sn", snPay);
                 Assert.Single(Ui.Click(list, "btnDel_Click", DialogResult.No));
-                Assert.Equal(1, pay.Count);
+                Assert.Equal(count, pay.Count);
                 Assert.Single(Ui.Click(list, "btnDel_Click", DialogResult.Yes));
-                Assert.Equal(0, pay.Count);
+                Assert.Equal(count - 1, pay.Count);
             }
         }
     }

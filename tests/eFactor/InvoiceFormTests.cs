@@ -1,11 +1,13 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using alrato.DeskTop.eFactor;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
+using static Enterprise.Tests.BrariTia.BrariPrintTests;
 
 namespace Enterprise.Tests.eFactor
 {
@@ -32,8 +34,10 @@ namespace Enterprise.Tests.eFactor
         }
 
         [Fact]
-        public void InvoiceFormSavesTwoLinesWithTheirTotalsAndOpensThemAgain()
+        public void InvoiceFormSavesTwoLinesWithTheirTotalsPrintsAndOpensThemAgain()
         {
+            new cCompany().GetData(cVariable.dsBaseData.dtCompany, 1);
+            alrato.DeskTop.DataLayer.cVariable.obCmn.GetCmnData("PrintFormatTbl", alrato.DeskTop.Cmn.cVariable.dsCmnData.dtPrintFormat);
             new cCustomer().GetData(cVariable.dsBaseData.dtCustomer);
             new cEntitys().GetData(cVariable.dsBaseData.dtEntitys);
             var factor = new cFactor();
@@ -47,6 +51,13 @@ namespace Enterprise.Tests.eFactor
                 Ui.Get<LookUpEdit>(fm, "DBCustomer").EditValue = 1;
                 Assert.Single(Ui.Click(fm, "btnSave_Click", DialogResult.Yes));
                 Assert.NotEqual(0, Convert.ToInt32(fm.Sn));
+
+                // Printed from its print button (the format, then the preview to the PDF printer): the lines' totals under them.
+                var pdfs = Directory.GetFiles(PdfDir);
+                Assert.Contains("Preview:1", PrintEtiket.Ui.Dialogs(fm, () => Ui.Get<SimpleButton>(fm, "btnPrint").PerformClick(), print: true));
+                string text = null;
+                PrintEtiket.Ui.Pump(() => (text = Directory.GetFiles(PdfDir).Except(pdfs).Select(PdfText).FirstOrDefault(t => t.Contains("3,850"))) != null, 60000);
+                Assert.Contains("3,500", text);
             }
             var ds = new dsFactor();
             factor.GetData(0, ds.dt, "F-1", "F-1", 0, 99999999, 0, 0, 0);

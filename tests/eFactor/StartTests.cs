@@ -29,6 +29,8 @@ namespace Enterprise.Tests.eFactor
                 Assert.Equal((short)1, alrato.Global.cVariable.IDCompany);
                 Assert.Contains(alrato.Global.cVariable.sNameCompany.ToString(), Ui.Get<DevExpress.XtraBars.BarStaticItem>(main, "LabelCompany").Caption);
                 Assert.Contains(main.MdiChildren, f => f is FmRptDashboard);
+                // The script's company keeps sales contracts.
+                Assert.True(Ui.Get<AccordionControlElement>(main, "mItemSalesContract").Visible);
 
                 // Each menu element opens a form of its own: a window in the tabs or a dialog.
                 foreach (var item in typeof(FmMain).GetMethods(All).Where(m => m.Name.StartsWith("mItem") && m.Name.EndsWith("_Click") && m.Name != "mItemOp_Click"

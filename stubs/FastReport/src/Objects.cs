@@ -99,7 +99,7 @@ namespace FastReport
             foreach (var p in pages)
             {
                 p.Items.InsertRange(0, Objects.Select(o =>
-                    new PreparedItem(o, 0, 0, o.Evaluate(report, p.FirstRow?.Item1, p.FirstRow?.Item2))));
+                    new PreparedItem(o, LeftMargin, TopMargin, o.Evaluate(report, p.FirstRow?.Item1, p.FirstRow?.Item2))));
                 output.Add(p);
             }
         }

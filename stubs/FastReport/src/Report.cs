@@ -39,7 +39,7 @@ namespace FastReport
     //   columns left to right (column pitch = printable width / Columns; Width defaults to it),
     //   then go down by Height; a row that does not fit starts a new page, whose rows start at
     //   Top. A band whose source is not registered or not Enabled prints once, with no row.
-    // - Objects (Left/Top relative to their band, or to the paper when placed on the page;
+    // - Objects (Left/Top relative to their band, or to the margins when placed on the page;
     //   page objects are drawn on every page, under the bands, with the page's first row):
     //   TextObject Text, Font ("Family, 9pt[, Bold][, Italic][, Underline]"), HorzAlign
     //   Left|Center|Right, VertAlign Top|Center|Bottom, RightToLeft, WordWrap (default true);
@@ -50,6 +50,10 @@ namespace FastReport
     // - In Text, [Source.Column] is the band row's column (a DataTable column, a property name or
     //   a DisplayName), [Name] a parameter set with SetParameterValue, [expr:format] formats the
     //   value (e.g. [جدول بارکد.Price:N0]). An unknown expression stops Prepare with an error.
+    // - Total (under Report's Dictionary): Name, Expression (one [Source.Column]) and Evaluator (a
+    //   DataBand's Name). [Name] is the sum of the column over the band's rows, so a band printed
+    //   after it (a DataBand with no DataSource) shows the totals:
+    //   <Dictionary><Total Name="TotalNet" Expression="[Data1.NetPrice]" Evaluator="Lines"/></Dictionary>
     // - Relation (under Report): Name, ParentDataSource, ChildDataSource, ParentColumns and
     //   ChildColumns (column names, one a line). [Child.Parent.Column] (in Text or DataColumn) is the
     //   column of the first parent row whose columns equal the child row's, or empty without one:
@@ -63,6 +67,8 @@ namespace FastReport
         private readonly Dictionary<string, DataSourceBase> _sources = new Dictionary<string, DataSourceBase>();
         private readonly Dictionary<string, object> _parameters = new Dictionary<string, object>();
         private readonly List<XElement> _relations = new List<XElement>();
+        private readonly List<XElement> _totals = new List<XElement>();
+        private readonly Dictionary<string, decimal> _totalValues = new Dictionary<string, decimal>();
         private string _fileName;
 
         public PreparedPages PreparedPages { get; } = new PreparedPages();
@@ -77,6 +83,8 @@ namespace FastReport
             PreparedPages.Clear();
             _relations.Clear();
             _relations.AddRange(root.Elements("Relation"));
+            _totals.Clear();
+            _totals.AddRange(root.Elements("Dictionary").Elements("Total"));
             foreach (var page in root.Elements("ReportPage"))
                 _pages.Add(new ReportPage(page));
         }
@@ -97,6 +105,15 @@ namespace FastReport
         public bool Prepare()
         {
             PreparedPages.Clear();
+            _totalValues.Clear();
+            foreach (var total in _totals)
+            {
+                var band = _pages.SelectMany(p => p.Bands).FirstOrDefault(b => b.Name == (string)total.Attribute("Evaluator"));
+                var source = band == null ? null : SourceOf(band);
+                var column = ((string)total.Attribute("Expression") ?? "").Trim('[', ']', ' ');
+                _totalValues[(string)total.Attribute("Name")] = source == null ? 0 :
+                    source.Rows.Select(r => ColumnValue(column, source, r)).Where(v => v != null && !(v is DBNull)).Sum(v => Convert.ToDecimal(v));
+            }
             foreach (var page in _pages)
                 page.Prepare(this, PreparedPages);
             return true;
@@ -163,7 +180,7 @@ namespace FastReport
                 expression = expression.Substring(0, colon);
             }
             if (!_parameters.TryGetValue(expression, out var value))
-                value = ColumnValue(expression, source, row);
+                value = _totalValues.TryGetValue(expression, out var total) ? total : ColumnValue(expression, source, row);
             if (value == null || value is DBNull)
                 return "";
             return format == null ? Convert.ToString(value) : string.Format("{0:" + format + "}", value);
