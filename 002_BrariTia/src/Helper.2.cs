@@ -592,8 +592,8 @@ namespace BrariTia
                 {
                     Program.RnadSetting.isConnectedToCallerID = true;
                 }
-                // Returns the pointer value as text, not the firmware string read above.
-                return callerId_pakhsh_version.ToString();
+                // Returns the firmware string read above.
+                return callerVer;
             });
         }
 
