@@ -58,7 +58,7 @@ namespace BrariTia
                             }).Select(delegate (string s)
                             {
                                 return s.Trim();
-                            }).Any((string s) => s.StartsWith(echoType, StringComparison.Ordinal)))
+                            }).Any((string s) => s.StartsWith("*", StringComparison.Ordinal) || s.StartsWith(echoType, StringComparison.Ordinal)))
                             {
                                 continue;
                             }
