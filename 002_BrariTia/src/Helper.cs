@@ -872,7 +872,8 @@ namespace BrariTia
 
             // Build lookup dictionary from cancel_order BEFORE the loop
             var cancelOrderLookup = autoPrintInfo.cancel_order?.order_products?
-                .ToDictionary(p => p.product_id)
+                .GroupBy(p => p.product_id)
+                .ToDictionary(g => g.Key, g => g.First())
                 ?? new Dictionary<int, AP_CancelOrderProducts>();
 
             for (int i = 0; i < autoPrintInfo.order_products.Count; i++)
@@ -938,7 +939,7 @@ namespace BrariTia
             temp.order_products = items;
 
             // Add products of the cancelled order that are missing from the new order
-            foreach (var oldItem in cancelOrderLookup.Values)
+            foreach (var oldItem in autoPrintInfo.cancel_order?.order_products ?? new List<AP_CancelOrderProducts>())
             {
                 // Check if this deleted product exists in new order
                 bool foundInNewOrder = autoPrintInfo.order_products.Any(p => p.product_id == oldItem.product_id);

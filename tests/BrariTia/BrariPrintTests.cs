@@ -85,6 +85,20 @@ namespace Enterprise.Tests.BrariTia
         }
 
         [Fact]
+        public void EditedOrderWhoseCancelledOrderHasAProductTwicePrintsEachRemovedLine()
+        {
+            // The secretary's edited order: its cancelled order had the pizza twice (two options), the new one has soup only.
+            Post("emit/print_from_secretary", $@"{{""id"":{Run + 6},""code"":{Run + 6},""send_for_printer"":""ALL"",""type_address"":""SITTING_HERE"",""created_at"":""{Now}"",
+                ""sum_all_price"":50000,""questions"":[],""order_products"":[{{""product_id"":2,""name"":""Soup"",""count"":1,""price"":50000,""printers"":[{{""id"":21}}]}}],
+                ""cancel_order"":{{""order_id"":{Run + 6},""order_code"":{Run + 6},""order_products"":[
+                {{""product_id"":1,""price"":120000,""count"":1,""trans"":{{""title"":""Pizza""}},""printers"":[{{""id"":21}}]}},
+                {{""product_id"":1,""price"":130000,""count"":2,""trans"":{{""title"":""Pizza""}},""printers"":[{{""id"":21}}]}}]}}}}");
+            var kitchen = WaitForPdfs(2, t => t.Contains((Run + 6).ToString())).Single(t => t.Contains("Kitchen"));
+            Assert.Contains("Soup", kitchen);
+            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(kitchen, "Pizza").Count);
+        }
+
+        [Fact]
         public void OrderAlreadyPrintedIsNotPrintedAgainByTheAutoPrintCheck()
         {
             Post("emit/print_order", Order(Run + 3));
