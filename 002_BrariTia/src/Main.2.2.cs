@@ -18,12 +18,11 @@ namespace BrariTia
         private async Task<bool> setNetSharingLocalServer()
         {
             SetTextAutoInstaller(brarifen.GlobalString.owin_open_access_from_other_pc);
-            String commandShell = "advfirewall firewall delete rule name=\"Galvolin LocalServer Port " + Program.RnadSetting.local_server_port_old + "\"";
+            String commandShell = "advfirewall firewall delete rule name=\"Galvolin LocalServer In\"";
             GalvolinHelper helper = new myClass.GalvolinHelper();
             await helper.SetNETSHAsync(commandShell);
-            // This delete name has no closing quote, unlike the add rules, so it may not match the
-            // "Out" rule.
-            String commandShell1 = "advfirewall firewall delete rule name=\"Galvolin LocalServer Port " + Program.RnadSetting.local_server_port_old + " Out";
+            // These delete names match the add rules below, so the rules for the old port are removed.
+            String commandShell1 = "advfirewall firewall delete rule name=\"Galvolin LocalServer Out\"";
             await helper.SetNETSHAsync(commandShell1);
 
             // with specifying local server port
