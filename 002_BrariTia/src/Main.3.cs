@@ -78,13 +78,13 @@ namespace BrariTia
                             var info = Helper.CreateOfflineOrderGrid(offlineOrderCache);
                             // The grid row is built from the locally cached body, then given the
                             // server's id, code, status and message so it matches the saved order.
-                            info.orderIdServer = jsonOfflineOrder.orderId;
-                            info.orderCodeServer = jsonOfflineOrder.orderCode;
-                            info.offline_order_id = jsonOfflineOrder.offline_order_id;
-                            info.status = jsonOfflineOrder.status;
-                            info.message = jsonOfflineOrder.message;
                             if (info != null)
                             {
+                                info.orderIdServer = jsonOfflineOrder.orderId;
+                                info.orderCodeServer = jsonOfflineOrder.orderCode;
+                                info.offline_order_id = jsonOfflineOrder.offline_order_id;
+                                info.status = jsonOfflineOrder.status;
+                                info.message = jsonOfflineOrder.message;
                                 await AddOfflineOrderToRegisteredOrderAsync(info);
                             }
                         }
@@ -682,8 +682,11 @@ namespace BrariTia
         private async void logout()
         {
             Program.userInfo = null;
-            pb_logo.Image = null;
-            pb_logo.Refresh();
+            this.InvokeIfRequired(() =>
+            {
+                pb_logo.Image = null;
+                pb_logo.Refresh();
+            });
             Helper.DeleteAfterLogout();
             await Helper.SaveInternalSettingsAsync(Program.RnadSetting);
             // This can be called from socket or timer threads, so closing is sent to the UI
@@ -824,7 +827,7 @@ namespace BrariTia
                         Program.RnadSetting.localPrinterInfos = new List<LocalPrinterInfo>();
                         for (int i = 0; i < dataGridViewPrinter.Rows.Count; i++)
                         {
-                            var local_name = dataGridViewPrinter.Rows[i].Cells[0].Value.ToString();
+                            var local_name = dataGridViewPrinter.Rows[i].Cells[0].Value?.ToString();
                             var site_address = dataGridViewPrinter.Rows[i].Cells[1].Value;
                             var isSender = dataGridViewPrinter.Rows[i].Cells[2].Value;
                             var isSalon = dataGridViewPrinter.Rows[i].Cells[3].Value;
@@ -947,7 +950,7 @@ namespace BrariTia
         private List<PrintersInfo> readServerPrinter()
         {
             // This is a copy, so callers can change the list without touching the saved settings.
-            List<PrintersInfo> printersInfos = new List<PrintersInfo>(Program.RnadSetting.serverPrinterInfos);
+            List<PrintersInfo> printersInfos = Program.RnadSetting.serverPrinterInfos == null ? null : new List<PrintersInfo>(Program.RnadSetting.serverPrinterInfos);
             if (printersInfos == null)
             {
                 if (printerInit.printers == null)
