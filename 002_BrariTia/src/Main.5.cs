@@ -856,6 +856,7 @@ namespace BrariTia
                 SetTextAutoInstaller(GlobalString.owin_changing_port + ": " + oldPort + " → " + newPort);
 
                 // Stop server
+                bool wasRunning = Program.RnadSetting.is_run_owin_server;
                 if (Program.RnadSetting.is_run_owin_server)
                 {
                     // The old listener is stopped before the netsh rules for the old port are
@@ -905,9 +906,8 @@ namespace BrariTia
                 serveStaticFile = new ServeStaticFile();
                 
                 SetTextAutoInstaller(GlobalString.owin_starting_new_server);
-                // A failed start is only logged. The port settings and netsh rules have already
-                // been switched and are not rolled back, and the status text below reports success
-                // either way.
+                // If the start fails, the port setting and netsh rules are switched back to the old
+                // port, the server is restarted there if it was running, and an error is reported.
                 bool success = StartOWINServer();
 
 
@@ -924,6 +924,26 @@ namespace BrariTia
                 else
                 {
                     Helper.saveLog("OWIN server failed to start on new port: " + newPort, TypeExceptionless.WARNING);
+                    Program.RnadSetting.local_server_offline_port = oldPort;
+                    await new GalvolinHelper().SetNETSHAsync(deletePortproxyCmd);
+                    await new GalvolinHelper().SetNETSHAsync(deleteFirewallInCmd);
+                    await new GalvolinHelper().SetNETSHAsync(deleteFirewallOutCmd);
+                    await new GalvolinHelper().SetNETSHAsync(@"http delete urlacl url=http://+:" + newPort + "/");
+                    await new GalvolinHelper().SetNETSHAsync(@"interface portproxy add v4tov4 listenport=80 listenaddress=127.65.43.65 connectport=" + oldPort + " connectaddress=127.0.0.1");
+                    await new GalvolinHelper().SetNETSHAsync(@"advfirewall firewall add rule name=""Galvolin Offline Server In"" dir=in action=allow protocol=TCP localport=" + oldPort);
+                    await new GalvolinHelper().SetNETSHAsync(@"advfirewall firewall add rule name=""Galvolin Offline Server Out"" dir=out action=allow protocol=TCP localport=" + oldPort);
+                    await new GalvolinHelper().SetNETSHAsync(@"http add urlacl url=http://+:" + oldPort + "/ user=EVERYONE");
+                    this.InvokeIfRequired(() =>
+                    {
+                        tb_offline_server_port.Text = oldPort;
+                    });
+                    if (wasRunning)
+                    {
+                        serveStaticFile = new ServeStaticFile();
+                        StartOWINServer();
+                    }
+                    SetTextAutoInstaller(GlobalString.owin_port_change_error + ": " + newPort);
+                    return;
                 }
                 
                 SetTextAutoInstaller(GlobalString.owin_port_change_success + ": " + newPort);
