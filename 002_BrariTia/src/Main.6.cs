@@ -46,11 +46,15 @@ namespace BrariTia
                         if (response != null && response.IsSuccessStatusCode)
                         {
                             SetTextAutoInstaller(brarifen.GlobalString.owin_start_downloading_release);
+                            // The stored release version is set only when the download finishes,
+                            // so a failed download is retried on the next check.
+                            var onDone = downloadRelease.downloadActions;
+                            downloadRelease.downloadActions = new myClass.DownloadFile.DownloadActions(() =>
+                            {
+                                Program.RnadSetting.offline_secretary_release_version = version;
+                                if (onDone != null) onDone();
+                            });
                             downloadRelease.startDownload(true);
-                            // The stored release version is set as soon as the download starts,
-                            // not when it finishes, so a failed download still records the new
-                            // version and the next check will not retry it.
-                            Program.RnadSetting.offline_secretary_release_version = version;
                         }
                         else
                         {
