@@ -78,13 +78,17 @@ namespace BrariTia
                     {
                         await DeleteFromOfflineOrderJsonAsync(idOfJson);
 
-                        // The row index is checked again after the await because the grid can
+                        // The row is looked up again by its id after the await because the grid can
                         // change while the file is being rewritten.
                         this.InvokeIfRequired(() =>
                         {
-                            if (e.RowIndex >= 0 && e.RowIndex < dataGridView_offlineOrder.Rows.Count)
+                            foreach (DataGridViewRow row in dataGridView_offlineOrder.Rows)
                             {
-                                dataGridView_offlineOrder.Rows.RemoveAt(e.RowIndex);
+                                if (row.Cells[0].Value?.ToString() == idOfJson)
+                                {
+                                    dataGridView_offlineOrder.Rows.Remove(row);
+                                    break;
+                                }
                             }
                         });
                     }
