@@ -167,11 +167,11 @@ namespace brarifen.myClass
 
                     string icmpTypes = rule.IcmpTypesAndCodes;
                     // An empty type list counts as all ICMP types. Otherwise entries are
-                    // comma-separated, and one must begin with the echo type text.
+                    // comma-separated, and one must be the wildcard or begin with the echo type text.
                     if (!string.IsNullOrWhiteSpace(icmpTypes)
                         && !icmpTypes.Split(',')
                             .Select(s => s.Trim())
-                            .Any(s => s.StartsWith(echoType, StringComparison.Ordinal)))
+                            .Any(s => s == "*" || s.StartsWith(echoType, StringComparison.Ordinal)))
                     {
                         continue;
                     }
