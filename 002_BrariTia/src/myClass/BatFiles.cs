@@ -232,7 +232,7 @@ try {{
     # Simple method: Read, Add, Write
     try {{
         Write-Host ""Step 1: Reading current content..."" -ForegroundColor Gray
-        $currentContent = Get-Content $HostsFile -ErrorAction Stop
+        $currentContent = @(Get-Content $HostsFile -ErrorAction Stop)
         Write-Host ""Current content has $($currentContent.Count) lines"" -ForegroundColor Gray
         
         Write-Host ""Step 2: Adding new entry..."" -ForegroundColor Gray
