@@ -59,6 +59,10 @@ namespace BrariTia.myClass
         /// Guards both _pendingWrites and _cachedLogs. File I/O runs outside it.
         /// </summary>
         private readonly object _lock = new object();
+        /// <summary>
+        /// Serializes appends with the rewrite in CleanupOldLogs. Never taken while holding _lock.
+        /// </summary>
+        private readonly object _fileLock = new object();
         private readonly Queue<CallerIdLogEntry> _pendingWrites;
         /// <summary>
         /// Ordered oldest first, so trimming removes from the head.
@@ -215,6 +219,9 @@ namespace BrariTia.myClass
                 int removedCount = 0;
                 int keptCount = 0;
 
+                // Appends wait on _fileLock, so none can land between the read and the replace.
+                lock (_fileLock)
+                {
                 // Survivors go to a temp file first, so the original stays intact if reading fails
                 // partway.
                 using (var reader = new StreamReader(_logFilePath, Encoding.UTF8))
@@ -247,6 +254,7 @@ namespace BrariTia.myClass
                 }
                 // File.Move throws when the target exists, hence the delete above.
                 File.Move(tempPath, _logFilePath);
+                }
 
                 // Clean cache as well
                 lock (_lock)
@@ -360,6 +368,7 @@ namespace BrariTia.myClass
             try
             {
                 // Append logs to file
+                lock (_fileLock)
                 using (var writer = new StreamWriter(_logFilePath, true, Encoding.UTF8))
                 {
                     foreach (var log in logsToWrite)
