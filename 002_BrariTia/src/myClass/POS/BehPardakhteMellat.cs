@@ -102,7 +102,7 @@ namespace BrariTia.myClass.POS
                                 return new Pos { orderCode = stp.orderCode, status = false, message = brarifen.GlobalString.pos_error_not_initialized };
                             terminal.is_initialized = true;
                         }
-                        else
+                        else if (connection != null)
                         {
                             // apply latest terminal IP/port (supports IP change)
                             connection.POS_PORTtcp = Convert.ToInt16(terminal.port);
