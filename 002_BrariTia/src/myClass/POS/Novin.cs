@@ -15,6 +15,7 @@ namespace BrariTia.myClass.POS
         public Intek.PcPosLibrary.PCPOS pcpos;
         private TaskCompletionSource<string> _responseTcs;
         private readonly object _sendLock = new object();
+        private readonly SemaphoreSlim _sendGate = new SemaphoreSlim(1, 1);
 
         private Main form;
 
@@ -68,11 +69,11 @@ namespace BrariTia.myClass.POS
 
             return await Task.Run(async () =>
             {
+                await _sendGate.WaitAsync();
                 try
                 {
-                    // The lock covers setup only. The send and the wait run outside it, so
-                    // overlapping sales replace _responseTcs, and the first caller may receive the
-                    // second reply.
+                    // The lock covers setup only. The send and the wait are serialised by
+                    // _sendGate, so each sale keeps its own _responseTcs until its reply arrives.
                     lock (_sendLock)
                     {
                         if (!terminal.is_initialized)
@@ -120,6 +121,10 @@ namespace BrariTia.myClass.POS
                     posGrid.message = ex.Message;
                     posGrid.amount = Helper.addCommaToNumber(stp.amount);
                     return posGrid;
+                }
+                finally
+                {
+                    _sendGate.Release();
                 }
             });
         }
