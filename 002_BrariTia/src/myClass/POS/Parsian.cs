@@ -16,6 +16,7 @@ namespace BrariTia.myClass.POS
         public Intek.PcPosLibrary.PCPOS pcpos;
         private TaskCompletionSource<string> _responseTcs;
         private readonly object _sendLock = new object();
+        private readonly SemaphoreSlim _sendGate = new SemaphoreSlim(1, 1);
 
         private Main form;
 
@@ -70,10 +71,11 @@ namespace BrariTia.myClass.POS
 
             return await Task.Run(async () =>
             {
+                await _sendGate.WaitAsync();
                 try
                 {
-                    // Only setup is locked; overlapping sends share _responseTcs, so a reply can
-                    // complete another caller's wait.
+                    // Sends run one at a time through _sendGate, so each reply completes only
+                    // its own caller's wait.
                     lock (_sendLock)
                     {
                         if (!terminal.is_initialized)
@@ -121,6 +123,10 @@ namespace BrariTia.myClass.POS
                     posGrid.message = ex.Message;
                     posGrid.amount = Helper.addCommaToNumber(stp.amount);
                     return posGrid;
+                }
+                finally
+                {
+                    _sendGate.Release();
                 }
             });
         }
