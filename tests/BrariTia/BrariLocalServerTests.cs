@@ -117,6 +117,8 @@ namespace Enterprise.Tests.BrariTia
             Program.RnadSetting.server_ip_printer = "127.0.0.1";
             Main.firstIPFinded = null;
             Assert.True(Program.localServer.RunServer());
+            // While the print server can't be reached the order is refused, and the same order sent again is not taken for a duplicate.
+            Assert.False((bool)JObject.Parse(Post("saveorder", "{\"branch_id\":5}"))["status"]);
             // The print server's local server (its port is the program's 60124).
             var printServer = new HttpListener();
             printServer.Prefixes.Add("http://127.0.0.1:60124/");

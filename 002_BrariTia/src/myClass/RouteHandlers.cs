@@ -83,6 +83,14 @@ namespace BrariTia.myClass
         }
 
         /// <summary>
+        /// Drops the recorded hash of an order that was not stored, so a resend is processed again.
+        /// </summary>
+        private static void ForgetOrderHash(string body)
+        {
+            _recentOrderHashes.TryRemove(ComputeBodyHash(body), out _);
+        }
+
+        /// <summary>
         /// Parses the order body as a single JSON object and adds the offline order fields.
         /// Returns null if the body is not a single JSON object.
         /// </summary>
@@ -232,11 +240,18 @@ namespace BrariTia.myClass
                     string res = await Helper.MakeSecureRequestToCSharp("POST", url, body);
                     if (res == null)
                     {
+                        ForgetOrderHash(context.Body);
                         string m = CreateMsg(false, GlobalString.offline_order_dont_find_server_printer, 0);
                         return new RouteResult(m);
                     }
+                    ResponseLocalServer forwarded = Helper.DeserializeFromJson<ResponseLocalServer>(res);
+                    if (forwarded == null || !forwarded.status)
+                    {
+                        ForgetOrderHash(context.Body);
+                    }
                     return new RouteResult(res);
                 }
+                ForgetOrderHash(context.Body);
                 return new RouteResult(CreateMsg(false, GlobalString.offline_order_dont_find_server_printer, 0));
             }
 
@@ -252,6 +267,7 @@ namespace BrariTia.myClass
             if (body == null)
             {
                 Helper.saveLog("HandleSaveOrderRoute: failed to deserialize offline order body", TypeExceptionless.WARNING);
+                ForgetOrderHash(context.Body);
                 return new RouteResult(CreateMsg(false, GlobalString.localserver_send_info_is_empty, 0));
             }
 
@@ -267,6 +283,7 @@ namespace BrariTia.myClass
                 if (offlineOrderBody == null)
                 {
                     Helper.saveLog("HandleSaveOrderRoute: failed to deserialize offline order body", TypeExceptionless.WARNING);
+                    ForgetOrderHash(context.Body);
                     return new RouteResult(CreateMsg(false, GlobalString.localserver_send_info_is_empty, 0));
                 }
 
@@ -274,6 +291,7 @@ namespace BrariTia.myClass
                 // is returned in the reply but nothing is stored.
                 if (offlineOrderBody.branch_id != Program.RnadSetting.branch_id)
                 {
+                    ForgetOrderHash(context.Body);
                     return new RouteResult(CreateMsg(false, GlobalString.offline_order_not_for_this_branch, off_code));
                 }
 
@@ -322,11 +340,18 @@ namespace BrariTia.myClass
                     string res = await Helper.MakeSecureRequestToCSharp("POST", url, body);
                     if (res == null)
                     {
+                        ForgetOrderHash(context.Body);
                         string m = CreateMsg(false, GlobalString.offline_order_dont_find_server_printer, 0);
                         return new RouteResult(m);
                     }
+                    ResponseLocalServer forwarded = Helper.DeserializeFromJson<ResponseLocalServer>(res);
+                    if (forwarded == null || !forwarded.status)
+                    {
+                        ForgetOrderHash(context.Body);
+                    }
                     return new RouteResult(res);
                 }
+                ForgetOrderHash(context.Body);
                 return new RouteResult(CreateMsg(false, GlobalString.offline_order_dont_find_server_printer, 0));
             }
 
@@ -340,6 +365,7 @@ namespace BrariTia.myClass
             if (body == null)
             {
                 Helper.saveLog("HandleSaveOrderRoute: failed to deserialize offline order body", TypeExceptionless.WARNING);
+                ForgetOrderHash(context.Body);
                 return new RouteResult(CreateMsg(false, GlobalString.localserver_send_info_is_empty, 0));
             }
 
@@ -351,11 +377,13 @@ namespace BrariTia.myClass
                 if (offlineOrderBody == null)
                 {
                     Helper.saveLog("HandleSaveOrderRoute: failed to deserialize offline order body", TypeExceptionless.WARNING);
+                    ForgetOrderHash(context.Body);
                     return new RouteResult(CreateMsg(false, GlobalString.localserver_send_info_is_empty, 0));
                 }
 
                 if (offlineOrderBody.branch_id != Program.RnadSetting.branch_id)
                 {
+                    ForgetOrderHash(context.Body);
                     return new RouteResult(CreateMsg(false, GlobalString.offline_order_not_for_this_branch, off_code));
                 }
 
