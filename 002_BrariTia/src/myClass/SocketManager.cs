@@ -43,6 +43,9 @@ namespace BrariTia.myClass
 
         private System.Collections.Generic.List<string> _registeredEvents = 
             new System.Collections.Generic.List<string>();
+
+        private readonly System.Collections.Generic.Dictionary<string, Action<SocketIOResponse>> _eventCallbacks =
+            new System.Collections.Generic.Dictionary<string, Action<SocketIOResponse>>();
         
    
         public event EventHandler<SocketStateChangedEventArgs> StateChanged;
@@ -207,6 +210,7 @@ namespace BrariTia.myClass
                 if (_socket != null && !_disposed)
                 {
                     _socket.On(eventName, callback);
+                    _eventCallbacks[eventName] = callback;
                     if (!_registeredEvents.Contains(eventName))
                     {
                         _registeredEvents.Add(eventName);
@@ -233,6 +237,7 @@ namespace BrariTia.myClass
                        
                     }
                     _registeredEvents.Remove(eventName);
+                    _eventCallbacks.Remove(eventName);
                 }
             }
         }
@@ -254,6 +259,7 @@ namespace BrariTia.myClass
                         }
                     }
                     _registeredEvents.Clear();
+                    _eventCallbacks.Clear();
                 }
             }
         }
@@ -442,6 +448,11 @@ namespace BrariTia.myClass
                     try { HandleSocketError(instanceId, e); }
                     catch (Exception) { }
                 };
+
+                foreach (var registered in _eventCallbacks)
+                {
+                    _socket.On(registered.Key, registered.Value);
+                }
                 
               
             }
