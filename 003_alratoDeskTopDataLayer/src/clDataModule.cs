@@ -50,9 +50,8 @@ public abstract class clDataModule : IDisposable
 
     /// <summary>
     /// MessageType is 0 when no error entry exists, 1 when ErrorNumber is positive and 2 otherwise.
-    /// It unboxes the value as a byte.
     /// </summary>
-    public byte MessageType => !dicOutPutParam.ContainsKey("ErrorNumber") ? (byte)0 : (byte)((byte)dicOutPutParam["ErrorNumber"] > 0 ? 1 : 2);
+    public byte MessageType => !dicOutPutParam.ContainsKey("ErrorNumber") ? (byte)0 : (byte)((int)dicOutPutParam["ErrorNumber"] > 0 ? 1 : 2);
 
     public string ErrorMessage => Convert.ToString(dicOutPutParam.ContainsKey("ErrorMessage") ? dicOutPutParam["ErrorMessage"].ToString() : string.Empty);
 
@@ -247,9 +246,9 @@ public abstract class clDataModule : IDisposable
                 if (dicSpParams.ContainsKey(_StoreProcedure.ToString()))
                     sqlCommand.Parameters.AddRange(dicSpParams[_StoreProcedure.ToString()]);
 
-                // Only an object whose type is exactly DataSet is filled through the adapter. Any
+                // Any DataSet, including a typed one, is filled through the adapter. Any
                 // other non-null oData goes to the branch below and is cast to DataTable there.
-                if (oData != null && oData.GetType() == typeof(DataSet))
+                if (oData is DataSet)
                 {
                     using (SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(sqlCommand))
                         ((DbDataAdapter)sqlDataAdapter).Fill((DataSet)oData);
@@ -264,11 +263,14 @@ public abstract class clDataModule : IDisposable
                             // Without a @TypeCall parameter the call is treated as type 1, which
                             // adds a new row. Type 3 removes the row whose Sn matches, and any
                             // other type updates that row in place.
-                            byte num1 = sqlParameter == null ? (byte)1 : (byte)((DbParameter)sqlParameter).Value;
+                            byte num1 = sqlParameter == null || ((DbParameter)sqlParameter).Value == DBNull.Value ? (byte)1 : Convert.ToByte(((DbParameter)sqlParameter).Value);
                             SqlParameter p1 = ((IEnumerable<SqlParameter>)((IEnumerable)sqlCommand.Parameters).Cast<SqlParameter>()).FirstOrDefault<SqlParameter>((Func<SqlParameter, bool>)(p => ((DbParameter)p).ParameterName == "@ErrorNumber"));
-                            // This value comes from the parameter collection while the reader is
-                            // still open, so it is the value that SetDefaultParameters or the
-                            // caller gave the parameter.
+                            Dictionary<string, object> dicRow = null;
+                            if (((DbDataReader)reader).Read())
+                                dicRow = Enumerable.Range(0, ((DbDataReader)reader).FieldCount).ToDictionary(i => ((DbDataReader)reader).GetName(i), i => ((DbDataReader)reader).GetValue(i));
+                            ((DbDataReader)reader).Close();
+                            // This value comes from the parameter collection after the reader is
+                            // closed, so it is the value that the procedure returned.
                             int num2 = p1 == null ? 0 : (int)((DbParameter)p1).Value;
                             if (num2 <= 0)
                             {
@@ -282,9 +284,9 @@ public abstract class clDataModule : IDisposable
                                 }
                                 else
                                 {
-                                    if (((DbDataReader)reader).Read())
+                                    if (dicRow != null)
                                     {
-                                        dicCurrData = Enumerable.Range(0, ((DbDataReader)reader).FieldCount).ToDictionary(i => ((DbDataReader)reader).GetName(i), i => ((DbDataReader)reader).GetValue(i));
+                                        dicCurrData = dicRow;
                                         if (dtTarget != null & bSaveIndt)
                                         {
                                             // When no row matches Sn for an update, dataRow is
@@ -293,7 +295,7 @@ public abstract class clDataModule : IDisposable
                                             if (dataRow != null)
                                             {
                                                 foreach (DataColumn column in dtTarget.Columns)
-                                                    dataRow[column.ColumnName] = dicCurrData.ContainsKey(column.ColumnName) ? ((DbDataReader)reader)[column.ColumnName] : dataRow[column.ColumnName];
+                                                    dataRow[column.ColumnName] = dicCurrData.ContainsKey(column.ColumnName) ? dicCurrData[column.ColumnName] : dataRow[column.ColumnName];
                                                 if ((int)num1 == 1)
                                                     dtTarget.Rows.Add(dataRow);
                                             }
@@ -313,9 +315,9 @@ public abstract class clDataModule : IDisposable
                 // procedure returned. The check after the connection block looks for this exact
                 // value.
                 dicOutPutParam.Add("ErrorNumber", 1000000);
-                // The two localized texts depend on ConnectionType; ErrorCode -2146232060 is the
-                // HRESULT that SqlException carries.
-                dicOutPutParam.Add("ErrorMessage", (object)((ex.ErrorCode == -2146232060) ? (cVariable.ConnectionType == 1 ? "ارتباط اینترنتی در درسترس نمی باشد" : "خطا در اتصال به سرور داخلی") : "خطا در اجرای دستورات"));
+                // The two localized texts depend on ConnectionType; they are used when the
+                // connection is not open.
+                dicOutPutParam.Add("ErrorMessage", (object)((sqlConnection.State != ConnectionState.Open) ? (cVariable.ConnectionType == 1 ? "ارتباط اینترنتی در درسترس نمی باشد" : "خطا در اتصال به سرور داخلی") : "خطا در اجرای دستورات"));
                 dicOutPutParam.Add("ErrorMessageBase", (object)(" Error In Call " + _StoreProcedure.ToString() + Environment.NewLine + " Error Code :" + ex.ErrorCode.ToString() + Environment.NewLine + " Number :" + ex.Number.ToString() + Environment.NewLine + ((Exception)ex).Message));
             }
             catch (Exception ex)

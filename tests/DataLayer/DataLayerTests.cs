@@ -113,6 +113,7 @@ namespace Enterprise.Tests.DataLayer
             alrato.Global.cVariable.IDSystem = 1;
             units.UpdateData(1, 0, 9, "Box");
             Assert.Equal(1000000, units.ErrorNumber);
+            Assert.Equal("خطا در اجرای دستورات", units.ErrorMessage);
             Assert.Contains("session not set", units.ErrorMessageBase);
         }
     }
