@@ -269,6 +269,7 @@ namespace alrato.DeskTop.DataLayer
             if (ParamsDaynamic != null && ParamsDaynamic.Count() != 0)
             {
                 Array.Clear(ParamsDaynamic, 0, ParamsDaynamic.Length);
+                ParamsDaynamic = null;
             }
         }
 
@@ -485,9 +486,9 @@ namespace alrato.DeskTop.DataLayer
                     // parameters.
                     _ErrorNumber = 1000000;
 
-                    // Error code -2146232060 selects a connection message, worded by
+                    // A connection that is not open selects a connection message, worded by
                     // ConnectionType; other SQL errors get a generic message.
-                    _ErrorMessage.Append((ex.ErrorCode == -2146232060) ? (cVariable.ConnectionType == 1) ? "ارتباط اینترنتی در درسترس نمی باشد" : "خطا در اتصال به سرور داخلی" : "خطا در اجرای دستورات");
+                    _ErrorMessage.Append((objCon.State != ConnectionState.Open) ? (cVariable.ConnectionType == 1) ? "ارتباط اینترنتی در درسترس نمی باشد" : "خطا در اتصال به سرور داخلی" : "خطا در اجرای دستورات");
                     _ErrorMessageBase.AppendLine(" Error In Call " + StoreProcedure);
                     _ErrorMessageBase.AppendLine(" Error Code :" + ex.ErrorCode.ToString());
                     _ErrorMessageBase.AppendLine(" Number :" + ex.Number.ToString());
@@ -548,7 +549,7 @@ namespace alrato.DeskTop.DataLayer
                 {
                     _ErrorNumber = 1000000;
 
-                    _ErrorMessage.Append((ex.ErrorCode == -2146232060) ? (cVariable.ConnectionType == 1) ? "ارتباط اینترنتی در درسترس نمی باشد" : "خطا در اتصال به سرور داخلی" : "خطا در اجرای دستورات");
+                    _ErrorMessage.Append((objCon.State != ConnectionState.Open) ? (cVariable.ConnectionType == 1) ? "ارتباط اینترنتی در درسترس نمی باشد" : "خطا در اتصال به سرور داخلی" : "خطا در اجرای دستورات");
                     _ErrorMessageBase.AppendLine(" Error In Call " + StoreProcedure);
                     _ErrorMessageBase.AppendLine(" Error Code :" + ex.ErrorCode.ToString());
                     _ErrorMessageBase.AppendLine(" Number :" + ex.Number.ToString());
@@ -610,7 +611,7 @@ namespace alrato.DeskTop.DataLayer
                 {
                     _ErrorNumber = 1000000;
 
-                    _ErrorMessage.Append((ex.ErrorCode == -2146232060) ? (cVariable.ConnectionType == 1) ? "ارتباط اینترنتی در درسترس نمی باشد" : "خطا در اتصال به سرور داخلی" : "خطا در اجرای دستورات");
+                    _ErrorMessage.Append((objCon.State != ConnectionState.Open) ? (cVariable.ConnectionType == 1) ? "ارتباط اینترنتی در درسترس نمی باشد" : "خطا در اتصال به سرور داخلی" : "خطا در اجرای دستورات");
                     _ErrorMessageBase.AppendLine(" Error In Call " + StoreProcedure);
                     _ErrorMessageBase.AppendLine(" Error Code :" + ex.ErrorCode.ToString());
                     _ErrorMessageBase.AppendLine(" Number :" + ex.Number.ToString());
@@ -669,7 +670,7 @@ namespace alrato.DeskTop.DataLayer
                 {
                     _ErrorNumber = 1000000;
 
-                    _ErrorMessage.Append((ex.ErrorCode == -2146232060) ? (cVariable.ConnectionType == 1) ? "ارتباط اینترنتی در درسترس نمی باشد" : "خطا در اتصال به سرور داخلی" : "خطا در اجرای دستورات");
+                    _ErrorMessage.Append((objCon.State != ConnectionState.Open) ? (cVariable.ConnectionType == 1) ? "ارتباط اینترنتی در درسترس نمی باشد" : "خطا در اتصال به سرور داخلی" : "خطا در اجرای دستورات");
                     _ErrorMessageBase.AppendLine(" Error In Call " + StoreProcedure);
                     _ErrorMessageBase.AppendLine(" Error Code :" + ex.ErrorCode.ToString());
                     _ErrorMessageBase.AppendLine(" Number :" + ex.Number.ToString());
