@@ -31,9 +31,9 @@ namespace alrato.DeskTop.eFactor.BaseForm
             }
             if (e.ValueType == PivotGridValueType.Value)
             {
-                if (e.Field.CellFormat.FormatString == "iDate") e.DisplayText = e.Value.ToString().Length >= 8 ? e.Value.ToString().Substring(0, 4) + "/" + e.Value.ToString().Substring(4, 2) + "/" + e.Value.ToString().Substring(6, 2) : string.Empty;
+                if (e.Field.CellFormat.FormatString == "iDate") e.DisplayText = e.Value != null && e.Value.ToString().Length >= 8 ? e.Value.ToString().Substring(0, 4) + "/" + e.Value.ToString().Substring(4, 2) + "/" + e.Value.ToString().Substring(6, 2) : string.Empty;
                 // Year-month values yyyymm show as yyyy/mm; 140302 becomes 1403/02.
-                if (e.Field.CellFormat.FormatString == "iYearMon") e.DisplayText = e.Value.ToString().Length >= 6 ? e.Value.ToString().Substring(0, 4) + "/" + e.Value.ToString().Substring(4, 2) : string.Empty;
+                if (e.Field.CellFormat.FormatString == "iYearMon") e.DisplayText = e.Value != null && e.Value.ToString().Length >= 6 ? e.Value.ToString().Substring(0, 4) + "/" + e.Value.ToString().Substring(4, 2) : string.Empty;
             }
         }
         private void btnExcel_Click(object sender, EventArgs e)
