@@ -119,6 +119,7 @@ namespace alrato.DeskTop.eFactor
         /// </summary>
         private void btnEdit_Click(object sender, EventArgs e)
         {
+            if (bs.Current == null) return;
             using (FmFinancialUpdate g = new FmFinancialUpdate(obData))
             {
                 // dtTarget is set before the dialog opens so that saved changes land in the table
@@ -137,6 +138,7 @@ namespace alrato.DeskTop.eFactor
         /// </summary>
         private void btnEditYear_Click(object sender, EventArgs e)
         {
+            if (bsDetail.Current == null) return;
             using (FmFinancialAnyYearUpdate g = new FmFinancialAnyYearUpdate(obData))
             {
                 obData.dtTarget = dtFinancialDetail;
@@ -163,6 +165,7 @@ namespace alrato.DeskTop.eFactor
         /// </summary>
         private void btnInsert_Click(object sender, EventArgs e)
         {
+            if (bsDetail.Current == null) return;
             using (FmFinancialPayUpdate g = new FmFinancialPayUpdate(obData))
             {
                 obData.dtTarget = dtFinancialPay;
@@ -191,6 +194,7 @@ namespace alrato.DeskTop.eFactor
         /// </summary>
         private void btnEditPay_Click(object sender, EventArgs e)
         {
+            if (bsPay.Current == null || bsDetail.Current == null) return;
             using (FmFinancialPayUpdate g = new FmFinancialPayUpdate(obData))
             {
                 obData.dtTarget = dtFinancialPay;
@@ -213,6 +217,7 @@ namespace alrato.DeskTop.eFactor
         /// </summary>
         private void btnDel_Click(object sender, EventArgs e)
         {
+            if (bsPay.Current == null) return;
             if (cDevMessageBox.Show(3, 0, "آیا رکورد جاری حذف شود", "", "", true) != DialogResult.Yes)
                 return;
 
