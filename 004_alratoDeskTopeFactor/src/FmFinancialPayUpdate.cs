@@ -57,8 +57,13 @@ namespace alrato.DeskTop.eFactor
 
             obData.bConfirm = cBoxConfirm.Checked;
             decimal Price = 0;
-            // If the price panel is hidden or the text does not parse, Price stays 0.
-            if (pPrice.Visible) decimal.TryParse(textBoxPrice.Text, out Price);
+            // An empty price is saved as 0; a price that does not parse is refused.
+            if (pPrice.Visible && !string.IsNullOrWhiteSpace(textBoxPrice.Text) && !decimal.TryParse(textBoxPrice.Text, out Price))
+            {
+                cDevMessageBox.Show(1, 0, "مبلغ را درست وارد نمایید");
+                ActiveControl = textBoxPrice;
+                return;
+            }
             obData.Price = Price;
             obData.sDescription = EditsDescription.Text;
 
