@@ -175,6 +175,8 @@ namespace alrato.DeskTop.eFactor
             // Fixed data loads first because LoadDataCompany reads dtPatterns, which is filled
             // here. This call also opens the splash that LoadDataCompany closes at its end.
             LoadDataFix();
+            acFinancialCompany.Visible = ((alrato.Global.cVariable.iBitUser & 1) == 1
+                                           || cVariable.dsBaseData.dtUserFinancial.Select("RefUser=" + alrato.Global.cVariable.SnUser).Count() > 0);
             LoadDataCompany(false);
 
             // لود کردن فرم داشبورد فاکتور
