@@ -346,7 +346,7 @@ namespace alrato.DeskTop.eFactor
             {
                 (ErrorNumber, ErrorMessage, ErrorMessageBase, oPacketResponse) = alrato.Global.SdkNoCSR.cFunctions.Send(this.dtMaster, this.dtDetail, this.dtGoods);
             }
-            if (ErrorNumber != 0)
+            if (ErrorNumber != 0 || oPacketResponse == null)
             {
                 alrato.DeskTop.Global.cDevMessageBox.Show(1, 0, ErrorMessage, ErrorMessageBase, "خطا", false);
                 return true;
@@ -377,7 +377,11 @@ namespace alrato.DeskTop.eFactor
             if (alrato.DeskTop.Global.cDevMessageBox.Show(3, 0, " آیا فاکتور جاری به سامانه مودیان ارسال شود ", string.Empty, string.Empty, true) == DialogResult.No)
                 return;
             if (cFunctions.StartUpSend(this.textBoxsStep)) return;
-            if (this.SendCurrentRecord((int)((DataRowView)this.bs.Current)["Sn"], (int)((DataRowView)this.bs.Current)["iNumber"], (long)((DataRowView)this.bs.Current)["iDateLastOp"])) return;
+            if (this.SendCurrentRecord((int)((DataRowView)this.bs.Current)["Sn"], (int)((DataRowView)this.bs.Current)["iNumber"], (long)((DataRowView)this.bs.Current)["iDateLastOp"]))
+            {
+                alrato.DeskTop.Global.cFunctions.devSplashClose();
+                return;
+            }
             this.btnInInquiry.Enabled = ((DataRowView)this.bs.Current)["ReferenceNumber"].ToString().Trim() != string.Empty;
             this.btnSend.Enabled = false;
             this.btnSendAll.Enabled = false;
@@ -710,8 +714,15 @@ namespace alrato.DeskTop.eFactor
             if (e.Column.FieldName == "sNumber")
             {
                 e.Handled = true;
-                char x = e.Value1.ToString()[0];
-                char y = e.Value2.ToString()[0];
+                string s1 = e.Value1.ToString();
+                string s2 = e.Value2.ToString();
+                if (s1.Length == 0 || s2.Length == 0)
+                {
+                    e.Result = s1.Length == 0 ? (s2.Length == 0 ? 0 : -1) : 1;
+                    return;
+                }
+                char x = s1[0];
+                char y = s2[0];
                 if (char.IsNumber(x) ^ char.IsNumber(y))
                 {
                     e.Result = char.IsNumber(x) ? -1 : 1;
@@ -725,8 +736,12 @@ namespace alrato.DeskTop.eFactor
                         return;
                     }
                 }
-                int XVal = Convert.ToInt32(char.IsNumber(x) ? e.Value1 : e.Value1.ToString().Remove(0, 1));
-                int YVal = Convert.ToInt32(char.IsNumber(y) ? e.Value2 : e.Value2.ToString().Remove(0, 1));
+                int XVal, YVal;
+                if (!int.TryParse(char.IsNumber(x) ? s1 : s1.Remove(0, 1), out XVal) || !int.TryParse(char.IsNumber(y) ? s2 : s2.Remove(0, 1), out YVal))
+                {
+                    e.Result = string.Compare(s1, s2, StringComparison.Ordinal);
+                    return;
+                }
 
                 if (XVal > YVal)
                     e.Result = 1;
