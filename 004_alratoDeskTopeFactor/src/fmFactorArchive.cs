@@ -209,7 +209,7 @@ namespace alrato.DeskTop.eFactor
                         PrintTSn = fPF.Sn;
                 }
             }
-            if (PrintTSn == 0) return;
+            if (PrintTSn == 0 || bs.Current == null) return;
             //--
             obData.PrintFactor(PrintTSn, (int)((DataRowView)bs.Current)["Sn"]);
         }
@@ -243,8 +243,15 @@ namespace alrato.DeskTop.eFactor
                 // alone. Otherwise any one leading letter is dropped and the rest compares as an
                 // integer. For example, "5" comes before "B3", "A9" before "A12", and "A12" before
                 // "B1". Equal numeric values leave Result at 0.
-                char i = e.Value1.ToString()[0];
-                char j = e.Value2.ToString()[0];
+                string s1 = e.Value1.ToString();
+                string s2 = e.Value2.ToString();
+                if (s1.Length == 0 || s2.Length == 0)
+                {
+                    e.Result = s1.Length == 0 ? (s2.Length == 0 ? 0 : -1) : 1;
+                    return;
+                }
+                char i = s1[0];
+                char j = s2[0];
                 if (char.IsNumber(i) != char.IsNumber(j))
                 {
                     //if one is a number and the other is not then the one that's not instantly wins or loses.
@@ -257,10 +264,11 @@ namespace alrato.DeskTop.eFactor
                 }
                 else
                 {
-                    // Only the first character is removed, so a value like "AB12" reaches
-                    // Convert.ToInt32 as "B12".
-                    var value1 = Convert.ToInt32(char.IsNumber(i) ? e.Value1 : e.Value1.ToString().Remove(0, 1));
-                    var value2 = Convert.ToInt32(char.IsNumber(j) ? e.Value2 : e.Value2.ToString().Remove(0, 1));
+                    if (!int.TryParse(char.IsNumber(i) ? s1 : s1.Remove(0, 1), out var value1) || !int.TryParse(char.IsNumber(j) ? s2 : s2.Remove(0, 1), out var value2))
+                    {
+                        e.Result = string.Compare(s1, s2, StringComparison.Ordinal);
+                        return;
+                    }
                     if (value1 > value2) e.Result = 1; else if (value1 < value2) e.Result = -1;
                 }
             }
