@@ -267,8 +267,8 @@ namespace alrato.DeskTop.eFactor
                 drV["sNameGlobal"] = fmlook.drSelect["sNameGlobal"];
                 drV["TaxPercent"] = fmlook.drSelect["TaxRate"];
                 // Replacing the good on an unchanged row marks it edited (2). Any other status
-                // becomes 1, which also turns an edited or deleted row into a new one.
-                drV["iStatus"] = (byte)((byte)drV["iStatus"] == 0 ? 2 : 1);
+                // is kept as it is.
+                drV["iStatus"] = (byte)drV["iStatus"] == 0 ? (object)(byte)2 : drV["iStatus"];
                 drV["few"] = (byte)drV["iStatus"] == 0 ? 1 : drV["few"];
             }
         }
@@ -292,9 +292,9 @@ namespace alrato.DeskTop.eFactor
         private void CashPaymentSet()
         {
             if ((byte)cBoxiTypePay.SelectedIndex == 0)
-                EditCashPayment.Text = string.Format("{0:N0}", dsFactors.dtDetail.Select(string.Empty).Sum(r => r.Field<decimal>("NetPrice")));
+                EditCashPayment.Text = string.Format("{0:N0}", dsFactors.dtDetail.Select("iStatus <> 3").Sum(r => r.Field<decimal>("NetPrice")));
             if ((byte)cBoxiTypePay.SelectedIndex == 2)
-                EditCashPayment.Text = string.Format("{0:N0}", dsFactors.dtDetail.Select("Isnull(AmountPaid,0) <> 0").Sum(r => r.Field<decimal>("AmountPaid")));
+                EditCashPayment.Text = string.Format("{0:N0}", dsFactors.dtDetail.Select("Isnull(AmountPaid,0) <> 0 AND iStatus <> 3").Sum(r => r.Field<decimal>("AmountPaid")));
 
         }
         private void DBCustomer_EditValueChanged(object sender, EventArgs e)

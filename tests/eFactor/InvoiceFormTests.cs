@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using alrato.DeskTop.eFactor;
 using DevExpress.XtraEditors;
@@ -14,8 +15,8 @@ namespace Enterprise.Tests.eFactor
     [Collection("eFactor")]
     public class InvoiceFormTests
     {
-        /// <summary>Clicks the form's add-line button; the goods lookup it opens picks the good with this code.</summary>
-        static void AddLine(fmFactorUpdate fm, string sCode, string few, string price)
+        /// <summary>Runs open; the goods lookup it opens picks the good with this code.</summary>
+        static void PickGood(string sCode, Action open)
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -27,7 +28,13 @@ namespace Enterprise.Tests.eFactor
                 Ui.Click(look, "btnSelect_Click");
             };
             timer.Start();
-            try { Ui.Get<SimpleButton>(fm, "btnAddRecord").PerformClick(); } finally { timer.Dispose(); }
+            try { open(); } finally { timer.Dispose(); }
+        }
+
+        /// <summary>Clicks the form's add-line button and picks the good with this code.</summary>
+        static void AddLine(fmFactorUpdate fm, string sCode, string few, string price)
+        {
+            PickGood(sCode, () => Ui.Get<SimpleButton>(fm, "btnAddRecord").PerformClick());
             var view = Ui.Get<GridView>(fm, "GridViewData");
             Ui.Type(view, view.FocusedRowHandle, "Few", few);
             Ui.Type(view, view.FocusedRowHandle, "UnitPrice", price);
@@ -79,6 +86,19 @@ namespace Enterprise.Tests.eFactor
             }
             factor.GetData(0, ds.dt, "F-1", "F-1", 0, 99999999, 0, 0, 0);
             Assert.Equal(6050m, ds.dt.Rows[0]["NetPrice"]);
+
+            // A stored line edited, then given another good (a key typed in its code cell), is saved as that one line.
+            using (var fm = new fmFactorUpdate(1, factor) { TypeCall = 2, Sn = ds.dt.Rows[0]["Sn"] })
+            {
+                Assert.Empty(Ui.Answer(DialogResult.OK, () => fm.Show()));
+                var view = Ui.Get<GridView>(fm, "GridViewData");
+                Ui.Type(view, 0, "Few", "5");
+                view.FocusedColumn = view.Columns["sCode"];
+                PickGood("102", () => typeof(fmFactorUpdate).GetMethod("DBGrid_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fm, new object[] { null, new KeyPressEventArgs('1') }));
+                Assert.Single(Ui.Click(fm, "btnSave_Click", DialogResult.Yes));
+            }
+            factor.GetData(0, ds.dt, "F-1", "F-1", 0, 99999999, 0, 0, 0);
+            Assert.Equal(7150m, ds.dt.Rows[0]["NetPrice"]);
         }
 
         [Fact]
