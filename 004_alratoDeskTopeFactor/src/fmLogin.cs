@@ -136,6 +136,7 @@ namespace alrato.DeskTop.eFactor
             }
             catch (Exception ex)
             {
+                alrato.DeskTop.Global.cFunctions.devSplashClose();
                 alrato.DeskTop.Global.cDevMessageBox.Show(1, 0, "خطا در ورود به سیستم", ex.Message);
                 return;
             }
