@@ -69,6 +69,7 @@ namespace alrato.DeskTop.eFactor
 
         private void btnSearch_Click(object? sender, EventArgs? e)
         {
+            btnUpdate.Enabled = false;
             alrato.DeskTop.Global.cFunctions.devSplashShow("راه اندازی سرویس");
             try
             {
@@ -102,8 +103,8 @@ namespace alrato.DeskTop.eFactor
                 return;
             }
             alrato.DeskTop.Global.cFunctions.devSplashClose();
-            // A null result means the code was not found. The fields and the enabled state of
-            // btnUpdate keep whatever the previous search set.
+            // A null result means the code was not found. The fields keep whatever the previous
+            // search set, and btnUpdate stays disabled.
             if (_estelam == null)
             {
                 alrato.DeskTop.Global.cDevMessageBox.Show(2, 0, "با این کد / شناسه ملی اطلاعاتی در سامانه مودیان پیدا نشد..", string.Empty, string.Empty, false);
