@@ -128,6 +128,12 @@ namespace Enterprise.Tests.PrintEtiket
                 Ui.Field<OpenFileDialog>(form, "openFileDialog2").FileName = file;
                 Assert.Equal(new[] { "MessageBoxForm:" }, Ui.Dialogs(form, () => Ui.Click(form, "ImportBarcodeTextFile")));
                 Assert.Equal(2, Grid(form).RowCount);
+
+                // An issue's barcodes are found by the year, row and code.
+                File.WriteAllLines(file, new[] { "6260000000011" });
+                Ui.Field<RadioButton>(form, "rdoHavale").Checked = true;
+                Assert.Empty(Ui.Dialogs(form, () => Ui.Click(form, "ImportBarcodeTextFile"), () => true));
+                Assert.Equal(1, Grid(form).RowCount);
             }
             File.Delete(file);
         }

@@ -609,14 +609,12 @@ namespace PrintEtiket.Bravirio
         }
 
         /// <summary>
-        /// Maps the visible rows back to the full Kala records by barcode. Every record sharing a
-        /// matching barcode is returned, so fixed-barcode copies carry over. Rows the user removed
-        /// can come back if another visible row shares their barcode.
+        /// Maps the visible rows back to the full Kala records by barcode. Each visible row yields
+        /// one record with its barcode, so the printed rows match the grid.
         /// </summary>
         private List<Kala> ConvertKalaViewToKala(List<KalaView> kalaViews)
         {
-            List<string> barList = kalaViews.Select(x => x.BVBarcode).ToList();
-            return _kalaList.Where(x => barList.Contains(x.BVBarcode)).ToList();
+            return kalaViews.Select(v => _kalaList.First(x => x.BVBarcode == v.BVBarcode)).ToList();
         }
 
         private async void btnPreview_Click(object sender, EventArgs e)
@@ -788,14 +786,13 @@ namespace PrintEtiket.Bravirio
         private void ImportBarcodeTextFile()
         {
             var barcodes = File.ReadAllLines(openFileDialog2.FileName);
-            // Unlike the receipt-code query, this one always joins on the receipt-side year and
-            // row columns (BVYearIDR, BVRadif) and requires HCode to be null. Only the RCode/HCode
-            // join column follows the radio button.
+            // Like the receipt-code query, the year, row and RCode/HCode join columns follow the
+            // radio button. Receipts also require HCode to be null.
             var query = "SELECT  Kala.KCode,Kala.KCodeDelimiter,BarcodeVariable.BVBarcode,Kala.KDescLatin,Kala.KDesc,Kala.KDesc2,dbo.KalaDesc(KCodeDelimiter, NULL, NULL, NULL, N'$',0) as KDescJoin,dbo.KalaDesc(KCodeDelimiter, NULL, NULL, NULL, N'$',1) as KDescEnJoin,Kala.KDescBarcode,ResidHavaleItems.RHIDesc,ResidHavaleItems.RHIDescTM,RoleType.RTDesc,RoleType.RTCode,ResidHavale.RHSanadDate,ResidHavale.RHDesc " +
                           "FROM [BarcodeVariable] inner join kala on Kala.KCode = BarcodeVariable.KCode inner join ResidHavaleItems on ResidHavaleItems.PRGCode = [BarcodeVariable].[PRGCode] and ResidHavaleItems.[KCode] = [BarcodeVariable].[KCode] and ResidHavaleItems.[ACode] = [BarcodeVariable].[ACode] and " +
-                          $"[BVYearIDR] = ResidHavaleItems.RHIYearID AND  ResidHavaleItems.RHIRadif = [BarcodeVariable].BVRadif and ResidHavaleItems.RHCode = [BarcodeVariable].{(rdoResid.Checked ? "RCode" : "HCode")}  inner join ResidHavale on ResidHavale.[ACode] = [ResidHavaleItems].[ACode] and ResidHavale.RHCode = [ResidHavaleItems].RHCode and ResidHavale.[RHAction] = [ResidHavaleItems].[RHAction] and ResidHavale.RHYearID = [ResidHavaleItems].RHIYearID " +
+                          $"[BVYearID{(rdoResid.Checked ? "R" : "H")}] = ResidHavaleItems.RHIYearID AND  ResidHavaleItems.RHIRadif = [BarcodeVariable].BVRadif{(rdoResid.Checked ? "" : "Havale")} and ResidHavaleItems.RHCode = [BarcodeVariable].{(rdoResid.Checked ? "RCode" : "HCode")}  inner join ResidHavale on ResidHavale.[ACode] = [ResidHavaleItems].[ACode] and ResidHavale.RHCode = [ResidHavaleItems].RHCode and ResidHavale.[RHAction] = [ResidHavaleItems].[RHAction] and ResidHavale.RHYearID = [ResidHavaleItems].RHIYearID " +
                           $"left join RoleType on ResidHavaleItems.RHIRTCode = RoleType.RTCode  and ResidHavaleItems.RHIYearID = RoleType.RTYearID " +
-                          "where [BarcodeVariable].ACode= @ACode and [BarcodeVariable].HCode is null And [BarcodeVariable].BVYearIDR = @YearId And [BarcodeVariable].BVBarcode in @Barcodes";
+                          $"where [BarcodeVariable].ACode= @ACode {(rdoResid.Checked ? "and [BarcodeVariable].HCode is null " : "")}And [BarcodeVariable].BVYearID{(rdoResid.Checked ? "R" : "H")} = @YearId And [BarcodeVariable].BVBarcode in @Barcodes";
             // The file's lines are used as-is, without trimming, so whitespace or blank lines do
             // not match any barcode.
             _kalaList = _db.Query<Kala>(query, new { ACode = txtAnbarCode.Text, YearId = txtYearId.Text, Barcodes = barcodes }).ToList();
