@@ -103,7 +103,7 @@ namespace PrintEtiket.GartaRio
                 return;
             var info = view.CalcHitInfo(ea.Location);
             // Double-clicks on headers, the auto-filter row or empty space are ignored.
-            if (!info.InRow && !info.InRowCell)
+            if ((!info.InRow && !info.InRowCell) || !view.IsDataRow(info.RowHandle))
                 return;
             var repository = await MyDataRepository.Instance;
             var guid = Guid.Parse(view.GetRowCellValue(info.RowHandle, "Id").ToString());
