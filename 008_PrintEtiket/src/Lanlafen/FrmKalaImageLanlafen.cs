@@ -79,7 +79,7 @@ public partial class FrmKalaImageLanlafen : DevExpress.XtraEditors.XtraForm
 
         var info = view.CalcHitInfo(ea.Location);
         // Double-clicks that land outside a row or cell open nothing.
-        if (!info.InRow && !info.InRowCell) return;
+        if ((!info.InRow && !info.InRowCell) || !view.IsDataRow(info.RowHandle)) return;
 
         var database = await Repository.MyDataRepository.Instance;
         Guid id = Guid.Parse(view.GetRowCellValue(info.RowHandle, "Id").ToString());
