@@ -71,7 +71,7 @@ namespace PrintEtiket.RalleZo
         {
             if (!(e is DXMouseEventArgs ea) || !(sender is GridView view)) return;
             var info = view.CalcHitInfo(ea.Location);
-            if (!info.InRow && !info.InRowCell) return;
+            if ((!info.InRow && !info.InRowCell) || !view.IsDataRow(info.RowHandle)) return;
             var kalaImage = await (await MyDataRepository.Instance).GetKalaImageRalleZoAsync((Guid)view.GetRowCellValue(info.RowHandle, "Id"));
             new FrmShowImage(kalaImage.Title, kalaImage.ImageByte).ShowDialog();
         }
