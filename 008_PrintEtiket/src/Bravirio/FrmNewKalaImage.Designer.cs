@@ -442,7 +442,7 @@ namespace PrintEtiket.Bravirio
             // openFileDialog1
             // 
             this.openFileDialog1.FileName = "openFileDialog1";
-            this.openFileDialog1.Filter = "Image\u00A0Files(*.jpg;\u00A0*.jpeg;\u00A0*.gif;\u00A0*.bmp)|*.jpg;\u00A0*.jpeg;\u00A0*.gif;\u00A0*.bmp|All files|*.*";
+            this.openFileDialog1.Filter = "Image\u00A0Files(*.jpg;\u00A0*.jpeg;\u00A0*.gif;\u00A0*.bmp)|*.jpg;*.jpeg;*.gif;*.bmp|All files|*.*";
             // 
             // FrmNewKalaImage
             // 
