@@ -171,7 +171,7 @@ namespace PrintEtiket.GartaRio
             // openFileDialog1
             // 
             openFileDialog1.FileName = "openFileDialog1";
-            openFileDialog1.Filter = "Image\u00A0Files(*.jpg;\u00A0*.jpeg;\u00A0*.gif;\u00A0*.bmp)|*.jpg;\u00A0*.jpeg;\u00A0*.gif;\u00A0*.bmp|All files|*.*";
+            openFileDialog1.Filter = "Image\u00A0Files(*.jpg;\u00A0*.jpeg;\u00A0*.gif;\u00A0*.bmp)|*.jpg;*.jpeg;*.gif;*.bmp|All files|*.*";
             // 
             // FrmNewKalaImageGartaRio
             // 
