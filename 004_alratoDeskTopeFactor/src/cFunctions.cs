@@ -99,6 +99,7 @@ namespace alrato.DeskTop.eFactor
             }
             if (iError > 0)
             {
+                devSplashClose();
                 cDevMessageBox.Show((byte)1, 0, cErrorMessage, cErrorHelp, "خطا", false);
                 return true;
             }
@@ -118,6 +119,7 @@ namespace alrato.DeskTop.eFactor
             }
             if (iError > 0)
             {
+                devSplashClose();
                 cDevMessageBox.Show((byte)1, 0, cErrorMessage, cErrorHelp, "خطا", false);
                 return true;
             }
@@ -138,6 +140,7 @@ namespace alrato.DeskTop.eFactor
             }
             if (iError > 0)
             {
+                devSplashClose();
                 cDevMessageBox.Show((byte)1, 0, cErrorMessage, cErrorHelp, "خطا", false);
                 return true;
             }
