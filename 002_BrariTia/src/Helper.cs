@@ -34,7 +34,7 @@ namespace BrariTia
         private static Button? _retryBtn;
         private static ProgressBar? _retryProgressBar;
 
-        private const int MAX_OFFLINE_ORDERS = 500;
+        private const int PING_TIMEOUT_MS = 500;
 
         // ==================== Null Handling Methods ====================
         internal static string fixedNull(string? s) => s ?? "";
@@ -129,15 +129,15 @@ namespace BrariTia
             Program.TelnetecSetting.server_ip_caller_id == Main.firstIPFinded;
 
         /// <summary>
-        /// Skips the network probe when the text has no dotted-quad pattern. MAX_OFFLINE_ORDERS
-        /// (500) is passed as the second argument of IsHostAliveAsync.
+        /// Skips the network probe when the text has no dotted-quad pattern. PING_TIMEOUT_MS
+        /// (500) is the probe's time limit in milliseconds.
         /// </summary>
         internal static async Task<bool> isAccessIpToIp(string? ip)
         {
             bool b = checkIPBool(ip);
 
             if (b)
-                b = await LanScanner.IsHostAliveAsync(ip, MAX_OFFLINE_ORDERS);
+                b = await LanScanner.IsHostAliveAsync(ip, PING_TIMEOUT_MS);
 
             return b;
         }
