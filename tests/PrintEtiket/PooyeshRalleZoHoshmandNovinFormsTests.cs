@@ -25,11 +25,11 @@ namespace Enterprise.Tests.PrintEtiket
     /// images; their product-image forms save an image, list it and show it.
     /// </summary>
     [Collection("PrintEtiket")]
-    public class MissingForms6Tests
+    public class PooyeshRalleZoHoshmandNovinFormsTests
     {
         readonly EtiketFixture fx;
 
-        public MissingForms6Tests(EtiketFixture fixture)
+        public PooyeshRalleZoHoshmandNovinFormsTests(EtiketFixture fixture)
         {
             fx = fixture;
         }

@@ -27,11 +27,11 @@ namespace Enterprise.Tests.PrintEtiket
     /// kept by "فیلتر انتخابی", then the labels previewed and printed as page images.
     /// </summary>
     [Collection("PrintEtiket")]
-    public class MissingForms7Tests
+    public class KarbordIxraDexAlmassSepidarFormsTests
     {
         readonly EtiketFixture fx;
 
-        public MissingForms7Tests(EtiketFixture fixture)
+        public KarbordIxraDexAlmassSepidarFormsTests(EtiketFixture fixture)
         {
             fx = fixture;
         }

@@ -28,11 +28,11 @@ namespace Enterprise.Tests.PrintEtiket
     /// their product images saved and shown from the local SQLite file.
     /// </summary>
     [Collection("PrintEtiket")]
-    public class MissingForms5Tests
+    public class BrilavioGartaRioLanlafenFormsTests
     {
         readonly EtiketFixture fx;
 
-        public MissingForms5Tests(EtiketFixture fixture)
+        public BrilavioGartaRioLanlafenFormsTests(EtiketFixture fixture)
         {
             fx = fixture;
         }
