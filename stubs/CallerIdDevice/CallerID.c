@@ -1,5 +1,5 @@
 /* Stand-in for the caller-ID USB device's driver library (dll\CallerId\CallerID.dll, the functions
- * BrariTia's Main declares). Built with gcc by 002_BrariTia/BrariTia.csproj into
+ * BrariTia's Main declares). Built with gcc by BrariTia/BrariTia.csproj into
  * dll/CallerId/CallerID.so beside the program; BrariTia's App.config maps the library's name to it
  * for mono. One two-line device is attached: the first poll reports it connected, then its lines.
  * What happens on the lines is fed through CallerID_Feed (a call arrives, rings, is answered, hung

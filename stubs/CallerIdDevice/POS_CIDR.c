@@ -1,5 +1,5 @@
 /* Stand-in for the POS caller-ID device's library (dll\CallerId\POS_CIDR.dll, the functions
- * BrariTia's CIDR class declares). Built with gcc by 002_BrariTia/BrariTia.csproj into
+ * BrariTia's CIDR class declares). Built with gcc by BrariTia/BrariTia.csproj into
  * dll/CallerId/POS_CIDR.dll beside the program; BrariTia's App.config maps the name to it for mono.
  * One device with two lines is attached. The device's messages (line 0: system; per line:
  * C<number>[,name] caller ID, R<count> ring, F hook off, N hook on, D<digit>, X line lost,

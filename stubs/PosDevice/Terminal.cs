@@ -1,6 +1,6 @@
 // Stand-in for a card reader (PC-POS terminal) on the LAN, the device PosInterface.SendInfo talks
 // to. It listens on 127.0.0.1:<port> and answers SendInfo's framed requests (wire format in
-// 001_PosInterface/src/SendInfo.cs) as a terminal does: a sale of an amount above zero is approved
+// PosInterface/src/SendInfo.cs) as a terminal does: a sale of an amount above zero is approved
 // with that amount, the terminal's merchant and terminal ids, a new trace number (STAN) and
 // reference number (RRN) and its own clock; a zero or negative amount is refused (CODE 13), and an
 // unknown request type too (CODE 12).

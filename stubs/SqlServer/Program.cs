@@ -1,5 +1,5 @@
-// Stand-in for Microsoft SQL Server: the database server that alrato eFactor (003/004) and
-// PrintEtiket (008) reach through System.Data.SqlClient. A TDS server on 127.0.0.1 that keeps each
+// Stand-in for Microsoft SQL Server: the database server that alrato eFactor and
+// PrintEtiket reach through System.Data.SqlClient. A TDS server on 127.0.0.1 that keeps each
 // database in an SQLite file and runs the T-SQL the project sends and its scripts hold.
 //   dotnet SqlServer.dll --port 14330 --data <folder> [--user sa] [--password <pw>]
 //                        [--db <default database>] [--script [<database>=]<file.sql>]...

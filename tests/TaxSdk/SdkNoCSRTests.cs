@@ -8,7 +8,7 @@ namespace Enterprise.Tests.TaxSdk
 {
     public class SdkNoCSRTests
     {
-        // The steps of 004's StartUpSend: Init, GetServerInformation, GetToken.
+        // The steps of eFactor's StartUpSend: Init, GetServerInformation, GetToken.
         private static void StartUp()
         {
             alrato.Global.cVariable.IDTax = "A11111";

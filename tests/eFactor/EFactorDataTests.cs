@@ -30,7 +30,7 @@ namespace Enterprise.Tests.eFactor
             int port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
             server = Process.Start(new ProcessStartInfo("dotnet",
-                $"\"{dll}\" --port {port} --data \"{dataDir}\" --password Test-1 --db eFactor --script \"{Path.Combine(root, "004_alratoDeskTopeFactor", "Database", "eFactor.sql")}\"")
+                $"\"{dll}\" --port {port} --data \"{dataDir}\" --password Test-1 --db eFactor --script \"{Path.Combine(root, "alrato.DeskTop.eFactor", "Database", "eFactor.sql")}\"")
             { UseShellExecute = false, RedirectStandardOutput = true });
             Assert.StartsWith("listening", server.StandardOutput.ReadLine());
             alrato.Global.cVariable.ConnectionString.Clear().Append($"Data Source=127.0.0.1,{port};Initial Catalog=eFactor;User ID=sa;Password=Test-1;Pooling=false");
