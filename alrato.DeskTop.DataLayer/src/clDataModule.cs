@@ -96,25 +96,25 @@ public abstract class clDataModule : IDisposable
         byte index;
         // The loop stops one short of the array length, so when it ends, index points at the extra
         // slot that the return-value parameter fills below.
-        for (index = 0; index < (int)sqlParameterArray.Count() - 1; ++index)
+        for (index = 0; index < sqlParameterArray.Count() - 1; ++index)
         {
-            sqlParameterArray[(int)index] = new SqlParameter();
-            sqlParameterArray[(int)index].ParameterName = dataRowArray[(int)index]["sParameter"].ToString();
-            sqlParameterArray[(int)index].SqlDbType = (SqlDbType)Enum.Parse(typeof(SqlDbType), dataRowArray[(int)index]["sType"].ToString(), true);
-            sqlParameterArray[(int)index].IsNullable = true;
-            sqlParameterArray[(int)index].Direction = (bool)dataRowArray[(int)index]["isOutput"] ? ParameterDirection.InputOutput : ParameterDirection.Input;
-            sqlParameterArray[(int)index].Precision = (byte)dataRowArray[(int)index]["iPrecision"];
-            sqlParameterArray[(int)index].Scale = (byte)dataRowArray[(int)index]["Scale"];
+            sqlParameterArray[index] = new SqlParameter();
+            sqlParameterArray[index].ParameterName = dataRowArray[index]["sParameter"].ToString();
+            sqlParameterArray[index].SqlDbType = (SqlDbType)Enum.Parse(typeof(SqlDbType), dataRowArray[index]["sType"].ToString(), true);
+            sqlParameterArray[index].IsNullable = true;
+            sqlParameterArray[index].Direction = (bool)dataRowArray[index]["isOutput"] ? ParameterDirection.InputOutput : ParameterDirection.Input;
+            sqlParameterArray[index].Precision = (byte)dataRowArray[index]["iPrecision"];
+            sqlParameterArray[index].Scale = (byte)dataRowArray[index]["Scale"];
             // The catalogue column is unboxed as a short before widening, so the stored size must
             // be a 16-bit value or the cast throws.
-            sqlParameterArray[(int)index].Size = (int)(short)dataRowArray[(int)index]["iSize"];
-            sqlParameterArray[(int)index].Value = DBNull.Value;
+            sqlParameterArray[index].Size = (int)(short)dataRowArray[index]["iSize"];
+            sqlParameterArray[index].Value = DBNull.Value;
         }
-        sqlParameterArray[(int)index] = new SqlParameter();
-        sqlParameterArray[(int)index].ParameterName = "@ReturnValue";
-        sqlParameterArray[(int)index].SqlDbType = SqlDbType.Int;
-        sqlParameterArray[(int)index].IsNullable = true;
-        sqlParameterArray[(int)index].Direction = ParameterDirection.ReturnValue;
+        sqlParameterArray[index] = new SqlParameter();
+        sqlParameterArray[index].ParameterName = "@ReturnValue";
+        sqlParameterArray[index].SqlDbType = SqlDbType.Int;
+        sqlParameterArray[index].IsNullable = true;
+        sqlParameterArray[index].Direction = ParameterDirection.ReturnValue;
     }
 
     public void SetParam(string sName, object pValue)
@@ -181,7 +181,7 @@ public abstract class clDataModule : IDisposable
             // A parameter takes its value from a property with the same name minus the leading @,
             // compared without regard to case. If no such property exists, the parameter is set to
             // DBNull.
-            PropertyInfo propertyInfo = ((IEnumerable<PropertyInfo>)rData.GetType().GetProperties()).ToList().Find((Predicate<PropertyInfo>)(x => x.Name.ToUpper() == _sp.ParameterName.Substring(1).ToUpper()));
+            PropertyInfo propertyInfo = rData.GetType().GetProperties().ToList().Find(x => x.Name.ToUpper() == _sp.ParameterName.Substring(1).ToUpper());
             _sp.Value = propertyInfo == (PropertyInfo)null ? DBNull.Value : propertyInfo.GetValue(rData);
         }
     }
@@ -192,12 +192,12 @@ public abstract class clDataModule : IDisposable
             return;
 
         SqlParameter[] sqlParameterArray = dicSpParams[_StoreProcedure.ToString()];
-        if (sqlParameterArray == null || ((IEnumerable<SqlParameter>)sqlParameterArray).Count() == 0)
+        if (sqlParameterArray == null || sqlParameterArray.Count() == 0)
             return;
 
         // Output values that come back as DBNull are skipped, so no key for them is added to
         // dicOutPutParam and the matching properties return their defaults.
-        foreach (SqlParameter sqlParameter in ((IEnumerable<SqlParameter>)sqlParameterArray).Where(P => (P.Direction == ParameterDirection.Output || P.Direction == ParameterDirection.InputOutput || P.Direction == ParameterDirection.ReturnValue) && !(P.Value == DBNull.Value)))
+        foreach (SqlParameter sqlParameter in sqlParameterArray.Where(P => (P.Direction == ParameterDirection.Output || P.Direction == ParameterDirection.InputOutput || P.Direction == ParameterDirection.ReturnValue) && !(P.Value == DBNull.Value)))
         {
             if (sqlParameter.ParameterName == "@iDateRunQuery")
             {
@@ -214,7 +214,7 @@ public abstract class clDataModule : IDisposable
             }
             // Keys are stored without the leading @, so @ErrorNumber becomes ErrorNumber, which
             // the properties above look up.
-            dicOutPutParam.Add(((DbParameter)sqlParameter).ParameterName.Replace("@", string.Empty), sqlParameter.Value);
+            dicOutPutParam.Add(sqlParameter.ParameterName.Replace("@", string.Empty), sqlParameter.Value);
         }
     }
 
@@ -238,11 +238,11 @@ public abstract class clDataModule : IDisposable
             try
             {
                 sqlConnection.Open();
-                ((DbCommand)sqlCommand).CommandTimeout = 999999;
+                sqlCommand.CommandTimeout = 999999;
                 sqlCommand.Connection = sqlConnection;
-                ((DbCommand)sqlCommand).CommandText = _StoreProcedure.ToString();
-                ((DbCommand)sqlCommand).CommandType = CommandType.StoredProcedure;
-                ((DbParameterCollection)sqlCommand.Parameters).Clear();
+                sqlCommand.CommandText = _StoreProcedure.ToString();
+                sqlCommand.CommandType = CommandType.StoredProcedure;
+                sqlCommand.Parameters.Clear();
                 if (dicSpParams.ContainsKey(_StoreProcedure.ToString()))
                     sqlCommand.Parameters.AddRange(dicSpParams[_StoreProcedure.ToString()]);
 
@@ -251,7 +251,7 @@ public abstract class clDataModule : IDisposable
                 if (oData is DataSet)
                 {
                     using (SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(sqlCommand))
-                        ((DbDataAdapter)sqlDataAdapter).Fill((DataSet)oData);
+                        sqlDataAdapter.Fill((DataSet)oData);
                 }
                 else
                 {
@@ -259,27 +259,27 @@ public abstract class clDataModule : IDisposable
                     {
                         if (oData == null)
                         {
-                            SqlParameter sqlParameter = ((IEnumerable<SqlParameter>)((IEnumerable)sqlCommand.Parameters).Cast<SqlParameter>()).FirstOrDefault<SqlParameter>((Func<SqlParameter, bool>)(p => ((DbParameter)p).ParameterName == "@TypeCall"));
+                            SqlParameter sqlParameter = sqlCommand.Parameters.Cast<SqlParameter>().FirstOrDefault<SqlParameter>(p => p.ParameterName == "@TypeCall");
                             // Without a @TypeCall parameter the call is treated as type 1, which
                             // adds a new row. Type 3 removes the row whose Sn matches, and any
                             // other type updates that row in place.
-                            byte num1 = sqlParameter == null || ((DbParameter)sqlParameter).Value == DBNull.Value ? (byte)1 : Convert.ToByte(((DbParameter)sqlParameter).Value);
-                            SqlParameter p1 = ((IEnumerable<SqlParameter>)((IEnumerable)sqlCommand.Parameters).Cast<SqlParameter>()).FirstOrDefault<SqlParameter>((Func<SqlParameter, bool>)(p => ((DbParameter)p).ParameterName == "@ErrorNumber"));
+                            byte num1 = sqlParameter == null || sqlParameter.Value == DBNull.Value ? (byte)1 : Convert.ToByte(sqlParameter.Value);
+                            SqlParameter p1 = sqlCommand.Parameters.Cast<SqlParameter>().FirstOrDefault<SqlParameter>(p => p.ParameterName == "@ErrorNumber");
                             Dictionary<string, object> dicRow = null;
-                            if (((DbDataReader)reader).Read())
-                                dicRow = Enumerable.Range(0, ((DbDataReader)reader).FieldCount).ToDictionary(i => ((DbDataReader)reader).GetName(i), i => ((DbDataReader)reader).GetValue(i));
-                            ((DbDataReader)reader).Close();
+                            if (reader.Read())
+                                dicRow = Enumerable.Range(0, reader.FieldCount).ToDictionary(i => reader.GetName(i), i => reader.GetValue(i));
+                            reader.Close();
                             // This value comes from the parameter collection after the reader is
                             // closed, so it is the value that the procedure returned.
-                            int num2 = p1 == null ? 0 : (int)((DbParameter)p1).Value;
+                            int num2 = p1 == null ? 0 : (int)p1.Value;
                             if (num2 <= 0)
                             {
-                                if (dtTarget != null && (int)num1 == 3)
+                                if (dtTarget != null && num1 == 3)
                                 {
                                     // The row is found by the value of @Sn, so the procedure must
                                     // declare a parameter named @Sn and dtTarget must have an Sn
                                     // column.
-                                    DataRow dataRow = ((IEnumerable<DataRow>)dtTarget.Select("Sn=" + ((DbParameter)sqlCommand.Parameters["@Sn"]).Value.ToString())).FirstOrDefault<DataRow>();
+                                    DataRow dataRow = dtTarget.Select("Sn=" + sqlCommand.Parameters["@Sn"].Value.ToString()).FirstOrDefault<DataRow>();
                                     dtTarget.Rows.Remove(dataRow);
                                 }
                                 else
@@ -291,12 +291,12 @@ public abstract class clDataModule : IDisposable
                                         {
                                             // When no row matches Sn for an update, dataRow is
                                             // null and the target table is left unchanged.
-                                            DataRow dataRow = (int)num1 == 1 ? dtTarget.NewRow() : ((IEnumerable<DataRow>)dtTarget.Select("Sn=" + ((DbParameter)sqlCommand.Parameters["@Sn"]).Value.ToString())).FirstOrDefault<DataRow>();
+                                            DataRow dataRow = num1 == 1 ? dtTarget.NewRow() : dtTarget.Select("Sn=" + sqlCommand.Parameters["@Sn"].Value.ToString()).FirstOrDefault<DataRow>();
                                             if (dataRow != null)
                                             {
                                                 foreach (DataColumn column in dtTarget.Columns)
                                                     dataRow[column.ColumnName] = dicCurrData.ContainsKey(column.ColumnName) ? dicCurrData[column.ColumnName] : dataRow[column.ColumnName];
-                                                if ((int)num1 == 1)
+                                                if (num1 == 1)
                                                     dtTarget.Rows.Add(dataRow);
                                             }
                                         }
@@ -305,7 +305,7 @@ public abstract class clDataModule : IDisposable
                             }
                         }
                         else
-                            ((DataTable)oData).Load((IDataReader)reader);
+                            ((DataTable)oData).Load(reader);
                     }
                 }
             }
@@ -328,10 +328,10 @@ public abstract class clDataModule : IDisposable
             }
             finally
             {
-                ((DbConnection)sqlConnection).Close();
-                ((DbParameterCollection)sqlCommand.Parameters).Clear();
-                ((Component)sqlCommand).Dispose();
-                ((DbConnection)sqlConnection).Close();
+                sqlConnection.Close();
+                sqlCommand.Parameters.Clear();
+                sqlCommand.Dispose();
+                sqlConnection.Close();
             }
         }
         // After a caught failure the output values are not read, so callers see only the three
