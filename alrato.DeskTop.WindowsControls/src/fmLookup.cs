@@ -171,7 +171,7 @@ namespace alrato.DeskTop.WindowsControls
                     btnCancel_Click(btnCancel, null);
                     break;
                 case Keys.Enter:
-                    btnSelect_Click(btnSelect, null);
+                    if (btnSelect.Enabled) btnSelect_Click(btnSelect, null);
                     break;
                 case Keys.Up:
                     // These keys move the current row only while focus is outside the grid,

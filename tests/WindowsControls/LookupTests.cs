@@ -39,6 +39,8 @@ namespace Enterprise.Tests.WindowsControls
                     foreach (var key in keys)
                         typeof(fmLookup).GetMethod("fmLookup_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                             .Invoke(fm, new object[] { fm, new KeyEventArgs(key) });
+                    // Keys that leave the lookup open: the user closes it.
+                    if (fm.DialogResult == DialogResult.None) fm.Close();
                 }
                 catch (Exception ex) { error = ex; fm.Close(); }
             };
@@ -58,6 +60,14 @@ namespace Enterprise.Tests.WindowsControls
                 Assert.Equal(DialogResult.OK, result);
                 Assert.Equal("Pencil", fm.drSelect["sName"]);
                 Assert.Equal(4, fm.drSelect["Sn"]);
+            }
+            // Text that no row holds leaves nothing to select: Enter does not close the lookup as chosen.
+            using (var fm = new fmLookup(Goods(), false, string.Empty) { SearchColumn = "sName" })
+            {
+                var (result, shown, _) = Pick(fm, "ink", 0, Keys.Enter);
+                Assert.Equal(0, shown);
+                Assert.Equal(DialogResult.Cancel, result);
+                Assert.Null(fm.drSelect);
             }
         }
 
