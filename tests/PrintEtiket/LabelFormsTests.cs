@@ -81,11 +81,14 @@ namespace Enterprise.Tests.PrintEtiket
                 // Product 1001 (group 12, properties 305 and 410) is given a red image: its labels show it.
                 var repository = Ui.Wait(MyDataRepository.Instance.Value);
                 Ui.Wait(repository.ExecuteAsync("Delete From KalaImage"));
-                using (var red = new Bitmap(8, 8))
-                {
-                    using (var g = Graphics.FromImage(red)) g.Clear(Color.Red);
-                    Ui.Wait(repository.SaveKalaImageAsync(new KalaImage { Id = Guid.NewGuid(), Title = "1001", PrgId = 12, Prop1Id = 305, Prop2Id = 410, ImageByte = global::PrintEtiket.Library.AppUtility.ImageToByteArray(red) }));
-                }
+                // A blue image first: saving the red one for the same codes (the upper ones empty) takes its place.
+                foreach (var color in new[] { Color.Blue, Color.Red })
+                    using (var image = new Bitmap(8, 8))
+                    {
+                        using (var g = Graphics.FromImage(image)) g.Clear(color);
+                        Ui.Wait(repository.SaveKalaImageAsync(new KalaImage { Id = Guid.NewGuid(), Title = "1001", PrgId = 12, Prop1Id = 305, Prop2Id = 410, ImageByte = global::PrintEtiket.Library.AppUtility.ImageToByteArray(image) }));
+                    }
+                Assert.Single(Ui.Wait(repository.GetKalaImagesAsync()));
                 AssertPrints(form, 2);
                 for (var i = 0; i < 2; i++)
                     using (var page = new Bitmap(Path.Combine(fx.AppDir, "Temp", i + ".jpg")))

@@ -21,7 +21,7 @@ public class KalaImage
 
     /// <summary>
     /// In SQLite a NULL in a unique index never equals another NULL. Two rows that differ only
-    /// where one has a null code therefore do not conflict.
+    /// where one has a null code therefore do not conflict here; Codes holds them to one image.
     /// </summary>
     [Indexed(Name = "KalaImage_UIX", Unique = true), DisplayName("کد ویژگی محصول")]
     public long? Prop1Id { get; set; }
@@ -55,6 +55,17 @@ public class KalaImage
 
     [Indexed(Name = "KalaImage_UIX", Unique = true), DisplayName("کد ویژگی محصول11")]
     public long? Prop11Id { get; set; }
+
+    /// <summary>
+    /// The group and property codes in one text, a null code as empty, so its unique index also
+    /// holds a combination with null codes to one image. Computed; a stored value is not read back.
+    /// </summary>
+    [Indexed(Name = "KalaImage_Codes_UIX", Unique = true)]
+    public string Codes
+    {
+        get => $"{PrgId}/{Prop1Id}/{Prop2Id}/{Prop3Id}/{Prop4Id}/{Prop5Id}/{Prop6Id}/{Prop7Id}/{Prop8Id}/{Prop9Id}/{Prop10Id}/{Prop11Id}";
+        set { }
+    }
 
     /// <summary>
     /// Raw image bytes, stored as a blob by sqlite-net.
