@@ -42,10 +42,10 @@ public class GalvolinHelper
 
     private async Task<bool> CheckExistsResFile()
     {
-
+        // Each poll waits, also once the file is there but the helper has not yet written OK or FAIL in it.
+        await Task.Delay(500);
         if (!File.Exists(resFile))
         {
-            await Task.Delay(500);
             return false;
         }
         return true;
