@@ -14,8 +14,8 @@ namespace BrariTia.myClass
     /// <summary>
     /// Detects ClickOnce installation,
     /// downloads new Velopack installer,
-    /// removes old ClickOnce registry entries,
-    /// and runs the new Velopack installer.
+    /// runs the new Velopack installer,
+    /// and removes old ClickOnce registry entries.
     /// </summary>
     public static class ClickOnceToVelopackMigrator
     {
@@ -128,9 +128,6 @@ namespace BrariTia.myClass
 
                 await Task.Delay(300);
 
-                UninstallClickOnceSilent();
-                Log("PerformMigration: ClickOnce uninstall done");
-
                 form.SetProgress(80);
                 form.UpdateStatus("در حال نصب نسخه جدید...");
 
@@ -142,6 +139,10 @@ namespace BrariTia.myClass
                     form.ShowRetryOrContinue("نصب نسخه جدید با مشکل مواجه شد.\n\nبرنامه با نسخه فعلی ادامه می‌دهد.\nلطفاً با پشتیبانی تماس بگیرید.");
                     return false;
                 }
+
+                // The ClickOnce install is removed only once the new installer runs, so a failed start leaves the current version whole.
+                UninstallClickOnceSilent();
+                Log("PerformMigration: ClickOnce uninstall done");
 
                 form.UpdateStatus("نصب در حال انجام است...\nبرنامه به زودی اجرا می‌شود.");
                 form.SetProgress(100);
